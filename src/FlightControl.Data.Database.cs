@@ -111,7 +111,7 @@ public sealed partial class FlightControlModel : TypeModel
             BclHelpers.NetObjectOptions opts02_00_0 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor;
             object _old = (object)(obj);
             int _typeKey02_00_0 = -1;
-            AqlaSerializer.NetObjectHelpers.ReadReturnValue _returned = NetObjectHelpers.ReadNetObject_Start(ref _old, source, ref pType02_00_0, opts02_00_0, out _typeKey02_00_0, true);
+            AqlaSerializer.NetObjectHelpers.ReadReturnValue _returned = NetObjectHelpers.ReadNetObject_Start(ref _old, source, ref pType02_00_0, opts02_00_0, ref _typeKey02_00_0, true);
             object _new = _old;
             if (_returned.ShouldRead)
             {
@@ -245,7 +245,7 @@ public sealed partial class FlightControlModel : TypeModel
                                                 BclHelpers.NetObjectOptions opts02_01_0 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;
                                                 object _fieldOld = null;
                                                 int _typeKey02_01_0 = -1;
-                                                AqlaSerializer.NetObjectHelpers.ReadReturnValue _fieldReturned = NetObjectHelpers.ReadNetObject_Start(ref _fieldOld, source, ref pType02_01_0, opts02_01_0, out _typeKey02_01_0, true);
+                                                AqlaSerializer.NetObjectHelpers.ReadReturnValue _fieldReturned = NetObjectHelpers.ReadNetObject_Start(ref _fieldOld, source, ref pType02_01_0, opts02_01_0, ref _typeKey02_01_0, true);
                                                 object _fieldNew = _fieldOld;
                                                 if (_fieldReturned.ShouldRead)
                                                 {
@@ -315,7 +315,7 @@ public sealed partial class FlightControlModel : TypeModel
                                                 BclHelpers.NetObjectOptions opts02_01_0 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;
                                                 object _fieldOld = null;
                                                 int _typeKey02_01_0 = -1;
-                                                AqlaSerializer.NetObjectHelpers.ReadReturnValue _fieldReturned = NetObjectHelpers.ReadNetObject_Start(ref _fieldOld, source, ref pType02_01_0, opts02_01_0, out _typeKey02_01_0, true);
+                                                AqlaSerializer.NetObjectHelpers.ReadReturnValue _fieldReturned = NetObjectHelpers.ReadNetObject_Start(ref _fieldOld, source, ref pType02_01_0, opts02_01_0, ref _typeKey02_01_0, true);
                                                 object _fieldNew = _fieldOld;
                                                 if (_fieldReturned.ShouldRead)
                                                 {
@@ -382,7 +382,7 @@ public sealed partial class FlightControlModel : TypeModel
                                                 // this variable as an out parameter, so the value
                                                 // that is tested is the one read from the stream.
                                                 int _typeKey02_01_0 = 36;
-                                                AqlaSerializer.NetObjectHelpers.ReadReturnValue _fieldReturned = NetObjectHelpers.ReadNetObject_Start(ref _fieldOld, source, ref pType02_01_0, opts02_01_0, out _typeKey02_01_0, true);
+                                                AqlaSerializer.NetObjectHelpers.ReadReturnValue _fieldReturned = NetObjectHelpers.ReadNetObject_Start(ref _fieldOld, source, ref pType02_01_0, opts02_01_0, ref _typeKey02_01_0, true);
                                                 object _fieldNew = _fieldOld;
                                                 if (_fieldReturned.ShouldRead)
                                                 {

@@ -3,79 +3,79 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 		// The Variant header is written before the value is checked, so an unknown enum leaves a
 		// header without a value when the exception below is thrown.
 		global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(global::AqlaSerializer.WireType.Variant, af);
-		if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.Apron)) {
+		if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.Premium)) {
 			global::AqlaSerializer.ProtoWriter.WriteInt32(((int)(0)), af);
 			return;
 		}
-		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.SideWalk)) {
+		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.ShortTerm)) {
 			global::AqlaSerializer.ProtoWriter.WriteInt32(((int)(1)), af);
 			return;
 		}
-		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.Service)) {
+		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.LongTerm)) {
 			global::AqlaSerializer.ProtoWriter.WriteInt32(((int)(2)), af);
 			return;
 		}
-		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.RoadBed)) {
+		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.Children)) {
 			global::AqlaSerializer.ProtoWriter.WriteInt32(((int)(3)), af);
 			return;
 		}
-		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.Taxiway)) {
+		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.Disabled)) {
 			global::AqlaSerializer.ProtoWriter.WriteInt32(((int)(4)), af);
 			return;
 		}
-		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.GrassField)) {
+		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.BusLeft)) {
 			global::AqlaSerializer.ProtoWriter.WriteInt32(((int)(5)), af);
 			return;
 		}
-		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.TaxiwayGrass)) {
+		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.BusRight)) {
 			global::AqlaSerializer.ProtoWriter.WriteInt32(((int)(6)), af);
 			return;
 		}
-		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.MountainDesert)) {
+		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.BusMiddle)) {
 			global::AqlaSerializer.ProtoWriter.WriteInt32(((int)(7)), af);
 			return;
 		}
-		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.NoneParking)) {
+		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.TruckLeft)) {
 			global::AqlaSerializer.ProtoWriter.WriteInt32(((int)(8)), af);
 			return;
 		}
-		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.Jetty)) {
+		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.TruckRight)) {
 			global::AqlaSerializer.ProtoWriter.WriteInt32(((int)(9)), af);
 			return;
 		}
-		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.WaterLake)) {
+		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.Airship)) {
 			global::AqlaSerializer.ProtoWriter.WriteInt32(((int)(10)), af);
 			return;
 		}
-		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.SandArroyo)) {
+		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.PlaneSmall)) {
 			global::AqlaSerializer.ProtoWriter.WriteInt32(((int)(11)), af);
 			return;
 		}
-		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.GoldenLight)) {
+		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.PlaneMedium)) {
 			global::AqlaSerializer.ProtoWriter.WriteInt32(((int)(12)), af);
 			return;
 		}
-		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.Heliport)) {
+		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.PlaneLarge)) {
 			global::AqlaSerializer.ProtoWriter.WriteInt32(((int)(13)), af);
 			return;
 		}
-		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.IcePond)) {
+		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.PlaneXLarge)) {
 			global::AqlaSerializer.ProtoWriter.WriteInt32(((int)(14)), af);
 			return;
 		}
-		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.RoadBedWater)) {
+		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.Double)) {
 			global::AqlaSerializer.ProtoWriter.WriteInt32(((int)(15)), af);
 			return;
 		}
-		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.DarkGrasses)) {
+		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.NA)) {
 			global::AqlaSerializer.ProtoWriter.WriteInt32(((int)(16)), af);
 			return;
 		}
-		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.SandDam)) {
+		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.Other)) {
 			global::AqlaSerializer.ProtoWriter.WriteInt32(((int)(17)), af);
 			return;
 		}
-		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.SandWater)) {
+		else if ((ae == global::FlightControl.Data.Database.TaxiParking.ParkingType.Default)) {
 			global::AqlaSerializer.ProtoWriter.WriteInt32(((int)(101)), af);
 			return;
 		}
@@ -94,27 +94,27 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 		// wrong kind.
 		int ah = af.ReadInt32();
 		switch (ah) {
-			case 0: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.Apron; break;
-			case 1: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.SideWalk; break;
-			case 2: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.Service; break;
-			case 3: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.RoadBed; break;
-			case 4: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.Taxiway; break;
-			case 5: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.GrassField; break;
-			case 6: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.TaxiwayGrass; break;
-			case 7: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.MountainDesert; break;
-			case 8: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.NoneParking; break;
-			case 9: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.Jetty; break;
-			case 10: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.WaterLake; break;
-			case 11: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.SandArroyo; break;
-			case 12: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.GoldenLight; break;
-			case 13: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.Heliport; break;
-			case 14: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.IcePond; break;
-			case 15: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.RoadBedWater; break;
-			case 16: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.DarkGrasses; break;
-			case 17: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.SandDam; break;
-			case 101: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.SandWater; break;
+			case 0: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.Premium; break;
+			case 1: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.ShortTerm; break;
+			case 2: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.LongTerm; break;
+			case 3: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.Children; break;
+			case 4: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.Disabled; break;
+			case 5: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.BusLeft; break;
+			case 6: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.BusRight; break;
+			case 7: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.BusMiddle; break;
+			case 8: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.TruckLeft; break;
+			case 9: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.TruckRight; break;
+			case 10: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.Airship; break;
+			case 11: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.PlaneSmall; break;
+			case 12: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.PlaneMedium; break;
+			case 13: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.PlaneLarge; break;
+			case 14: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.PlaneXLarge; break;
+			case 15: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.Double; break;
+			case 16: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.NA; break;
+			case 17: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.Other; break;
+			case 101: ag = global::FlightControl.Data.Database.TaxiParking.ParkingType.Default; break;
 			// An unmapped number such as 18 or 100 raises an error rather than falling back to
-			// Apron, which is the default value of ag.
+			// Premium, which is the default value of ag.
 			default: af.ThrowEnumException(typeof(global::FlightControl.Data.Database.TaxiParking.ParkingType), ah); break;
 		}
 		return ag;
@@ -179,7 +179,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 		else {
 			// The list is tracked as a reference: aj is true only the first time this list
 			// instance is seen, and a later occurrence writes just a reference to it.
-			global::AqlaSerializer.SubItemToken al = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(ai, af, global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, ref ak, ref aj);
+			global::AqlaSerializer.SubItemToken al = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(ai, af, global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out ak, out aj);
 			if (aj) {
 				int am;
 				System.Collections.ICollection an;
@@ -210,7 +210,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 						// Each point is tracked as a reference as well, so a point that appears
 						// twice is written in full once and referred to after that; at and au are
 						// reused on every loop pass.
-						global::AqlaSerializer.SubItemToken av = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(@as, af, global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, ref au, ref at);
+						global::AqlaSerializer.SubItemToken av = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(@as, af, global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out au, out at);
 						if (at) {
 							FlightControlModel.Write(@as, af);
 						}

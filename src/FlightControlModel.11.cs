@@ -37,80 +37,80 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
 
                 number = reader.ReadInt32();
                 // Wire integers map to SurfaceType members by explicit value, and the numbering
-                // has gaps. For example, 4 maps to J4, 7 to BlockedX, and 12 to D3. The values 5,
+                // has gaps. For example, 4 maps to Runway, 7 to Taxiway, and 12 to FarkParklot. The values 5,
                 // 6, 10, 11 and 24 through 253 have no member here. They reach the default branch
                 // and throw, rather than being stored as an undefined enum value. Adding a member
                 // means adding its case here with the same number the writer uses.
                 switch (number)
                 {
                     case 0:
-                        surface = FlightControl.Data.Database.SurfaceType.Grass;
+                        surface = FlightControl.Data.Database.SurfaceType.Tarmac;
                         break;
                     case 1:
-                        surface = FlightControl.Data.Database.SurfaceType.J1;
+                        surface = FlightControl.Data.Database.SurfaceType.Ramp;
                         break;
                     case 2:
-                        surface = FlightControl.Data.Database.SurfaceType.J2;
+                        surface = FlightControl.Data.Database.SurfaceType.Cinder;
                         break;
                     case 3:
-                        surface = FlightControl.Data.Database.SurfaceType.J3;
+                        surface = FlightControl.Data.Database.SurfaceType.Dock;
                         break;
                     case 4:
-                        surface = FlightControl.Data.Database.SurfaceType.J4;
+                        surface = FlightControl.Data.Database.SurfaceType.Runway;
                         break;
                     case 7:
-                        surface = FlightControl.Data.Database.SurfaceType.BlockedX;
+                        surface = FlightControl.Data.Database.SurfaceType.Taxiway;
                         break;
                     case 8:
-                        surface = FlightControl.Data.Database.SurfaceType.D1;
+                        surface = FlightControl.Data.Database.SurfaceType.ILS;
                         break;
                     case 9:
-                        surface = FlightControl.Data.Database.SurfaceType.D2;
+                        surface = FlightControl.Data.Database.SurfaceType.VOR;
                         break;
                     case 12:
-                        surface = FlightControl.Data.Database.SurfaceType.D3;
+                        surface = FlightControl.Data.Database.SurfaceType.FarkParklot;
                         break;
                     case 13:
-                        surface = FlightControl.Data.Database.SurfaceType.D4;
+                        surface = FlightControl.Data.Database.SurfaceType.RescueService;
                         break;
                     case 14:
-                        surface = FlightControl.Data.Database.SurfaceType.D5;
+                        surface = FlightControl.Data.Database.SurfaceType.OutsideImport;
                         break;
                     case 15:
-                        surface = FlightControl.Data.Database.SurfaceType.D6;
+                        surface = FlightControl.Data.Database.SurfaceType.Fenceline;
                         break;
                     case 16:
-                        surface = FlightControl.Data.Database.SurfaceType.D7;
+                        surface = FlightControl.Data.Database.SurfaceType.ParkLotLane;
                         break;
                     case 17:
-                        surface = FlightControl.Data.Database.SurfaceType.D8;
+                        surface = FlightControl.Data.Database.SurfaceType.TreeLine;
                         break;
                     case 18:
-                        surface = FlightControl.Data.Database.SurfaceType.D9;
+                        surface = FlightControl.Data.Database.SurfaceType.Guildline;
                         break;
                     case 19:
-                        surface = FlightControl.Data.Database.SurfaceType.D10;
+                        surface = FlightControl.Data.Database.SurfaceType.LightingPole;
                         break;
                     case 20:
-                        surface = FlightControl.Data.Database.SurfaceType.D11;
+                        surface = FlightControl.Data.Database.SurfaceType.TurnLane;
                         break;
                     case 21:
-                        surface = FlightControl.Data.Database.SurfaceType.D12;
+                        surface = FlightControl.Data.Database.SurfaceType.Pavement;
                         break;
                     case 22:
-                        surface = FlightControl.Data.Database.SurfaceType.D13;
+                        surface = FlightControl.Data.Database.SurfaceType.AirControlTower;
                         break;
                     case 23:
-                        surface = FlightControl.Data.Database.SurfaceType.D14;
+                        surface = FlightControl.Data.Database.SurfaceType.AirBuilding;
                         break;
                     case 254:
-                        surface = FlightControl.Data.Database.SurfaceType.UnusualSurface1;
+                        surface = FlightControl.Data.Database.SurfaceType.None;
                         break;
                     case 255:
-                        surface = FlightControl.Data.Database.SurfaceType.UnusualSurface;
+                        surface = FlightControl.Data.Database.SurfaceType.Invalid;
                         break;
                     // An unknown number fails the whole read. The surface is not silently
-                    // defaulted to Grass.
+                    // defaulted to Tarmac.
                     default:
                         reader.ThrowEnumException(typeof(FlightControl.Data.Database.SurfaceType), number);
                         break;

@@ -43,7 +43,7 @@ public sealed partial class FlightControlModel : TypeModel
         }
         else
         {
-            token = NetObjectHelpers.WriteNetObject_Start(text, writer, StringOptions, ref objectKey, ref shouldWrite);
+            token = NetObjectHelpers.WriteNetObject_Start(text, writer, StringOptions, out objectKey, out shouldWrite);
             // When the string was already written earlier in the stream, shouldWrite is false and
             // only the reference key is emitted.
             if (shouldWrite)
@@ -65,7 +65,7 @@ public sealed partial class FlightControlModel : TypeModel
         {
             // Runways and lists are tracked by reference, so one object shared by several
             // procedures is written in full only once.
-            token = NetObjectHelpers.WriteNetObject_Start(runway, writer, ReferenceOptions, ref objectKey, ref shouldWrite);
+            token = NetObjectHelpers.WriteNetObject_Start(runway, writer, ReferenceOptions, out objectKey, out shouldWrite);
             if (shouldWrite)
             {
                 Write(runway, writer);
@@ -133,7 +133,7 @@ public sealed partial class FlightControlModel : TypeModel
         }
         else
         {
-            token = NetObjectHelpers.WriteNetObject_Start(segments, writer, ReferenceOptions, ref objectKey, ref shouldWrite);
+            token = NetObjectHelpers.WriteNetObject_Start(segments, writer, ReferenceOptions, out objectKey, out shouldWrite);
             if (shouldWrite)
             {
                 SubItemToken listToken = ProtoWriter.StartSubItem(null, true, writer);
@@ -166,7 +166,7 @@ public sealed partial class FlightControlModel : TypeModel
                     ProcedureSegment segment = list[i];
                     // Segments and SubIdent use the itemKey and itemShouldWrite pair, kept apart
                     // from the objectKey pair used for the outer fields.
-                    itemToken = NetObjectHelpers.WriteNetObject_Start(segment, writer, ReferenceOptions, ref itemKey, ref itemShouldWrite);
+                    itemToken = NetObjectHelpers.WriteNetObject_Start(segment, writer, ReferenceOptions, out itemKey, out itemShouldWrite);
                     if (itemShouldWrite)
                     {
                         Write(segment, writer);
@@ -187,7 +187,7 @@ public sealed partial class FlightControlModel : TypeModel
         }
         else
         {
-            itemToken = NetObjectHelpers.WriteNetObject_Start(text, writer, StringOptions, ref itemKey, ref itemShouldWrite);
+            itemToken = NetObjectHelpers.WriteNetObject_Start(text, writer, StringOptions, out itemKey, out itemShouldWrite);
             if (itemShouldWrite)
             {
                 ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, writer);
@@ -199,5 +199,74 @@ public sealed partial class FlightControlModel : TypeModel
         // Closes the sub-item opened at the start; every field above must be written before this
         // call.
         ProtoWriter.EndSubItem(procedureToken, writer);
+    }
+
+    /// <summary>
+    /// Reads what Write(Procedure) writes. The procedure is created and noted on the first field, so
+    /// the runway and segments read after it can refer back; absent fields keep their defaults.
+    /// </summary>
+    private static Procedure Read(Procedure procedure, ProtoReader reader)
+    {
+        SubItemToken procedureToken = ProtoReader.StartSubItem(reader);
+        int field;
+        while ((field = reader.ReadFieldHeader()) > 0)
+        {
+            if (procedure == null)
+            {
+                procedure = new Procedure();
+                ProtoReader.NoteObject(procedure, reader);
+            }
+            switch (field)
+            {
+                case 1:
+                    procedure.Ident = ReadNetString(reader);
+                    break;
+                case 2:
+                    procedure.Runway = ReadNetItem(procedure.Runway, reader, 44, Read);
+                    break;
+                case 3:
+                    procedure.RunwayPrimary = reader.ReadBoolean();
+                    break;
+                case 4:
+                    // The same wire numbers as in Write: Sid 0, Star 1, Approach 2, Transition 3.
+                    int type = reader.ReadInt32();
+                    switch (type)
+                    {
+                        case 0:
+                            procedure.Type = Procedure.ProcedureType.Sid;
+                            break;
+                        case 1:
+                            procedure.Type = Procedure.ProcedureType.Star;
+                            break;
+                        case 2:
+                            procedure.Type = Procedure.ProcedureType.Approach;
+                            break;
+                        case 3:
+                            procedure.Type = Procedure.ProcedureType.Transition;
+                            break;
+                        default:
+                            reader.ThrowEnumException(typeof(Procedure.ProcedureType), type);
+                            break;
+                    }
+                    break;
+                case 6:
+                    // Segments are items of key 61; Read(ProcedureSegment) picks the subtype.
+                    procedure.Segments = ReadNetList(procedure.Segments, reader, r => ReadNetItem<ProcedureSegment>(null, r, 61, Read));
+                    break;
+                case 9:
+                    procedure.SubIdent = ReadNetString(reader);
+                    break;
+                default:
+                    reader.SkipField();
+                    break;
+            }
+        }
+        if (procedure == null)
+        {
+            procedure = new Procedure();
+            ProtoReader.NoteObject(procedure, reader);
+        }
+        ProtoReader.EndSubItem(procedureToken, reader);
+        return procedure;
     }
 }

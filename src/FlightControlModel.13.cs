@@ -5,7 +5,7 @@ using FlightControl.Data.Database;
 public sealed partial class FlightControlModel : TypeModel
 {
     /// <summary>
-    /// Writes a procedure type as a fixed wire number (Star 0, Sid 1, Instrument 2, Visual 3)
+    /// Writes a procedure type as a fixed wire number (Sid 0, Star 1, Approach 2, Transition 3)
     /// rather than as the enum's own numeric value. Reordering or renumbering the enum therefore
     /// leaves stored streams readable, but changing these wire numbers makes every existing stream
     /// decode to the wrong type.
@@ -15,19 +15,19 @@ public sealed partial class FlightControlModel : TypeModel
         // The field header must already have been begun by the caller. This completes it as a
         // varint, so exactly one WriteInt32 has to follow on every path.
         ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, dest);
-        if (value == FlightControl.Data.Database.Procedure.ProcedureType.Star)
+        if (value == FlightControl.Data.Database.Procedure.ProcedureType.Sid)
         {
             ProtoWriter.WriteInt32(0, dest);
         }
-        else if (value == FlightControl.Data.Database.Procedure.ProcedureType.Sid)
+        else if (value == FlightControl.Data.Database.Procedure.ProcedureType.Star)
         {
             ProtoWriter.WriteInt32(1, dest);
         }
-        else if (value == FlightControl.Data.Database.Procedure.ProcedureType.Instrument)
+        else if (value == FlightControl.Data.Database.Procedure.ProcedureType.Approach)
         {
             ProtoWriter.WriteInt32(2, dest);
         }
-        else if (value == FlightControl.Data.Database.Procedure.ProcedureType.Visual)
+        else if (value == FlightControl.Data.Database.Procedure.ProcedureType.Transition)
         {
             ProtoWriter.WriteInt32(3, dest);
         }
@@ -48,24 +48,24 @@ public sealed partial class FlightControlModel : TypeModel
         var num = source.ReadInt32();
         if (num == 0)
         {
-            ret = FlightControl.Data.Database.Procedure.ProcedureType.Star;
+            ret = FlightControl.Data.Database.Procedure.ProcedureType.Sid;
         }
         else if (num == 1)
         {
-            ret = FlightControl.Data.Database.Procedure.ProcedureType.Sid;
+            ret = FlightControl.Data.Database.Procedure.ProcedureType.Star;
         }
         else if (num == 2)
         {
-            ret = FlightControl.Data.Database.Procedure.ProcedureType.Instrument;
+            ret = FlightControl.Data.Database.Procedure.ProcedureType.Approach;
         }
         else if (num == 3)
         {
-            ret = FlightControl.Data.Database.Procedure.ProcedureType.Visual;
+            ret = FlightControl.Data.Database.Procedure.ProcedureType.Transition;
         }
         else
         {
             // An unknown wire number, for example 7 from a newer writer, stops the read here
-            // instead of yielding a default Star.
+            // instead of yielding a default Sid.
             source.ThrowEnumException(typeof(FlightControl.Data.Database.Procedure.ProcedureType), num);
         }
         return ret;
@@ -698,7 +698,7 @@ public sealed partial class FlightControlModel : TypeModel
                 // The waypoint is written by reference. The first time an object appears, __key is
                 // set and its contents follow; later segments sharing the same waypoint write only
                 // the reference, so shared waypoints come back as one shared instance.
-                SubItemToken __sub = NetObjectHelpers.WriteNetObject_Start(tmp, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, ref __biasedRef, ref __key);
+                SubItemToken __sub = NetObjectHelpers.WriteNetObject_Start(tmp, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out __biasedRef, out __key);
                 if (__key)
                 {
                     // The body is written through the IDatabase overload, so that overload decides

@@ -47,7 +47,7 @@ public sealed partial class FlightControlModel : TypeModel
 				// Strings are tracked as references: a repeated identifier instance is written
 				// once and later occurrences become a key, so skip is true only when the string
 				// body itself must be emitted here.
-				SubItemToken _sub = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp, writer,BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet,ref key,ref skip);
+				SubItemToken _sub = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp, writer,BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet,out key,out skip);
 				if(skip)
 				{
 					ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, writer);
@@ -288,7 +288,7 @@ public sealed partial class FlightControlModel : TypeModel
 			}
 			else
 			{
-				SubItemToken _sub = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp, writer,BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet,ref key,ref skip);
+				SubItemToken _sub = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp, writer,BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet,out key,out skip);
 				if(skip)
 				{
 					ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, writer);
@@ -458,7 +458,7 @@ public sealed partial class FlightControlModel : TypeModel
 			}
 			else
 			{
-				SubItemToken _sub = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp, writer,BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet,ref key,ref skip);
+				SubItemToken _sub = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp, writer,BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet,out key,out skip);
 				if(skip)
 				{
 					ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, writer);
@@ -650,7 +650,7 @@ public sealed partial class FlightControlModel : TypeModel
 			}
 			else
 			{
-				SubItemToken _sub = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp, writer,BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet,ref key,ref skip);
+				SubItemToken _sub = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp, writer,BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet,out key,out skip);
 				if(skip)
 				{
 					ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, writer);

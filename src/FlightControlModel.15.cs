@@ -1,9 +1,5 @@
 using System;
-using FlightControl.Data.App;
 using FlightControl.Data.Database;
-using FlightControl.Data.Menu;
-using FlightControl.Data.Option;
-using FlightControl.Data.Pano;
 using AqlaSerializer;
 using AqlaSerializer.Meta;
 using AqlaSerializer.Internal;
@@ -154,7 +150,7 @@ public sealed partial class FlightControlModel : TypeModel {
 				// If this string instance was already written earlier in the stream, only a
 				// reference is emitted and `__notSerialized_det` stays false. The text itself is
 				// written only on first occurrence.
-				SubItemToken __oldToken_det = NetObjectHelpers.WriteNetObject_Start(__value, writer, __options, ref __tag, ref __notSerialized_det);
+				SubItemToken __oldToken_det = NetObjectHelpers.WriteNetObject_Start(__value, writer, __options, out __tag, out __notSerialized_det);
                 if (__notSerialized_det)
                 {
                     ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, writer);
@@ -301,7 +297,7 @@ public sealed partial class FlightControlModel : TypeModel {
                 BclHelpers.NetObjectOptions __options = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;
                 int __tag = 0;
                 bool __notSerialized_det = false;
-				SubItemToken __oldToken_det = NetObjectHelpers.WriteNetObject_Start(__value, writer, __options, ref __tag, ref __notSerialized_det);
+				SubItemToken __oldToken_det = NetObjectHelpers.WriteNetObject_Start(__value, writer, __options, out __tag, out __notSerialized_det);
                 if (__notSerialized_det)
                 {
                     ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, writer);
@@ -426,7 +422,7 @@ public sealed partial class FlightControlModel : TypeModel {
                 BclHelpers.NetObjectOptions __options = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;
                 int __tag = 0;
                 bool __notSerialized_det = false;
-				SubItemToken __oldToken_det = NetObjectHelpers.WriteNetObject_Start(__value, writer, __options, ref __tag, ref __notSerialized_det);
+				SubItemToken __oldToken_det = NetObjectHelpers.WriteNetObject_Start(__value, writer, __options, out __tag, out __notSerialized_det);
                 if (__notSerialized_det)
                 {
                     ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, writer);

@@ -199,7 +199,7 @@ public sealed partial class FlightControlModel : TypeModel
                             // a string repeated across records can be stored once and later
                             // written as a reference key.
                             SubItemToken NavaidIdent__token__ = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(
-                                NavaidIdent, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, ref NavaidIdent__typeNameKey, ref NavaidIdent__isDynamicType
+                                NavaidIdent, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out NavaidIdent__typeNameKey, out NavaidIdent__isDynamicType
                             );
                             // The payload is written here only when the helper reports a dynamic
                             // type; otherwise the helper has already emitted what it needs, and
@@ -396,7 +396,7 @@ public sealed partial class FlightControlModel : TypeModel
                         else
                         {
                             SubItemToken NavaidIdent__token__ = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(
-                                NavaidIdent, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, ref NavaidIdent__typeNameKey, ref NavaidIdent__isDynamicType
+                                NavaidIdent, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out NavaidIdent__typeNameKey, out NavaidIdent__isDynamicType
                             );
                             if (NavaidIdent__isDynamicType)
                             {
@@ -574,7 +574,7 @@ public sealed partial class FlightControlModel : TypeModel
                         else
                         {
                             SubItemToken NavaidIdent__token__ = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(
-                                NavaidIdent, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, ref NavaidIdent__typeNameKey, ref NavaidIdent__isDynamicType
+                                NavaidIdent, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out NavaidIdent__typeNameKey, out NavaidIdent__isDynamicType
                             );
                             if (NavaidIdent__isDynamicType)
                             {

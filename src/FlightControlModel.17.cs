@@ -189,7 +189,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
             // The string is written as a reference. isStartGroup is true only the first time this
             // instance appears in the stream. Later repeats emit just a pointer to the first copy,
             // so the text is stored once.
-            var tok = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp, writer, netOpts, ref ptr, ref isStartGroup);
+            var tok = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp, writer, netOpts, out ptr, out isStartGroup);
             if(isStartGroup)
             {
                 AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.String, writer);
@@ -489,7 +489,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
             bool isStartGroup = false;
             // The first occurrence of an identifier writes its text. Repeats write only a
             // reference to it.
-            var tok = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp, writer, netOpts, ref ptr, ref isStartGroup);
+            var tok = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp, writer, netOpts, out ptr, out isStartGroup);
             if(isStartGroup)
             {
                 AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.String, writer);
@@ -680,7 +680,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
             int ptr = 0;
             bool isStartGroup = false;
             // Shared identifier strings are stored once. Later uses point back to the first copy.
-            var tok = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp, writer, netOpts, ref ptr, ref isStartGroup);
+            var tok = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp, writer, netOpts, out ptr, out isStartGroup);
             if(isStartGroup)
             {
                 AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.String, writer);

@@ -219,7 +219,7 @@ public sealed partial class FlightControlModel : TypeModel
 		}
 		else
 		{
-			SubItemToken token2 = NetObjectHelpers.WriteNetObject_Start(dmeIdent, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, ref num, ref flag);
+			SubItemToken token2 = NetObjectHelpers.WriteNetObject_Start(dmeIdent, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out num, out flag);
 			// flag is set only when this string has not been written before; otherwise
 			// WriteNetObject_Start has already emitted a reference to the earlier copy.
 			if (flag)
@@ -458,7 +458,7 @@ public sealed partial class FlightControlModel : TypeModel
 		}
 		else
 		{
-			val = NetObjectHelpers.WriteNetObject_Start(text, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, ref num, ref flag);
+			val = NetObjectHelpers.WriteNetObject_Start(text, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out num, out flag);
 			if (flag)
 			{
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, af);
@@ -474,7 +474,7 @@ public sealed partial class FlightControlModel : TypeModel
 		}
 		else
 		{
-			val = NetObjectHelpers.WriteNetObject_Start(text, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, ref num, ref flag);
+			val = NetObjectHelpers.WriteNetObject_Start(text, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out num, out flag);
 			if (flag)
 			{
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, af);
@@ -490,7 +490,7 @@ public sealed partial class FlightControlModel : TypeModel
 		}
 		else
 		{
-			val = NetObjectHelpers.WriteNetObject_Start(text, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, ref num, ref flag);
+			val = NetObjectHelpers.WriteNetObject_Start(text, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out num, out flag);
 			if (flag)
 			{
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, af);
@@ -534,7 +534,7 @@ public sealed partial class FlightControlModel : TypeModel
 		{
 			// The list itself is reference-tracked, so two waypoints sharing one List instance
 			// write it once and refer back to it afterwards.
-			SubItemToken token2 = NetObjectHelpers.WriteNetObject_Start(airways, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, ref num, ref flag);
+			SubItemToken token2 = NetObjectHelpers.WriteNetObject_Start(airways, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out num, out flag);
 			if (flag)
 			{
 				SubItemToken token3 = ProtoWriter.StartSubItem(null, true, af);
@@ -570,7 +570,7 @@ public sealed partial class FlightControlModel : TypeModel
 						// Each airway is tracked by reference as well, so an airway that appears
 						// in several waypoints is serialized in full only the first time; num3 and
 						// flag2 are reused for each item.
-						SubItemToken token4 = NetObjectHelpers.WriteNetObject_Start(airway, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, ref num3, ref flag2);
+						SubItemToken token4 = NetObjectHelpers.WriteNetObject_Start(airway, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out num3, out flag2);
 						if (flag2)
 						{
 							Write(airway, af);

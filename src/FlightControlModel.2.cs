@@ -418,7 +418,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
         if (type == null) {
             ProtoWriter.WriteFieldHeaderComplete(WireType.Null, writer);
         } else {
-            SubItemToken typeToken = NetObjectHelpers.WriteNetObject_Start(type, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, ref key, ref shouldWrite);
+            SubItemToken typeToken = NetObjectHelpers.WriteNetObject_Start(type, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out key, out shouldWrite);
             // shouldWrite is false when this Type was already written. Then only the reference
             // goes out, with no name.
             if (shouldWrite) {

@@ -113,7 +113,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
       // The identifier is written by reference, so equal text shared by several segments goes out
       // once and later uses carry only its key. hasValue comes back false when the key was already
       // emitted. In that case only the key is written.
-      var sub_token = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(__val2, dest, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | AqlaSerializer.BclHelpers.NetObjectOptions.LateSet, ref netObjectKey, ref hasValue);
+      var sub_token = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(__val2, dest, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | AqlaSerializer.BclHelpers.NetObjectOptions.LateSet, out netObjectKey, out hasValue);
       // The string body is written only on the first occurrence of this reference. Writing it
       // again would break the key-to-object mapping the reader builds.
       if (hasValue) {
@@ -230,19 +230,19 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
   {
     AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Variant, dest);
     switch (obj) {
-      case FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.NONE:
+      case FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.None:
         AqlaSerializer.ProtoWriter.WriteInt32(0, dest);
         break;
-      case FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.AT:
+      case FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.At:
         AqlaSerializer.ProtoWriter.WriteInt32(1, dest);
         break;
-      case FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.AB:
+      case FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.Above:
         AqlaSerializer.ProtoWriter.WriteInt32(2, dest);
         break;
-      case FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.MN:
+      case FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.Below:
         AqlaSerializer.ProtoWriter.WriteInt32(3, dest);
         break;
-      case FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.MX:
+      case FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.Between:
         AqlaSerializer.ProtoWriter.WriteInt32(4, dest);
         break;
       default:
@@ -262,15 +262,15 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
     var __enumRawValue = source.ReadInt32();
     switch (__enumRawValue) {
       case 0:
-        return FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.NONE;
+        return FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.None;
       case 1:
-        return FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.AT;
+        return FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.At;
       case 2:
-        return FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.AB;
+        return FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.Above;
       case 3:
-        return FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.MN;
+        return FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.Below;
       case 4:
-        return FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.MX;
+        return FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.Between;
       default:
         source.ThrowEnumException(typeof(FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType), __enumRawValue);
         break;
@@ -288,19 +288,19 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
   {
     AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Variant, dest);
     switch (obj) {
-      case FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.NONE:
+      case FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.None:
         AqlaSerializer.ProtoWriter.WriteInt32(0, dest);
         break;
-      case FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.AT:
+      case FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Minimum:
         AqlaSerializer.ProtoWriter.WriteInt32(1, dest);
         break;
-      case FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.AB:
+      case FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Maximum:
         AqlaSerializer.ProtoWriter.WriteInt32(2, dest);
         break;
-      case FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.MN:
+      case FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Mach:
         AqlaSerializer.ProtoWriter.WriteInt32(3, dest);
         break;
-      case FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.MX:
+      case FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Between:
         AqlaSerializer.ProtoWriter.WriteInt32(4, dest);
         break;
       default:
@@ -314,15 +314,15 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
     var __enumRawValue = source.ReadInt32();
     switch (__enumRawValue) {
       case 0:
-        return FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.NONE;
+        return FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.None;
       case 1:
-        return FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.AT;
+        return FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Minimum;
       case 2:
-        return FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.AB;
+        return FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Maximum;
       case 3:
-        return FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.MN;
+        return FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Mach;
       case 4:
-        return FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.MX;
+        return FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Between;
       default:
         source.ThrowEnumException(typeof(FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType), __enumRawValue);
         break;
@@ -338,16 +338,16 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
   {
     AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Variant, dest);
     switch (obj) {
-      case FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.NONE:
+      case FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.Normal:
         AqlaSerializer.ProtoWriter.WriteInt32(0, dest);
         break;
-      case FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.IDENT:
+      case FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.ClimbViaToEnd:
         AqlaSerializer.ProtoWriter.WriteInt32(1, dest);
         break;
-      case FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.EMPTY:
+      case FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.ClimbViaFromStart:
         AqlaSerializer.ProtoWriter.WriteInt32(2, dest);
         break;
-      case FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.SPEED_CHANGE:
+      case FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.Interim:
         AqlaSerializer.ProtoWriter.WriteInt32(3, dest);
         break;
       default:
@@ -361,13 +361,13 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
     var __enumRawValue = source.ReadInt32();
     switch (__enumRawValue) {
       case 0:
-        return FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.NONE;
+        return FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.Normal;
       case 1:
-        return FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.IDENT;
+        return FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.ClimbViaToEnd;
       case 2:
-        return FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.EMPTY;
+        return FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.ClimbViaFromStart;
       case 3:
-        return FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.SPEED_CHANGE;
+        return FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.Interim;
       default:
         source.ThrowEnumException(typeof(FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType), __enumRawValue);
         break;
@@ -444,7 +444,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
       var netObjectKey = default(int);
       // The taxi point is written by reference without LateSet, so holdings that share one point
       // write it once. The reader can then restore the same shared instance.
-      var sub_token = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(__val1, dest, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, ref netObjectKey, ref hasValue);
+      var sub_token = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(__val1, dest, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out netObjectKey, out hasValue);
       if (hasValue) {
         // The nested Write is called only on the first occurrence. Repeated points contribute just
         // their key.
@@ -461,13 +461,13 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
     if (__val2 != default(FlightControl.Data.Database.TaxiHolding.HoldingType)) {
       AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Variant, dest);
       FlightControl.Data.Database.TaxiHolding.HoldingType holdingType = __val2;
-      // Wire numbers are fixed here: LINE_UP is 0 and HOLDING_POINT is 1, independent of the
+      // Wire numbers are fixed here: EndToEnd is 0 and LeftRight is 1, independent of the
       // enum's own values. Renumbering them breaks existing files.
       switch (holdingType) {
-        case FlightControl.Data.Database.TaxiHolding.HoldingType.LINE_UP:
+        case FlightControl.Data.Database.TaxiHolding.HoldingType.EndToEnd:
           AqlaSerializer.ProtoWriter.WriteInt32(0, dest);
           break;
-        case FlightControl.Data.Database.TaxiHolding.HoldingType.HOLDING_POINT:
+        case FlightControl.Data.Database.TaxiHolding.HoldingType.LeftRight:
           AqlaSerializer.ProtoWriter.WriteInt32(1, dest);
           break;
         default:
@@ -485,6 +485,197 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
       AqlaSerializer.ProtoWriter.WriteDouble(__val3, dest);
     } else {
       AqlaSerializer.ProtoWriter.WriteFieldHeaderCancelBegin(dest);
+    }
+    AqlaSerializer.ProtoWriter.EndSubItem(actual_token, dest);
+  }
+
+  /// <summary>
+  /// Reads what Write(TaxiHolding) writes; the body of ReadRoot(TaxiHolding) without the root frame.
+  /// An empty item still returns a noted holding.
+  /// </summary>
+  private static FlightControl.Data.Database.TaxiHolding Read(FlightControl.Data.Database.TaxiHolding obj, AqlaSerializer.ProtoReader src)
+  {
+    var actual_token = AqlaSerializer.ProtoReader.StartSubItem(src);
+    int fieldNumber;
+    while ((fieldNumber = src.ReadFieldHeader()) > 0) {
+      if (obj == null) { obj = new FlightControl.Data.Database.TaxiHolding(); AqlaSerializer.ProtoReader.NoteObject(obj, src); }
+      switch (fieldNumber) {
+        case 1: obj.TaxiPoint = ReadNetItem(obj.TaxiPoint, src, 51, Read); break;
+        case 2: obj.Type = Read(obj.Type, src); break;
+        case 3: obj.Direction = src.ReadDouble(); break;
+        default: src.SkipField(); break;
+      }
+    }
+    if (obj == null) { obj = new FlightControl.Data.Database.TaxiHolding(); AqlaSerializer.ProtoReader.NoteObject(obj, src); }
+    AqlaSerializer.ProtoReader.EndSubItem(actual_token, src);
+    return obj;
+  }
+
+  /// <summary>
+  /// The wire numbers of WriteRoot(HoldingType): EndToEnd 0, LeftRight 1. The caller has begun the
+  /// field.
+  /// </summary>
+  private static void Write(FlightControl.Data.Database.TaxiHolding.HoldingType obj, AqlaSerializer.ProtoWriter dest)
+  {
+    AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Variant, dest);
+    switch (obj) {
+      case FlightControl.Data.Database.TaxiHolding.HoldingType.EndToEnd:
+        AqlaSerializer.ProtoWriter.WriteInt32(0, dest);
+        break;
+      case FlightControl.Data.Database.TaxiHolding.HoldingType.LeftRight:
+        AqlaSerializer.ProtoWriter.WriteInt32(1, dest);
+        break;
+      default:
+        AqlaSerializer.ProtoWriter.ThrowEnumException(dest, obj);
+        break;
+    }
+  }
+
+  private static FlightControl.Data.Database.TaxiHolding.HoldingType Read(FlightControl.Data.Database.TaxiHolding.HoldingType obj, AqlaSerializer.ProtoReader source)
+  {
+    var __enumRawValue = source.ReadInt32();
+    switch (__enumRawValue) {
+      case 0:
+        return FlightControl.Data.Database.TaxiHolding.HoldingType.EndToEnd;
+      case 1:
+        return FlightControl.Data.Database.TaxiHolding.HoldingType.LeftRight;
+      default:
+        source.ThrowEnumException(typeof(FlightControl.Data.Database.TaxiHolding.HoldingType), __enumRawValue);
+        break;
+    }
+    return default(FlightControl.Data.Database.TaxiHolding.HoldingType);
+  }
+
+  /// <summary>
+  /// The body of WriteRoot(SourceFile) without the root frame: field 1 is the path, a
+  /// reference-tracked string, or Null.
+  /// </summary>
+  private static void Write(FlightControl.Data.Database.SourceFile obj, AqlaSerializer.ProtoWriter dest)
+  {
+    var actual_token = AqlaSerializer.ProtoWriter.StartSubItem(obj, true, dest);
+    if (obj.GetType() != typeof(FlightControl.Data.Database.SourceFile)) AqlaSerializer.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(FlightControl.Data.Database.SourceFile), obj.GetType());
+    AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(1, dest);
+    var __val1 = obj.Path;
+    if (__val1 != null) {
+      var hasValue = default(bool);
+      var netObjectKey = default(int);
+      var sub_token = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(__val1, dest, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | AqlaSerializer.BclHelpers.NetObjectOptions.LateSet, out netObjectKey, out hasValue);
+      if (hasValue) {
+        AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.String, dest);
+        AqlaSerializer.ProtoWriter.WriteString(__val1, dest);
+      }
+      AqlaSerializer.ProtoWriter.EndSubItem(sub_token, dest);
+    } else {
+      AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(AqlaSerializer.WireType.Null, dest);
+    }
+    AqlaSerializer.ProtoWriter.EndSubItem(actual_token, dest);
+  }
+
+  /// <summary>
+  /// The body of ReadRoot(SourceFile) without the root frame. Unknown fields are skipped, and an
+  /// empty item still returns a noted source file.
+  /// </summary>
+  private static FlightControl.Data.Database.SourceFile Read(FlightControl.Data.Database.SourceFile obj, AqlaSerializer.ProtoReader src)
+  {
+    var actual_token = AqlaSerializer.ProtoReader.StartSubItem(src);
+    int fieldNumber;
+    while ((fieldNumber = src.ReadFieldHeader()) > 0) {
+      if (obj == null) { obj = new FlightControl.Data.Database.SourceFile(); AqlaSerializer.ProtoReader.NoteObject(obj, src); }
+      if (fieldNumber == 1) obj.Path = ReadNetString(src);
+      else src.SkipField();
+    }
+    if (obj == null) { obj = new FlightControl.Data.Database.SourceFile(); AqlaSerializer.ProtoReader.NoteObject(obj, src); }
+    AqlaSerializer.ProtoReader.EndSubItem(actual_token, src);
+    return obj;
+  }
+
+  /// <summary>
+  /// Writes what Read(Marker) reads: fields 1 to 5, then the source data as 101 and 102. Zero
+  /// numbers and the default kind are cancelled; a null string or list is written as Null.
+  /// </summary>
+  private static void Write(FlightControl.Data.Database.Marker obj, AqlaSerializer.ProtoWriter dest)
+  {
+    var hasValue = default(bool);
+    var netObjectKey = default(int);
+    var actual_token = AqlaSerializer.ProtoWriter.StartSubItem(obj, true, dest);
+    if (obj.GetType() != typeof(FlightControl.Data.Database.Marker)) AqlaSerializer.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(FlightControl.Data.Database.Marker), obj.GetType());
+    AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(1, dest);
+    var __val1 = obj.Latitude;
+    if (__val1 != default(double)) {
+      AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Fixed64, dest);
+      AqlaSerializer.ProtoWriter.WriteDouble(__val1, dest);
+    } else {
+      AqlaSerializer.ProtoWriter.WriteFieldHeaderCancelBegin(dest);
+    }
+    AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(2, dest);
+    var __val2 = obj.Longitude;
+    if (__val2 != default(double)) {
+      AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Fixed64, dest);
+      AqlaSerializer.ProtoWriter.WriteDouble(__val2, dest);
+    } else {
+      AqlaSerializer.ProtoWriter.WriteFieldHeaderCancelBegin(dest);
+    }
+    AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(3, dest);
+    var __val3 = obj.Elevation;
+    if (__val3 != default(float)) {
+      AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Fixed32, dest);
+      AqlaSerializer.ProtoWriter.WriteSingle(__val3, dest);
+    } else {
+      AqlaSerializer.ProtoWriter.WriteFieldHeaderCancelBegin(dest);
+    }
+    AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(4, dest);
+    var __val4 = obj.Heading;
+    if (__val4 != default(float)) {
+      AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Fixed32, dest);
+      AqlaSerializer.ProtoWriter.WriteSingle(__val4, dest);
+    } else {
+      AqlaSerializer.ProtoWriter.WriteFieldHeaderCancelBegin(dest);
+    }
+    AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(5, dest);
+    var __val5 = obj.Type;
+    if (__val5 != default(FlightControl.Data.Database.Marker.MarkerType)) {
+      Write(__val5, dest);
+    } else {
+      AqlaSerializer.ProtoWriter.WriteFieldHeaderCancelBegin(dest);
+    }
+    AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(101, dest);
+    var __val101 = obj.SourceFile;
+    if (__val101 != null) {
+      var sub_token = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(__val101, dest, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | AqlaSerializer.BclHelpers.NetObjectOptions.LateSet, out netObjectKey, out hasValue);
+      if (hasValue) {
+        AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.String, dest);
+        AqlaSerializer.ProtoWriter.WriteString(__val101, dest);
+      }
+      AqlaSerializer.ProtoWriter.EndSubItem(sub_token, dest);
+    } else {
+      AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(AqlaSerializer.WireType.Null, dest);
+    }
+    AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(102, dest);
+    var __val102 = obj.SourceFiles;
+    if (__val102 != null) {
+      // The list is a reference-tracked sub-item holding the count as field 3 and the items under
+      // one field 1, as in Write(Airport).
+      var sub_token = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(__val102, dest, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out netObjectKey, out hasValue);
+      if (hasValue) {
+        var list_token = AqlaSerializer.ProtoWriter.StartSubItem(null, true, dest);
+        if (__val102.Count > 0) {
+          AqlaSerializer.ProtoWriter.WriteFieldHeader(3, AqlaSerializer.WireType.Variant, dest);
+          AqlaSerializer.ProtoWriter.WriteInt32(__val102.Count, dest);
+        }
+        for (int i = 0; i < __val102.Count; i++) {
+          if (i == 0) AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(1, dest);
+          else AqlaSerializer.ProtoWriter.WriteFieldHeaderBeginIgnored(dest);
+          var item_token = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(__val102[i], dest, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out netObjectKey, out hasValue);
+          if (hasValue) {
+            Write(__val102[i], dest);
+          }
+          AqlaSerializer.ProtoWriter.EndSubItem(item_token, dest);
+        }
+        AqlaSerializer.ProtoWriter.EndSubItem(list_token, dest);
+      }
+      AqlaSerializer.ProtoWriter.EndSubItem(sub_token, dest);
+    } else {
+      AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(AqlaSerializer.WireType.Null, dest);
     }
     AqlaSerializer.ProtoWriter.EndSubItem(actual_token, dest);
   }

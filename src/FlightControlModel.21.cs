@@ -103,19 +103,19 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                 switch(rawType)
                 {
                     case 0:
-                        markerType = FlightControl.Data.Database.Marker.MarkerType.airway;
+                        markerType = FlightControl.Data.Database.Marker.MarkerType.None;
                         break;
                     case 1:
-                        markerType = FlightControl.Data.Database.Marker.MarkerType.flightPlan;
+                        markerType = FlightControl.Data.Database.Marker.MarkerType.TaxiStart;
                         break;
                     case 2:
-                        markerType = FlightControl.Data.Database.Marker.MarkerType.holding;
+                        markerType = FlightControl.Data.Database.Marker.MarkerType.TaxiStop;
                         break;
                     case 3:
-                        markerType = FlightControl.Data.Database.Marker.MarkerType.holdingSpeci;
+                        markerType = FlightControl.Data.Database.Marker.MarkerType.HoldingStart;
                         break;
                     case 4:
-                        markerType = FlightControl.Data.Database.Marker.MarkerType.holdingVisual;
+                        markerType = FlightControl.Data.Database.Marker.MarkerType.HoldingStop;
                         break;
                     default:
                         reader.ThrowEnumException(typeof(FlightControl.Data.Database.Marker.MarkerType), rawType);
@@ -785,19 +785,19 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
         AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Variant, writer);
         switch(value)
         {
-            case FlightControl.Data.Database.Marker.MarkerType.airway:
+            case FlightControl.Data.Database.Marker.MarkerType.None:
                 AqlaSerializer.ProtoWriter.WriteInt32(0, writer);
                 break;
-            case FlightControl.Data.Database.Marker.MarkerType.flightPlan:
+            case FlightControl.Data.Database.Marker.MarkerType.TaxiStart:
                 AqlaSerializer.ProtoWriter.WriteInt32(1, writer);
                 break;
-            case FlightControl.Data.Database.Marker.MarkerType.holding:
+            case FlightControl.Data.Database.Marker.MarkerType.TaxiStop:
                 AqlaSerializer.ProtoWriter.WriteInt32(2, writer);
                 break;
-            case FlightControl.Data.Database.Marker.MarkerType.holdingSpeci:
+            case FlightControl.Data.Database.Marker.MarkerType.HoldingStart:
                 AqlaSerializer.ProtoWriter.WriteInt32(3, writer);
                 break;
-            case FlightControl.Data.Database.Marker.MarkerType.holdingVisual:
+            case FlightControl.Data.Database.Marker.MarkerType.HoldingStop:
                 AqlaSerializer.ProtoWriter.WriteInt32(4, writer);
                 break;
             default:
@@ -820,19 +820,19 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
         switch(rawValue)
         {
             case 0:
-                markerType = FlightControl.Data.Database.Marker.MarkerType.airway;
+                markerType = FlightControl.Data.Database.Marker.MarkerType.None;
                 break;
             case 1:
-                markerType = FlightControl.Data.Database.Marker.MarkerType.flightPlan;
+                markerType = FlightControl.Data.Database.Marker.MarkerType.TaxiStart;
                 break;
             case 2:
-                markerType = FlightControl.Data.Database.Marker.MarkerType.holding;
+                markerType = FlightControl.Data.Database.Marker.MarkerType.TaxiStop;
                 break;
             case 3:
-                markerType = FlightControl.Data.Database.Marker.MarkerType.holdingSpeci;
+                markerType = FlightControl.Data.Database.Marker.MarkerType.HoldingStart;
                 break;
             case 4:
-                markerType = FlightControl.Data.Database.Marker.MarkerType.holdingVisual;
+                markerType = FlightControl.Data.Database.Marker.MarkerType.HoldingStop;
                 break;
             default:
                 reader.ThrowEnumException(typeof(FlightControl.Data.Database.Marker.MarkerType), rawValue);

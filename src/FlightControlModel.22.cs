@@ -50,7 +50,7 @@ static void Write(FlightControl.Data.Database.Vor instance, ProtoWriter dest)
                     // Strings are written as references. When tmp0 comes back false, the same
                     // string was already emitted earlier in the stream and only a back-reference
                     // is written. Repeated idents and regions are therefore stored once.
-                    SubItemToken token1_Object = NetObjectHelpers.WriteNetObject_Start(tmp1, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, ref objTypeKey0, ref tmp0);
+                    SubItemToken token1_Object = NetObjectHelpers.WriteNetObject_Start(tmp1, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out objTypeKey0, out tmp0);
                     if (tmp0)
                     {
                     ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, dest);
@@ -66,7 +66,7 @@ static void Write(FlightControl.Data.Database.Vor instance, ProtoWriter dest)
                     }
                     else
                     {
-                    SubItemToken token1_Object4 = NetObjectHelpers.WriteNetObject_Start(tmp1, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, ref objTypeKey0, ref tmp0);
+                    SubItemToken token1_Object4 = NetObjectHelpers.WriteNetObject_Start(tmp1, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out objTypeKey0, out tmp0);
                     if (tmp0)
                     {
                     ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, dest);
@@ -214,7 +214,7 @@ static void Write(FlightControl.Data.Database.Vor instance, ProtoWriter dest)
                     }
                     else
                     {
-                    SubItemToken token34_Object = NetObjectHelpers.WriteNetObject_Start(tmp1, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, ref objTypeKey0, ref tmp0);
+                    SubItemToken token34_Object = NetObjectHelpers.WriteNetObject_Start(tmp1, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out objTypeKey0, out tmp0);
                     if (tmp0)
                     {
                     ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, dest);
@@ -232,7 +232,7 @@ static void Write(FlightControl.Data.Database.Vor instance, ProtoWriter dest)
                     }
                     else
                     {
-                    SubItemToken token37_Object = NetObjectHelpers.WriteNetObject_Start(tmp1, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, ref objTypeKey0, ref tmp0);
+                    SubItemToken token37_Object = NetObjectHelpers.WriteNetObject_Start(tmp1, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out objTypeKey0, out tmp0);
                     if (tmp0)
                     {
                     ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, dest);
@@ -250,7 +250,7 @@ static void Write(FlightControl.Data.Database.Vor instance, ProtoWriter dest)
                     {
                     // Unlike the strings, this call omits LateSet, so the list reference is
                     // resolved when it is read rather than assigned afterwards.
-                    SubItemToken token40_Collection = NetObjectHelpers.WriteNetObject_Start(tmp40, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, ref objTypeKey0, ref tmp0);
+                    SubItemToken token40_Collection = NetObjectHelpers.WriteNetObject_Start(tmp40, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out objTypeKey0, out tmp0);
                     if (tmp0)
                     {
                     {
@@ -283,7 +283,7 @@ static void Write(FlightControl.Data.Database.Vor instance, ProtoWriter dest)
                     tmp46 = tmp41[i4];
                     // Each SourceFile is tracked by reference. When the same file object appears
                     // again, a back-reference is written instead of a second copy.
-                    SubItemToken tmp47 = NetObjectHelpers.WriteNetObject_Start(tmp46, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, ref objTypeKey45, ref tmp45);
+                    SubItemToken tmp47 = NetObjectHelpers.WriteNetObject_Start(tmp46, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out objTypeKey45, out tmp45);
                     // Element content is written by the SourceFile overload of Write, and only on
                     // the element's first occurrence.
                     if (tmp45) Write(tmp46, dest);

@@ -194,12 +194,12 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 				// to one VorType, so the stored numbers 0 to 5 must keep their meaning.
 				key2 = source.ReadInt32();
 				switch (key2) {
-				case 0: vorType = global::FlightControl.Data.Database.Vor.VorType.NAV; break;
+				case 0: vorType = global::FlightControl.Data.Database.Vor.VorType.Unknown; break;
 				case 1: vorType = global::FlightControl.Data.Database.Vor.VorType.VOR; break;
 				case 2: vorType = global::FlightControl.Data.Database.Vor.VorType.VOR_DME; break;
-				case 3: vorType = global::FlightControl.Data.Database.Vor.VorType.VORTAC; break;
-				case 4: vorType = global::FlightControl.Data.Database.Vor.VorType.DME; break;
-				case 5: vorType = global::FlightControl.Data.Database.Vor.VorType.TACAN; break;
+				case 3: vorType = global::FlightControl.Data.Database.Vor.VorType.DME; break;
+				case 4: vorType = global::FlightControl.Data.Database.Vor.VorType.TACAN; break;
+				case 5: vorType = global::FlightControl.Data.Database.Vor.VorType.VORTAC; break;
 				// An unknown number, such as 6 from newer data, throws rather than falling back to
 				// a default kind. The record is not partly kept.
 				default: source.ThrowEnumException(typeof (global::FlightControl.Data.Database.Vor.VorType), key2); break;

@@ -10,17 +10,17 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
         // Enum members are mapped to fixed wire numbers, not to their underlying values, so
         // reordering or renumbering the enum does not change the stream; adding a member requires
         // a new branch here and in Read, or writing it throws.
-        if (value == Vor.VorType.None)
+        if (value == Vor.VorType.Unknown)
             AqlaSerializer.ProtoWriter.WriteInt32(0, writer);
-        else if (value == Vor.VorType.Vor)
+        else if (value == Vor.VorType.VOR)
             AqlaSerializer.ProtoWriter.WriteInt32(1, writer);
-        else if (value == Vor.VorType.Dme)
+        else if (value == Vor.VorType.VOR_DME)
             AqlaSerializer.ProtoWriter.WriteInt32(2, writer);
-        else if (value == Vor.VorType.Tacan)
+        else if (value == Vor.VorType.DME)
             AqlaSerializer.ProtoWriter.WriteInt32(3, writer);
-        else if (value == Vor.VorType.VorTac)
+        else if (value == Vor.VorType.TACAN)
             AqlaSerializer.ProtoWriter.WriteInt32(4, writer);
-        else if (value == Vor.VorType.VorDme)
+        else if (value == Vor.VorType.VORTAC)
             AqlaSerializer.ProtoWriter.WriteInt32(5, writer);
         else
             AqlaSerializer.ProtoWriter.ThrowEnumException(writer, value);
@@ -36,17 +36,17 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
         // Must stay the exact inverse of the Write mapping above; any number outside 0 to 5 throws
         // instead of producing an undefined enum value.
         if (raw == 0)
-            result = Vor.VorType.None;
+            result = Vor.VorType.Unknown;
         else if (raw == 1)
-            result = Vor.VorType.Vor;
+            result = Vor.VorType.VOR;
         else if (raw == 2)
-            result = Vor.VorType.Dme;
+            result = Vor.VorType.VOR_DME;
         else if (raw == 3)
-            result = Vor.VorType.Tacan;
+            result = Vor.VorType.DME;
         else if (raw == 4)
-            result = Vor.VorType.VorTac;
+            result = Vor.VorType.TACAN;
         else if (raw == 5)
-            result = Vor.VorType.VorDme;
+            result = Vor.VorType.VORTAC;
         else
             reader.ThrowEnumException(typeof(Vor.VorType), raw);
         return result;
@@ -91,7 +91,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
             // Strings are written as tracked references: writeContent is false when the same
             // instance was already written, in which case only the reference key goes out and the
             // text is not repeated.
-            objectToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(text, writer, stringOptions, ref objectKey, ref writeContent);
+            objectToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(text, writer, stringOptions, out objectKey, out writeContent);
             if (writeContent)
             {
                 AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.String, writer);
@@ -110,7 +110,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
         }
         else
         {
-            objectToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(text, writer, stringOptions, ref objectKey, ref writeContent);
+            objectToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(text, writer, stringOptions, out objectKey, out writeContent);
             if (writeContent)
             {
                 AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.String, writer);
@@ -220,7 +220,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
         }
         else
         {
-            objectToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(text, writer, stringOptions, ref objectKey, ref writeContent);
+            objectToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(text, writer, stringOptions, out objectKey, out writeContent);
             if (writeContent)
             {
                 AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.String, writer);
@@ -237,7 +237,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
         }
         else
         {
-            objectToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(text, writer, stringOptions, ref objectKey, ref writeContent);
+            objectToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(text, writer, stringOptions, out objectKey, out writeContent);
             if (writeContent)
             {
                 AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.String, writer);
@@ -254,7 +254,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
         }
         else
         {
-            objectToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(sourceFiles, writer, listOptions, ref objectKey, ref writeContent);
+            objectToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(sourceFiles, writer, listOptions, out objectKey, out writeContent);
             if (writeContent)
             {
                 AqlaSerializer.SubItemToken listToken = AqlaSerializer.ProtoWriter.StartSubItem(null, true, writer);
@@ -286,7 +286,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                         SourceFile item = list[index];
                         // Items use their own key and flag so that tracking a list element does
                         // not clobber the state of the enclosing list object.
-                        AqlaSerializer.SubItemToken itemToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(item, writer, listOptions, ref itemKey, ref writeItem);
+                        AqlaSerializer.SubItemToken itemToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(item, writer, listOptions, out itemKey, out writeItem);
                         if (writeItem)
                         {
                             // The item body is written only the first time this SourceFile

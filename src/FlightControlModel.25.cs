@@ -226,31 +226,31 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                     {
                         case 0:
                             {
-                                global::FlightControl.Data.Database.Ndb.NdbType ndbType = global::FlightControl.Data.Database.Ndb.NdbType.NDB;
+                                global::FlightControl.Data.Database.Ndb.NdbType ndbType = global::FlightControl.Data.Database.Ndb.NdbType.None;
                                 me.Type = ndbType;
                                 break;
                             }
                         case 1:
                             {
-                                global::FlightControl.Data.Database.Ndb.NdbType ndbType = global::FlightControl.Data.Database.Ndb.NdbType.ILS_NDB_MARKER;
+                                global::FlightControl.Data.Database.Ndb.NdbType ndbType = global::FlightControl.Data.Database.Ndb.NdbType.ILS;
                                 me.Type = ndbType;
                                 break;
                             }
                         case 2:
                             {
-                                global::FlightControl.Data.Database.Ndb.NdbType ndbType = global::FlightControl.Data.Database.Ndb.NdbType.COMPASS_POINT;
+                                global::FlightControl.Data.Database.Ndb.NdbType ndbType = global::FlightControl.Data.Database.Ndb.NdbType.L;
                                 me.Type = ndbType;
                                 break;
                             }
                         case 3:
                             {
-                                global::FlightControl.Data.Database.Ndb.NdbType ndbType = global::FlightControl.Data.Database.Ndb.NdbType.VOR_DME;
+                                global::FlightControl.Data.Database.Ndb.NdbType ndbType = global::FlightControl.Data.Database.Ndb.NdbType.LDM;
                                 me.Type = ndbType;
                                 break;
                             }
                         case 4:
                             {
-                                global::FlightControl.Data.Database.Ndb.NdbType ndbType = global::FlightControl.Data.Database.Ndb.NdbType.GPS_WAYPOINT;
+                                global::FlightControl.Data.Database.Ndb.NdbType ndbType = global::FlightControl.Data.Database.Ndb.NdbType.LM;
                                 me.Type = ndbType;
                                 break;
                             }

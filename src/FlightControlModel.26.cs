@@ -1,5 +1,4 @@
 using FlightControl.Data.Database;
-using FlightControl.Data.Database.Ndb;
 using System.Collections;
 using System.Collections.Generic;
 using System;
@@ -20,19 +19,19 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
     // instead of writing.
     switch (value)
     {
-      case FlightControl.Data.Database.Ndb.NdbType.ReserveType0:
+      case FlightControl.Data.Database.Ndb.NdbType.None:
         AqlaSerializer.ProtoWriter.WriteInt32(0, writer);
         break;
-      case FlightControl.Data.Database.Ndb.NdbType.AirportListNdb:
+      case FlightControl.Data.Database.Ndb.NdbType.ILS:
         AqlaSerializer.ProtoWriter.WriteInt32(1, writer);
         break;
-      case FlightControl.Data.Database.Ndb.NdbType.Airport:
+      case FlightControl.Data.Database.Ndb.NdbType.L:
         AqlaSerializer.ProtoWriter.WriteInt32(2, writer);
         break;
-      case FlightControl.Data.Database.Ndb.NdbType.Runway:
+      case FlightControl.Data.Database.Ndb.NdbType.LDM:
         AqlaSerializer.ProtoWriter.WriteInt32(3, writer);
         break;
-      case FlightControl.Data.Database.Ndb.NdbType.Undefined:
+      case FlightControl.Data.Database.Ndb.NdbType.LM:
         AqlaSerializer.ProtoWriter.WriteInt32(4, writer);
         break;
       default:
@@ -52,19 +51,19 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
     switch (wireValue)
     {
       case 0:
-        ndbType = FlightControl.Data.Database.Ndb.NdbType.ReserveType0;
+        ndbType = FlightControl.Data.Database.Ndb.NdbType.None;
         break;
       case 1:
-        ndbType = FlightControl.Data.Database.Ndb.NdbType.AirportListNdb;
+        ndbType = FlightControl.Data.Database.Ndb.NdbType.ILS;
         break;
       case 2:
-        ndbType = FlightControl.Data.Database.Ndb.NdbType.Airport;
+        ndbType = FlightControl.Data.Database.Ndb.NdbType.L;
         break;
       case 3:
-        ndbType = FlightControl.Data.Database.Ndb.NdbType.Runway;
+        ndbType = FlightControl.Data.Database.Ndb.NdbType.LDM;
         break;
       case 4:
-        ndbType = FlightControl.Data.Database.Ndb.NdbType.Undefined;
+        ndbType = FlightControl.Data.Database.Ndb.NdbType.LM;
         break;
       // An unknown stored number throws, so data written with a newer member list cannot be read
       // here until a matching case is added.

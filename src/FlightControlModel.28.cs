@@ -10,8 +10,8 @@ public sealed partial class FlightControlModel : TypeModel
 {
     /// <summary>
     /// Maps each AirspaceType member to a fixed wire number rather than its CLR value, so
-    /// renumbering the enum does not change saved files. The wire numbers are 0 to 23 for Ala01 to
-    /// Ala24 and 101 to 104 for R, Tma, Atz and Cta; the gap between 23 and 101 is part of the
+    /// renumbering the enum does not change saved files. The wire numbers are 0 to 23 for NotSpecified to
+    /// TFR and 101 to 104 for TMA, MOA, SUA and APR; the gap between 23 and 101 is part of the
     /// format and must be kept.
     /// </summary>
     private static void Write(FlightControl.Data.Database.Airspace.AirspaceType obj, ProtoWriter dest)
@@ -19,115 +19,115 @@ public sealed partial class FlightControlModel : TypeModel
         ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, dest);
         switch (obj)
         {
-            case FlightControl.Data.Database.Airspace.AirspaceType.Ala01:
+            case FlightControl.Data.Database.Airspace.AirspaceType.NotSpecified:
                 ProtoWriter.WriteInt32(0, dest);
                 break;
 
-            case FlightControl.Data.Database.Airspace.AirspaceType.Ala02:
+            case FlightControl.Data.Database.Airspace.AirspaceType.ClassA:
                 ProtoWriter.WriteInt32(1, dest);
                 break;
 
-            case FlightControl.Data.Database.Airspace.AirspaceType.Ala03:
+            case FlightControl.Data.Database.Airspace.AirspaceType.ClassB:
                 ProtoWriter.WriteInt32(2, dest);
                 break;
 
-            case FlightControl.Data.Database.Airspace.AirspaceType.Ala04:
+            case FlightControl.Data.Database.Airspace.AirspaceType.ClassC:
                 ProtoWriter.WriteInt32(3, dest);
                 break;
 
-            case FlightControl.Data.Database.Airspace.AirspaceType.Ala05:
+            case FlightControl.Data.Database.Airspace.AirspaceType.ClassD:
                 ProtoWriter.WriteInt32(4, dest);
                 break;
 
-            case FlightControl.Data.Database.Airspace.AirspaceType.Ala06:
+            case FlightControl.Data.Database.Airspace.AirspaceType.ClassE:
                 ProtoWriter.WriteInt32(5, dest);
                 break;
 
-            case FlightControl.Data.Database.Airspace.AirspaceType.Ala07:
+            case FlightControl.Data.Database.Airspace.AirspaceType.ClassF:
                 ProtoWriter.WriteInt32(6, dest);
                 break;
 
-            case FlightControl.Data.Database.Airspace.AirspaceType.Ala08:
+            case FlightControl.Data.Database.Airspace.AirspaceType.ClassG:
                 ProtoWriter.WriteInt32(7, dest);
                 break;
 
-            case FlightControl.Data.Database.Airspace.AirspaceType.Ala09:
+            case FlightControl.Data.Database.Airspace.AirspaceType.Danger:
                 ProtoWriter.WriteInt32(8, dest);
                 break;
 
-            case FlightControl.Data.Database.Airspace.AirspaceType.Ala10:
+            case FlightControl.Data.Database.Airspace.AirspaceType.Restricted:
                 ProtoWriter.WriteInt32(9, dest);
                 break;
 
-            case FlightControl.Data.Database.Airspace.AirspaceType.Ala11:
+            case FlightControl.Data.Database.Airspace.AirspaceType.Prohibited:
                 ProtoWriter.WriteInt32(10, dest);
                 break;
 
-            case FlightControl.Data.Database.Airspace.AirspaceType.Ala12:
+            case FlightControl.Data.Database.Airspace.AirspaceType.CTR:
                 ProtoWriter.WriteInt32(11, dest);
                 break;
 
-            case FlightControl.Data.Database.Airspace.AirspaceType.Ala13:
+            case FlightControl.Data.Database.Airspace.AirspaceType.TMZ:
                 ProtoWriter.WriteInt32(12, dest);
                 break;
 
-            case FlightControl.Data.Database.Airspace.AirspaceType.Ala14:
+            case FlightControl.Data.Database.Airspace.AirspaceType.RMZ:
                 ProtoWriter.WriteInt32(13, dest);
                 break;
 
-            case FlightControl.Data.Database.Airspace.AirspaceType.Ala15:
+            case FlightControl.Data.Database.Airspace.AirspaceType.Undefined:
                 ProtoWriter.WriteInt32(14, dest);
                 break;
 
-            case FlightControl.Data.Database.Airspace.AirspaceType.Ala16:
+            case FlightControl.Data.Database.Airspace.AirspaceType.ATZ:
                 ProtoWriter.WriteInt32(15, dest);
                 break;
 
-            case FlightControl.Data.Database.Airspace.AirspaceType.Ala17:
+            case FlightControl.Data.Database.Airspace.AirspaceType.MATZ:
                 ProtoWriter.WriteInt32(16, dest);
                 break;
 
-            case FlightControl.Data.Database.Airspace.AirspaceType.Ala18:
+            case FlightControl.Data.Database.Airspace.AirspaceType.AWY:
                 ProtoWriter.WriteInt32(17, dest);
                 break;
 
-            case FlightControl.Data.Database.Airspace.AirspaceType.Ala19:
+            case FlightControl.Data.Database.Airspace.AirspaceType.MTR:
                 ProtoWriter.WriteInt32(18, dest);
                 break;
 
-            case FlightControl.Data.Database.Airspace.AirspaceType.Ala20:
+            case FlightControl.Data.Database.Airspace.AirspaceType.TRA:
                 ProtoWriter.WriteInt32(19, dest);
                 break;
 
-            case FlightControl.Data.Database.Airspace.AirspaceType.Ala21:
+            case FlightControl.Data.Database.Airspace.AirspaceType.TSA:
                 ProtoWriter.WriteInt32(20, dest);
                 break;
 
-            case FlightControl.Data.Database.Airspace.AirspaceType.Ala22:
+            case FlightControl.Data.Database.Airspace.AirspaceType.FIS:
                 ProtoWriter.WriteInt32(21, dest);
                 break;
 
-            case FlightControl.Data.Database.Airspace.AirspaceType.Ala23:
+            case FlightControl.Data.Database.Airspace.AirspaceType.ADIZ:
                 ProtoWriter.WriteInt32(22, dest);
                 break;
 
-            case FlightControl.Data.Database.Airspace.AirspaceType.Ala24:
+            case FlightControl.Data.Database.Airspace.AirspaceType.TFR:
                 ProtoWriter.WriteInt32(23, dest);
                 break;
 
-            case FlightControl.Data.Database.Airspace.AirspaceType.R:
+            case FlightControl.Data.Database.Airspace.AirspaceType.TMA:
                 ProtoWriter.WriteInt32(101, dest);
                 break;
 
-            case FlightControl.Data.Database.Airspace.AirspaceType.Tma:
+            case FlightControl.Data.Database.Airspace.AirspaceType.MOA:
                 ProtoWriter.WriteInt32(102, dest);
                 break;
 
-            case FlightControl.Data.Database.Airspace.AirspaceType.Atz:
+            case FlightControl.Data.Database.Airspace.AirspaceType.SUA:
                 ProtoWriter.WriteInt32(103, dest);
                 break;
 
-            case FlightControl.Data.Database.Airspace.AirspaceType.Cta:
+            case FlightControl.Data.Database.Airspace.AirspaceType.APR:
                 ProtoWriter.WriteInt32(104, dest);
                 break;
 
@@ -152,115 +152,115 @@ public sealed partial class FlightControlModel : TypeModel
         switch (key)
         {
             case 0:
-                result = FlightControl.Data.Database.Airspace.AirspaceType.Ala01;
+                result = FlightControl.Data.Database.Airspace.AirspaceType.NotSpecified;
                 break;
 
             case 1:
-                result = FlightControl.Data.Database.Airspace.AirspaceType.Ala02;
+                result = FlightControl.Data.Database.Airspace.AirspaceType.ClassA;
                 break;
 
             case 2:
-                result = FlightControl.Data.Database.Airspace.AirspaceType.Ala03;
+                result = FlightControl.Data.Database.Airspace.AirspaceType.ClassB;
                 break;
 
             case 3:
-                result = FlightControl.Data.Database.Airspace.AirspaceType.Ala04;
+                result = FlightControl.Data.Database.Airspace.AirspaceType.ClassC;
                 break;
 
             case 4:
-                result = FlightControl.Data.Database.Airspace.AirspaceType.Ala05;
+                result = FlightControl.Data.Database.Airspace.AirspaceType.ClassD;
                 break;
 
             case 5:
-                result = FlightControl.Data.Database.Airspace.AirspaceType.Ala06;
+                result = FlightControl.Data.Database.Airspace.AirspaceType.ClassE;
                 break;
 
             case 6:
-                result = FlightControl.Data.Database.Airspace.AirspaceType.Ala07;
+                result = FlightControl.Data.Database.Airspace.AirspaceType.ClassF;
                 break;
 
             case 7:
-                result = FlightControl.Data.Database.Airspace.AirspaceType.Ala08;
+                result = FlightControl.Data.Database.Airspace.AirspaceType.ClassG;
                 break;
 
             case 8:
-                result = FlightControl.Data.Database.Airspace.AirspaceType.Ala09;
+                result = FlightControl.Data.Database.Airspace.AirspaceType.Danger;
                 break;
 
             case 9:
-                result = FlightControl.Data.Database.Airspace.AirspaceType.Ala10;
+                result = FlightControl.Data.Database.Airspace.AirspaceType.Restricted;
                 break;
 
             case 10:
-                result = FlightControl.Data.Database.Airspace.AirspaceType.Ala11;
+                result = FlightControl.Data.Database.Airspace.AirspaceType.Prohibited;
                 break;
 
             case 11:
-                result = FlightControl.Data.Database.Airspace.AirspaceType.Ala12;
+                result = FlightControl.Data.Database.Airspace.AirspaceType.CTR;
                 break;
 
             case 12:
-                result = FlightControl.Data.Database.Airspace.AirspaceType.Ala13;
+                result = FlightControl.Data.Database.Airspace.AirspaceType.TMZ;
                 break;
 
             case 13:
-                result = FlightControl.Data.Database.Airspace.AirspaceType.Ala14;
+                result = FlightControl.Data.Database.Airspace.AirspaceType.RMZ;
                 break;
 
             case 14:
-                result = FlightControl.Data.Database.Airspace.AirspaceType.Ala15;
+                result = FlightControl.Data.Database.Airspace.AirspaceType.Undefined;
                 break;
 
             case 15:
-                result = FlightControl.Data.Database.Airspace.AirspaceType.Ala16;
+                result = FlightControl.Data.Database.Airspace.AirspaceType.ATZ;
                 break;
 
             case 16:
-                result = FlightControl.Data.Database.Airspace.AirspaceType.Ala17;
+                result = FlightControl.Data.Database.Airspace.AirspaceType.MATZ;
                 break;
 
             case 17:
-                result = FlightControl.Data.Database.Airspace.AirspaceType.Ala18;
+                result = FlightControl.Data.Database.Airspace.AirspaceType.AWY;
                 break;
 
             case 18:
-                result = FlightControl.Data.Database.Airspace.AirspaceType.Ala19;
+                result = FlightControl.Data.Database.Airspace.AirspaceType.MTR;
                 break;
 
             case 19:
-                result = FlightControl.Data.Database.Airspace.AirspaceType.Ala20;
+                result = FlightControl.Data.Database.Airspace.AirspaceType.TRA;
                 break;
 
             case 20:
-                result = FlightControl.Data.Database.Airspace.AirspaceType.Ala21;
+                result = FlightControl.Data.Database.Airspace.AirspaceType.TSA;
                 break;
 
             case 21:
-                result = FlightControl.Data.Database.Airspace.AirspaceType.Ala22;
+                result = FlightControl.Data.Database.Airspace.AirspaceType.FIS;
                 break;
 
             case 22:
-                result = FlightControl.Data.Database.Airspace.AirspaceType.Ala23;
+                result = FlightControl.Data.Database.Airspace.AirspaceType.ADIZ;
                 break;
 
             case 23:
-                result = FlightControl.Data.Database.Airspace.AirspaceType.Ala24;
+                result = FlightControl.Data.Database.Airspace.AirspaceType.TFR;
                 break;
 
             case 101:
-                result = FlightControl.Data.Database.Airspace.AirspaceType.R;
+                result = FlightControl.Data.Database.Airspace.AirspaceType.TMA;
                 break;
 
             case 102:
-                result = FlightControl.Data.Database.Airspace.AirspaceType.Tma;
+                result = FlightControl.Data.Database.Airspace.AirspaceType.MOA;
                 break;
 
             case 103:
-                result = FlightControl.Data.Database.Airspace.AirspaceType.Atz;
+                result = FlightControl.Data.Database.Airspace.AirspaceType.SUA;
                 break;
 
             case 104:
-                result = FlightControl.Data.Database.Airspace.AirspaceType.Cta;
+                result = FlightControl.Data.Database.Airspace.AirspaceType.APR;
                 break;
 
             default:
@@ -272,7 +272,7 @@ public sealed partial class FlightControlModel : TypeModel
     }
 
     /// <summary>
-    /// AltitudeType is written as 0 to 4, from InfiniteHeight to Fl. A new member needs a case both
+    /// AltitudeType is written as 0 to 4, from Undefined to GND. A new member needs a case both
     /// here and in the reader below, or writing it throws.
     /// </summary>
     private static void Write(FlightControl.Data.Database.Airspace.AltitudeType obj, ProtoWriter dest)
@@ -280,23 +280,23 @@ public sealed partial class FlightControlModel : TypeModel
         ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, dest);
         switch (obj)
         {
-            case FlightControl.Data.Database.Airspace.AltitudeType.InfiniteHeight:
+            case FlightControl.Data.Database.Airspace.AltitudeType.Undefined:
                 ProtoWriter.WriteInt32(0, dest);
                 break;
 
-            case FlightControl.Data.Database.Airspace.AltitudeType.Amsl:
+            case FlightControl.Data.Database.Airspace.AltitudeType.MSL:
                 ProtoWriter.WriteInt32(1, dest);
                 break;
 
-            case FlightControl.Data.Database.Airspace.AltitudeType.Ag:
+            case FlightControl.Data.Database.Airspace.AltitudeType.AGL:
                 ProtoWriter.WriteInt32(2, dest);
                 break;
 
-            case FlightControl.Data.Database.Airspace.AltitudeType.Std:
+            case FlightControl.Data.Database.Airspace.AltitudeType.STD:
                 ProtoWriter.WriteInt32(3, dest);
                 break;
 
-            case FlightControl.Data.Database.Airspace.AltitudeType.Fl:
+            case FlightControl.Data.Database.Airspace.AltitudeType.GND:
                 ProtoWriter.WriteInt32(4, dest);
                 break;
 
@@ -317,23 +317,23 @@ public sealed partial class FlightControlModel : TypeModel
         switch (key)
         {
             case 0:
-                result = FlightControl.Data.Database.Airspace.AltitudeType.InfiniteHeight;
+                result = FlightControl.Data.Database.Airspace.AltitudeType.Undefined;
                 break;
 
             case 1:
-                result = FlightControl.Data.Database.Airspace.AltitudeType.Amsl;
+                result = FlightControl.Data.Database.Airspace.AltitudeType.MSL;
                 break;
 
             case 2:
-                result = FlightControl.Data.Database.Airspace.AltitudeType.Ag;
+                result = FlightControl.Data.Database.Airspace.AltitudeType.AGL;
                 break;
 
             case 3:
-                result = FlightControl.Data.Database.Airspace.AltitudeType.Std;
+                result = FlightControl.Data.Database.Airspace.AltitudeType.STD;
                 break;
 
             case 4:
-                result = FlightControl.Data.Database.Airspace.AltitudeType.Fl;
+                result = FlightControl.Data.Database.Airspace.AltitudeType.GND;
                 break;
 
             default:
@@ -708,7 +708,7 @@ public sealed partial class FlightControlModel : TypeModel
             // The string is written as a reference. When the same string instance has already been
             // written, tmp10State stays false and only its key is emitted, so repeated codes
             // shared across stations take up less space.
-            SubItemToken tmp14Token = NetObjectHelpers.WriteNetObject_Start(tmp10, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, ref tmp10Key, ref tmp10State);
+            SubItemToken tmp14Token = NetObjectHelpers.WriteNetObject_Start(tmp10, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out tmp10Key, out tmp10State);
             // The text itself is written only the first time this string is seen. The sub-item
             // must still be ended in either case, or the stream's nesting is left open.
             if (tmp10State)
@@ -732,7 +732,7 @@ public sealed partial class FlightControlModel : TypeModel
             var tmp31Key = default(int);
             // Same reference handling as Icao. Name keeps its own state and key variables, so the
             // two fields never share tracking state.
-            SubItemToken tmp35Token = NetObjectHelpers.WriteNetObject_Start(tmp31, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, ref tmp31Key, ref tmp31State);
+            SubItemToken tmp35Token = NetObjectHelpers.WriteNetObject_Start(tmp31, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out tmp31Key, out tmp31State);
             if (tmp31State)
             {
                 ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, dest);

@@ -8,7 +8,7 @@ using AqlaSerializer.Meta;
 /// surrogate's fields inside a sub-item; every Read rebuilds the surrogate and casts it back, so
 /// field numbers here must match on both sides.
 /// </summary>
-public sealed class FlightControlModel : AqlaSerializer.Meta.TypeModel {
+public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
 	private static void Write(System.Drawing.Bitmap value, AqlaSerializer.ProtoWriter writer) {
 		FlightControl.Data.Surrogate.BitmapSurrogate surrogate = (FlightControl.Data.Surrogate.BitmapSurrogate) (value);
 		AqlaSerializer.SubItemToken token = AqlaSerializer.ProtoWriter.StartSubItem(default(object), true, writer);
@@ -24,7 +24,7 @@ public sealed class FlightControlModel : AqlaSerializer.Meta.TypeModel {
 			// Byte arrays are written as references: if the same array was already written,
 			// writeObject comes back false and only the reference is emitted, so several bitmaps
 			// sharing one buffer share it again after loading.
-			AqlaSerializer.SubItemToken objectToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(data, writer, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, ref typeKey, ref writeObject);
+			AqlaSerializer.SubItemToken objectToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(data, writer, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out typeKey, out writeObject);
 			if (writeObject) {
 				AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType((AqlaSerializer.WireType.String), writer);
 				AqlaSerializer.ProtoWriter.WriteBytes(data, writer);
@@ -157,7 +157,7 @@ public sealed class FlightControlModel : AqlaSerializer.Meta.TypeModel {
 		} else {
 			// Image bytes share the reference tracking used for bitmap bytes, so one array
 			// referenced from both kinds is written once.
-			AqlaSerializer.SubItemToken objectToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(data, writer, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, ref typeKey, ref writeObject);
+			AqlaSerializer.SubItemToken objectToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(data, writer, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out typeKey, out writeObject);
 			if (writeObject) {
 				AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType((AqlaSerializer.WireType.String), writer);
 				AqlaSerializer.ProtoWriter.WriteBytes(data, writer);

@@ -544,7 +544,7 @@ public sealed partial class FlightControlModel : TypeModel
         }
         else
         {
-            SubItemToken objectToken = NetObjectHelpers.WriteNetObject_Start(value, dest, BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.AsReference, ref typeKey, ref shouldWrite);
+            SubItemToken objectToken = NetObjectHelpers.WriteNetObject_Start(value, dest, BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.AsReference, out typeKey, out shouldWrite);
             // shouldWrite is false when this array was already written; then only the reference is
             // emitted and the bytes are not repeated.
             if (shouldWrite)

@@ -167,7 +167,7 @@ public sealed partial class FlightControlModel : TypeModel
                 Boolean hasRunner = default(Boolean); Int32 propTag = default(Int32);
                 // The start call decides whether this array is new; hasRunner stays false when
                 // only a reference to an earlier copy is emitted.
-                SubItemToken tok = NetObjectHelpers.WriteNetObject_Start(senVal, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, ref propTag, ref hasRunner);
+                SubItemToken tok = NetObjectHelpers.WriteNetObject_Start(senVal, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out propTag, out hasRunner);
                 // The bytes are written only for the first occurrence; later occurrences carry
                 // just the reference.
                 if (hasRunner) { ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, dest); ProtoWriter.WriteBytes(senVal, dest); }
@@ -386,7 +386,7 @@ public sealed partial class FlightControlModel : TypeModel
         // sub-item.
         RootHelpers.WriteOwnHeader(dest);
         Boolean dynamicType = default(Boolean); Int32 dynamicTag = default(Int32);
-        SubItemToken token2 = NetObjectHelpers.WriteNetObject_Start(value, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, ref dynamicTag, ref dynamicType);
+        SubItemToken token2 = NetObjectHelpers.WriteNetObject_Start(value, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out dynamicTag, out dynamicType);
         // When the value was already written as a reference, its body is skipped and only the
         // reference remains.
         if (dynamicType)
@@ -404,7 +404,7 @@ public sealed partial class FlightControlModel : TypeModel
                 {
                     Boolean propHasRunner = default(Boolean); Int32 propTag = default(Int32);
                     Boolean itemHasRunner = default(Boolean); Int32 itemTag = default(Int32);
-                    SubItemToken oldTok = NetObjectHelpers.WriteNetObject_Start(val, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, ref propTag, ref propHasRunner);
+                    SubItemToken oldTok = NetObjectHelpers.WriteNetObject_Start(val, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out propTag, out propHasRunner);
                     if (propHasRunner)
                     {
                         SubItemToken arrayToken = ProtoWriter.StartSubItem(null, true, dest);
@@ -424,7 +424,7 @@ public sealed partial class FlightControlModel : TypeModel
                                     AqlaSerializer.Meta.Data.TypeData item = srcItems[j];
                                     // Each item is written as a reference, so a type entry
                                     // appearing twice is stored once and shared on read.
-                                    SubItemToken tok = NetObjectHelpers.WriteNetObject_Start(item, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, ref itemTag, ref itemHasRunner);
+                                    SubItemToken tok = NetObjectHelpers.WriteNetObject_Start(item, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out itemTag, out itemHasRunner);
                                     if (itemHasRunner) { Write(item, dest); }
                                     ProtoWriter.EndSubItem(tok, dest);
                                 }

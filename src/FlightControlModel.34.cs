@@ -21,7 +21,7 @@ public sealed partial class FlightControlModel : TypeModel {
                         NetObjectHelpers.WriteNetObject_Start(
                         value, writer
                         , (BclHelpers.NetObjectOptions)4
-                        , ref __key0, ref __isvalue0);
+                        , out __key0, out __isvalue0);
             // The value body is written only when the net-object start reports that it is needed;
             // when a reference key to an earlier object was written instead, only the wrapper is
             // closed.
@@ -184,7 +184,7 @@ public sealed partial class FlightControlModel : TypeModel {
                         NetObjectHelpers.WriteNetObject_Start(
                         value, writer
                         , (BclHelpers.NetObjectOptions)4
-                        , ref __key1, ref __isvalue1);
+                        , out __key1, out __isvalue1);
             if(__isvalue1) {
                     FlightControl.Data.Surrogate.RectangleFSurrogate obj = (FlightControl.Data.Surrogate.RectangleFSurrogate)value;
                     global::AqlaSerializer.SubItemToken __token_values1 = global::AqlaSerializer.ProtoWriter.StartSubItem(null, true, writer);
@@ -358,7 +358,7 @@ public sealed partial class FlightControlModel : TypeModel {
                         NetObjectHelpers.WriteNetObject_Start(
                         value, writer
                         , (BclHelpers.NetObjectOptions)4
-                        , ref __key2, ref __isvalue2);
+                        , out __key2, out __isvalue2);
             if(__isvalue2) {
                     FlightControl.Data.Surrogate.SizeSurrogate obj = (FlightControl.Data.Surrogate.SizeSurrogate)value;
                     global::AqlaSerializer.SubItemToken __token_values2 = global::AqlaSerializer.ProtoWriter.StartSubItem(null, true, writer);

@@ -20,7 +20,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
             // With AsReferenceDefault, a Database instance already written in this stream leaves
             // isHandled false, so only a reference goes out and the field block below is skipped;
             // EndSubItem(ret) at the end must still run in both cases.
-            SubItemToken ret = NetObjectHelpers.WriteNetObject_Start(obj, dest, BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, ref typeKey, ref isHandled);
+            SubItemToken ret = NetObjectHelpers.WriteNetObject_Start(obj, dest, BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out typeKey, out isHandled);
             if (isHandled)
             {
                     SubItemToken token;
@@ -68,7 +68,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
                             // Strings are tracked as references too: a string instance already
                             // written gets only a reference, so tmpIsHandled38 is false and
                             // WriteString is skipped.
-                            tokenn38 = NetObjectHelpers.WriteNetObject_Start(tmp37, dest, BclHelpers.NetObjectOptions.DynamicType | BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, ref tmpTypeKey38, ref tmpIsHandled38);
+                            tokenn38 = NetObjectHelpers.WriteNetObject_Start(tmp37, dest, BclHelpers.NetObjectOptions.DynamicType | BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey38, out tmpIsHandled38);
                             if (tmpIsHandled38)
                             {
                                 ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, dest);            
@@ -89,7 +89,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
                         } else {
                             SubItemToken tokenn38;
                             bool tmpIsHandled38 = false; int tmpTypeKey38 = 0;
-                            tokenn38 = NetObjectHelpers.WriteNetObject_Start(tmp37, dest, BclHelpers.NetObjectOptions.DynamicType | BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, ref tmpTypeKey38, ref tmpIsHandled38);
+                            tokenn38 = NetObjectHelpers.WriteNetObject_Start(tmp37, dest, BclHelpers.NetObjectOptions.DynamicType | BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey38, out tmpIsHandled38);
                             if (tmpIsHandled38)
                             {
                                 ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, dest);            
@@ -106,7 +106,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
                         } else {
                             SubItemToken tokenn38;
                             bool tmpIsHandled38 = false; int tmpTypeKey38 = 0;
-                            tokenn38 = NetObjectHelpers.WriteNetObject_Start(tmp37, dest, BclHelpers.NetObjectOptions.DynamicType | BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, ref tmpTypeKey38, ref tmpIsHandled38);
+                            tokenn38 = NetObjectHelpers.WriteNetObject_Start(tmp37, dest, BclHelpers.NetObjectOptions.DynamicType | BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey38, out tmpIsHandled38);
                             if (tmpIsHandled38)
                             {
                                 ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, dest);            
@@ -123,7 +123,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
                         } else {
                             SubItemToken tokenn38;
                             bool tmpIsHandled38 = false; int tmpTypeKey38 = 0;
-                            tokenn38 = NetObjectHelpers.WriteNetObject_Start(tmp37, dest, BclHelpers.NetObjectOptions.DynamicType | BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, ref tmpTypeKey38, ref tmpIsHandled38);
+                            tokenn38 = NetObjectHelpers.WriteNetObject_Start(tmp37, dest, BclHelpers.NetObjectOptions.DynamicType | BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey38, out tmpIsHandled38);
                             if (tmpIsHandled38)
                             {
                                 ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, dest);            
@@ -140,7 +140,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
                         } else {
                             SubItemToken tokenn38;
                             bool tmpIsHandled38 = false; int tmpTypeKey38 = 0;
-                            tokenn38 = NetObjectHelpers.WriteNetObject_Start(tmp37, dest, BclHelpers.NetObjectOptions.DynamicType | BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, ref tmpTypeKey38, ref tmpIsHandled38);
+                            tokenn38 = NetObjectHelpers.WriteNetObject_Start(tmp37, dest, BclHelpers.NetObjectOptions.DynamicType | BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey38, out tmpIsHandled38);
                             if (tmpIsHandled38)
                             {
                                 ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, dest);            
@@ -157,7 +157,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
                         } else {
                             SubItemToken tokenn38;
                             bool tmpIsHandled38 = false; int tmpTypeKey38 = 0;
-                            tokenn38 = NetObjectHelpers.WriteNetObject_Start(tmp37, dest, BclHelpers.NetObjectOptions.DynamicType | BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, ref tmpTypeKey38, ref tmpIsHandled38);
+                            tokenn38 = NetObjectHelpers.WriteNetObject_Start(tmp37, dest, BclHelpers.NetObjectOptions.DynamicType | BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey38, out tmpIsHandled38);
                             if (tmpIsHandled38)
                             {
                                 ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, dest);            
@@ -200,7 +200,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
                         // Main is written through the reference wrapper, so if the same
                         // DatabaseMain instance appears again later only a reference is written
                         // for it.
-                        tokenn40 = NetObjectHelpers.WriteNetObject_Start(tmp39, dest, BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, ref tmpTypeKey40, ref tmpIsHandled40);
+                        tokenn40 = NetObjectHelpers.WriteNetObject_Start(tmp39, dest, BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey40, out tmpIsHandled40);
                         if (tmpIsHandled40)
                         {
                         Write(tmp39, dest);
@@ -217,7 +217,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
                         if (tmp41 == (Int32[]) null) {                            
                             ProtoWriter.WriteFieldHeaderComplete(WireType.Null, dest);
                         } else {
-                        tokenn40 = NetObjectHelpers.WriteNetObject_Start(tmp41, dest, BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, ref tmpTypeKey40, ref tmpIsHandled40);
+                        tokenn40 = NetObjectHelpers.WriteNetObject_Start(tmp41, dest, BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey40, out tmpIsHandled40);
                         if (tmpIsHandled40)
                         {
                             SubItemToken token42;
@@ -269,7 +269,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
                         if (tmp45 == (List<String>) null) {                            
                             ProtoWriter.WriteFieldHeaderComplete(WireType.Null, dest);
                         } else {
-                        tokenn40 = NetObjectHelpers.WriteNetObject_Start(tmp45, dest, BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, ref tmpTypeKey40, ref tmpIsHandled40);
+                        tokenn40 = NetObjectHelpers.WriteNetObject_Start(tmp45, dest, BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey40, out tmpIsHandled40);
                         if (tmpIsHandled40)
                         {
                             SubItemToken token42;
@@ -298,7 +298,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
                                     // Each string element goes through its own reference wrapper,
                                     // so a name repeated in the list is stored once and referenced
                                     // after that.
-                                    SubItemToken tokenn46 = NetObjectHelpers.WriteNetObject_Start(tmp35, dest, BclHelpers.NetObjectOptions.DynamicType | BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, ref typeKey46, ref tmpIsHandled);
+                                    SubItemToken tokenn46 = NetObjectHelpers.WriteNetObject_Start(tmp35, dest, BclHelpers.NetObjectOptions.DynamicType | BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out typeKey46, out tmpIsHandled);
                                     if (tmpIsHandled)
                                     {
                                         ProtoWriter.WriteFieldHeaderCompleteAnyType( WireType.String,dest);            
@@ -326,7 +326,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
                         if (tmp47 == (Dictionary<string, FlightControl.Data.Database.Aircraft>) null) {                            
                             ProtoWriter.WriteFieldHeaderComplete(WireType.Null, dest);
                         } else {
-                        tokenn40 = NetObjectHelpers.WriteNetObject_Start(tmp47, dest, BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, ref tmpTypeKey40, ref tmpIsHandled40);
+                        tokenn40 = NetObjectHelpers.WriteNetObject_Start(tmp47, dest, BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey40, out tmpIsHandled40);
                         if (tmpIsHandled40)
                         {
                             SubItemToken token42;
@@ -372,7 +372,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
                         if (tmp50 == (List<FlightControl.Data.Database.WeatherTheme>) null) {                            
                             ProtoWriter.WriteFieldHeaderComplete(WireType.Null, dest);
                         } else {
-                        tokenn40 = NetObjectHelpers.WriteNetObject_Start(tmp50, dest, BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, ref tmpTypeKey40, ref tmpIsHandled40);
+                        tokenn40 = NetObjectHelpers.WriteNetObject_Start(tmp50, dest, BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey40, out tmpIsHandled40);
                         if (tmpIsHandled40)
                         {
                             SubItemToken token42;
@@ -400,7 +400,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
                         // Each WeatherTheme is reference-tracked individually, so a theme that
                         // appears several times in the list, or was written elsewhere earlier,
                         // goes out only once in full.
-                        tokenn53 = NetObjectHelpers.WriteNetObject_Start(tmp37, dest, BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, ref tmpTypeKey53, ref tmpIsHandled53);
+                        tokenn53 = NetObjectHelpers.WriteNetObject_Start(tmp37, dest, BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey53, out tmpIsHandled53);
                         if (tmpIsHandled53)
                         {
                         Write(tmp37, dest);

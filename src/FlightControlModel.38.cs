@@ -23,7 +23,7 @@ public sealed partial class FlightControlModel : TypeModel
         // AsReference lets an entry reached twice be written once and referred to by key
         // afterwards; hasValue__st is false when the object was already written, so only the
         // reference goes out.
-        SubItemToken __ot = NetObjectHelpers.WriteNetObject_Start(model, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, ref key__st, ref hasValue__st);
+        SubItemToken __ot = NetObjectHelpers.WriteNetObject_Start(model, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out key__st, out hasValue__st);
         if(hasValue__st)
         {
             // The subtype sub-item is opened only for a first occurrence; nesting it inside __ot

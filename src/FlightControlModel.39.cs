@@ -15,7 +15,7 @@ public sealed partial class FlightControlModel : TypeModel {
         ProtoWriter.ExpectRoot(af);
         SubItemToken ag = ProtoWriter.StartSubItem(default(object), false, af);
         RootHelpers.WriteOwnHeader(af);
-        SubItemToken aj = NetObjectHelpers.WriteNetObject_Start(ae, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, ref ai, ref ah);
+        SubItemToken aj = NetObjectHelpers.WriteNetObject_Start(ae, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out ai, out ah);
         if ((ah) == (true))
         {
             SubItemToken ak = ProtoWriter.StartSubItem(ae, true, af);
@@ -209,7 +209,7 @@ public sealed partial class FlightControlModel : TypeModel {
             }
             else
             {
-                SubItemToken ap = NetObjectHelpers.WriteNetObject_Start(am, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, ref ao, ref an);
+                SubItemToken ap = NetObjectHelpers.WriteNetObject_Start(am, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out ao, out an);
                 if ((an) == (true))
                 {
                     ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String,af);
@@ -227,7 +227,7 @@ public sealed partial class FlightControlModel : TypeModel {
             }
             else
             {
-                SubItemToken ap = NetObjectHelpers.WriteNetObject_Start(am, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, ref ao, ref an);
+                SubItemToken ap = NetObjectHelpers.WriteNetObject_Start(am, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out ao, out an);
                 if ((an) == (true))
                 {
                     ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String,af);
@@ -245,7 +245,7 @@ public sealed partial class FlightControlModel : TypeModel {
             }
             else
             {
-                SubItemToken ap = NetObjectHelpers.WriteNetObject_Start(am, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, ref ao, ref an);
+                SubItemToken ap = NetObjectHelpers.WriteNetObject_Start(am, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out ao, out an);
                 if ((an) == (true))
                 {
                     ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String,af);
@@ -299,7 +299,7 @@ public sealed partial class FlightControlModel : TypeModel {
             }
             else
             {
-                SubItemToken ap = NetObjectHelpers.WriteNetObject_Start(am, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, ref ao, ref an);
+                SubItemToken ap = NetObjectHelpers.WriteNetObject_Start(am, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out ao, out an);
                 if ((an) == (true))
                 {
                     ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String,af);
@@ -317,7 +317,7 @@ public sealed partial class FlightControlModel : TypeModel {
             }
             else
             {
-                SubItemToken ap = NetObjectHelpers.WriteNetObject_Start(am, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, ref ao, ref an);
+                SubItemToken ap = NetObjectHelpers.WriteNetObject_Start(am, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out ao, out an);
                 if ((an) == (true))
                 {
                     ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String,af);
@@ -335,7 +335,7 @@ public sealed partial class FlightControlModel : TypeModel {
             }
             else
             {
-                SubItemToken ap = NetObjectHelpers.WriteNetObject_Start(am, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, ref ao, ref an);
+                SubItemToken ap = NetObjectHelpers.WriteNetObject_Start(am, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out ao, out an);
                 if ((an) == (true))
                 {
                     ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String,af);

@@ -54,7 +54,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
             // The string goes through the net-object helper with options 13. When write67 comes
             // back false, only the helper's own output lies inside the sub-item and the text is
             // not written again.
-            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lstr0, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)13), ref refNetObjKey70, ref write67);
+            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lstr0, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)13), out refNetObjKey70, out write67);
             if (write67)
             {
                 global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(((global::AqlaSerializer.WireType)2), dest);
@@ -74,7 +74,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
         }
         else
         {
-            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lstr0, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)13), ref refNetObjKey70, ref write67);
+            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lstr0, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)13), out refNetObjKey70, out write67);
             if (write67)
             {
                 global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(((global::AqlaSerializer.WireType)2), dest);
@@ -91,7 +91,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
         }
         else
         {
-            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lstr0, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)13), ref refNetObjKey70, ref write67);
+            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lstr0, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)13), out refNetObjKey70, out write67);
             if (write67)
             {
                 global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(((global::AqlaSerializer.WireType)2), dest);
@@ -108,7 +108,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
         }
         else
         {
-            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lstr0, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)13), ref refNetObjKey70, ref write67);
+            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lstr0, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)13), out refNetObjKey70, out write67);
             if (write67)
             {
                 global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(((global::AqlaSerializer.WireType)2), dest);
@@ -125,7 +125,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
         }
         else
         {
-            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lstr0, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)13), ref refNetObjKey70, ref write67);
+            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lstr0, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)13), out refNetObjKey70, out write67);
             if (write67)
             {
                 global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(((global::AqlaSerializer.WireType)2), dest);
@@ -142,7 +142,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
         }
         else
         {
-            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lstr0, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)13), ref refNetObjKey70, ref write67);
+            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lstr0, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)13), out refNetObjKey70, out write67);
             if (write67)
             {
                 global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(((global::AqlaSerializer.WireType)2), dest);
@@ -187,7 +187,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
         }
         else
         {
-            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lscope1, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)5), ref refNetObjKey70, ref write67);
+            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lscope1, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)5), out refNetObjKey70, out write67);
             if (write67)
             {
                 FlightControlModel.Write(lscope1, dest);
@@ -207,7 +207,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
         {
             // The array takes the outer net-object sub-item (token69) and then an inner sub-item
             // (token144) for its contents. They close in reverse order, inner first.
-            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(ldat30, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)5), ref refNetObjKey70, ref write67);
+            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(ldat30, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)5), out refNetObjKey70, out write67);
             if (write67)
             {
                 token144 = global::AqlaSerializer.ProtoWriter.StartSubItem(null, true, dest);
@@ -261,7 +261,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
             // token144 and refNetObjKey146 are reused from the array field. That array's sub-items
             // are already closed at this point, so reusing them is valid only while that order is
             // kept.
-            token144 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(ldat56, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)5), ref refNetObjKey146, ref write67);
+            token144 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(ldat56, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)5), out refNetObjKey146, out write67);
             if (write67)
             {
                 global::AqlaSerializer.SubItemToken token160 = global::AqlaSerializer.ProtoWriter.StartSubItem(null, true, dest);
@@ -294,7 +294,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                         // Each aircraft name gets its own net-object sub-item with its own key and
                         // flag (refNetObjKey168, write169), which are separate from the list's own
                         // helper state.
-                        global::AqlaSerializer.SubItemToken token167 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lstr4, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)13), ref refNetObjKey168, ref write169);
+                        global::AqlaSerializer.SubItemToken token167 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lstr4, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)13), out refNetObjKey168, out write169);
                         if (write169)
                         {
                             global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(((global::AqlaSerializer.WireType)2), dest);
@@ -319,7 +319,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
         {
             // refNetObjKey168 and write169 come straight from the last string element's call. This
             // helper call overwrites them before write169 is tested.
-            global::AqlaSerializer.SubItemToken token186 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(ldat89, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)5), ref refNetObjKey168, ref write169);
+            global::AqlaSerializer.SubItemToken token186 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(ldat89, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)5), out refNetObjKey168, out write169);
             if (write169)
             {
                 global::AqlaSerializer.SubItemToken token193 = global::AqlaSerializer.ProtoWriter.StartSubItem(null, true, dest);
@@ -368,7 +368,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
         {
             // refNetObjKey196 is passed by ref here after holding the dictionary count. The helper
             // may replace it.
-            global::AqlaSerializer.SubItemToken token216 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(ldat119, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)5), ref refNetObjKey196, ref write169);
+            global::AqlaSerializer.SubItemToken token216 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(ldat119, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)5), out refNetObjKey196, out write169);
             if (write169)
             {
                 global::AqlaSerializer.SubItemToken token223 = global::AqlaSerializer.ProtoWriter.StartSubItem(null, true, dest);
@@ -397,7 +397,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                         // Each theme is wrapped on its own with options 5 and written by the
                         // WeatherTheme overload of Write, but only when write67 says the body is
                         // needed.
-                        global::AqlaSerializer.SubItemToken token228 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lscope3, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)5), ref refNetObjKey70, ref write67);
+                        global::AqlaSerializer.SubItemToken token228 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lscope3, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)5), out refNetObjKey70, out write67);
                         if (write67)
                         {
                             FlightControlModel.Write(lscope3, dest);

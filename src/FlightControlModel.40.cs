@@ -16,26 +16,26 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
       // skip 5, 6, 10 and 11, so a member's wire number must never change once data is stored. Raw
       // values 254 and 255 are accepted without a named member, and any other value throws instead
       // of writing an unreadable number.
-      if (instance == FlightControl.Data.Database.SurfaceType.Asphalt) ProtoWriter.WriteInt32(0, protoWriter);
-      else if (instance == FlightControl.Data.Database.SurfaceType.Grass) ProtoWriter.WriteInt32(1, protoWriter);
-      else if (instance == FlightControl.Data.Database.SurfaceType.Water) ProtoWriter.WriteInt32(2, protoWriter);
-      else if (instance == FlightControl.Data.Database.SurfaceType.Dirt) ProtoWriter.WriteInt32(3, protoWriter);
-      else if (instance == FlightControl.Data.Database.SurfaceType.Grassbumpy) ProtoWriter.WriteInt32(4, protoWriter);
-      else if (instance == FlightControl.Data.Database.SurfaceType.UnderwaterMin20) ProtoWriter.WriteInt32(7, protoWriter);
-      else if (instance == FlightControl.Data.Database.SurfaceType.UnderwaterMin10) ProtoWriter.WriteInt32(8, protoWriter);
-      else if (instance == FlightControl.Data.Database.SurfaceType.ShallowGround) ProtoWriter.WriteInt32(9, protoWriter);
-      else if (instance == FlightControl.Data.Database.SurfaceType.Snow) ProtoWriter.WriteInt32(12, protoWriter);
-      else if (instance == FlightControl.Data.Database.SurfaceType.Ice) ProtoWriter.WriteInt32(13, protoWriter);
-      else if (instance == FlightControl.Data.Database.SurfaceType.Urban) ProtoWriter.WriteInt32(14, protoWriter);
-      else if (instance == FlightControl.Data.Database.SurfaceType.Forest) ProtoWriter.WriteInt32(15, protoWriter);
-      else if (instance == FlightControl.Data.Database.SurfaceType.Desert) ProtoWriter.WriteInt32(16, protoWriter);
-      else if (instance == FlightControl.Data.Database.SurfaceType.Rock) ProtoWriter.WriteInt32(17, protoWriter);
-      else if (instance == FlightControl.Data.Database.SurfaceType.Lava) ProtoWriter.WriteInt32(18, protoWriter);
-      else if (instance == FlightControl.Data.Database.SurfaceType.Tundra) ProtoWriter.WriteInt32(19, protoWriter);
-      else if (instance == FlightControl.Data.Database.SurfaceType.Savannah) ProtoWriter.WriteInt32(20, protoWriter);
-      else if (instance == FlightControl.Data.Database.SurfaceType.Rainforest) ProtoWriter.WriteInt32(21, protoWriter);
-      else if (instance == FlightControl.Data.Database.SurfaceType.Mountain) ProtoWriter.WriteInt32(22, protoWriter);
-      else if (instance == FlightControl.Data.Database.SurfaceType.Test) ProtoWriter.WriteInt32(23, protoWriter);
+      if (instance == FlightControl.Data.Database.SurfaceType.Tarmac) ProtoWriter.WriteInt32(0, protoWriter);
+      else if (instance == FlightControl.Data.Database.SurfaceType.Ramp) ProtoWriter.WriteInt32(1, protoWriter);
+      else if (instance == FlightControl.Data.Database.SurfaceType.Cinder) ProtoWriter.WriteInt32(2, protoWriter);
+      else if (instance == FlightControl.Data.Database.SurfaceType.Dock) ProtoWriter.WriteInt32(3, protoWriter);
+      else if (instance == FlightControl.Data.Database.SurfaceType.Runway) ProtoWriter.WriteInt32(4, protoWriter);
+      else if (instance == FlightControl.Data.Database.SurfaceType.Taxiway) ProtoWriter.WriteInt32(7, protoWriter);
+      else if (instance == FlightControl.Data.Database.SurfaceType.ILS) ProtoWriter.WriteInt32(8, protoWriter);
+      else if (instance == FlightControl.Data.Database.SurfaceType.VOR) ProtoWriter.WriteInt32(9, protoWriter);
+      else if (instance == FlightControl.Data.Database.SurfaceType.FarkParklot) ProtoWriter.WriteInt32(12, protoWriter);
+      else if (instance == FlightControl.Data.Database.SurfaceType.RescueService) ProtoWriter.WriteInt32(13, protoWriter);
+      else if (instance == FlightControl.Data.Database.SurfaceType.OutsideImport) ProtoWriter.WriteInt32(14, protoWriter);
+      else if (instance == FlightControl.Data.Database.SurfaceType.Fenceline) ProtoWriter.WriteInt32(15, protoWriter);
+      else if (instance == FlightControl.Data.Database.SurfaceType.ParkLotLane) ProtoWriter.WriteInt32(16, protoWriter);
+      else if (instance == FlightControl.Data.Database.SurfaceType.TreeLine) ProtoWriter.WriteInt32(17, protoWriter);
+      else if (instance == FlightControl.Data.Database.SurfaceType.Guildline) ProtoWriter.WriteInt32(18, protoWriter);
+      else if (instance == FlightControl.Data.Database.SurfaceType.LightingPole) ProtoWriter.WriteInt32(19, protoWriter);
+      else if (instance == FlightControl.Data.Database.SurfaceType.TurnLane) ProtoWriter.WriteInt32(20, protoWriter);
+      else if (instance == FlightControl.Data.Database.SurfaceType.Pavement) ProtoWriter.WriteInt32(21, protoWriter);
+      else if (instance == FlightControl.Data.Database.SurfaceType.AirControlTower) ProtoWriter.WriteInt32(22, protoWriter);
+      else if (instance == FlightControl.Data.Database.SurfaceType.AirBuilding) ProtoWriter.WriteInt32(23, protoWriter);
       else if ((int) instance == 254) ProtoWriter.WriteInt32(254, protoWriter);
       else if ((int) instance == 255) ProtoWriter.WriteInt32(255, protoWriter);
       else ProtoWriter.ThrowEnumException(protoWriter, instance);
@@ -54,26 +54,26 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
     // This chain must mirror the writer in WriteRoot exactly. A wire number missing here (for
     // example 5, 6, 10 or 11) reaches ThrowEnumException, so values written by one side are
     // rejected by the other unless both chains are updated together.
-    if (rootValue == 0) result = FlightControl.Data.Database.SurfaceType.Asphalt;
-    else if (rootValue == 1) result = FlightControl.Data.Database.SurfaceType.Grass;
-    else if (rootValue == 2) result = FlightControl.Data.Database.SurfaceType.Water;
-    else if (rootValue == 3) result = FlightControl.Data.Database.SurfaceType.Dirt;
-    else if (rootValue == 4) result = FlightControl.Data.Database.SurfaceType.Grassbumpy;
-    else if (rootValue == 7) result = FlightControl.Data.Database.SurfaceType.UnderwaterMin20;
-    else if (rootValue == 8) result = FlightControl.Data.Database.SurfaceType.UnderwaterMin10;
-    else if (rootValue == 9) result = FlightControl.Data.Database.SurfaceType.ShallowGround;
-    else if (rootValue == 12) result = FlightControl.Data.Database.SurfaceType.Snow;
-    else if (rootValue == 13) result = FlightControl.Data.Database.SurfaceType.Ice;
-    else if (rootValue == 14) result = FlightControl.Data.Database.SurfaceType.Urban;
-    else if (rootValue == 15) result = FlightControl.Data.Database.SurfaceType.Forest;
-    else if (rootValue == 16) result = FlightControl.Data.Database.SurfaceType.Desert;
-    else if (rootValue == 17) result = FlightControl.Data.Database.SurfaceType.Rock;
-    else if (rootValue == 18) result = FlightControl.Data.Database.SurfaceType.Lava;
-    else if (rootValue == 19) result = FlightControl.Data.Database.SurfaceType.Tundra;
-    else if (rootValue == 20) result = FlightControl.Data.Database.SurfaceType.Savannah;
-    else if (rootValue == 21) result = FlightControl.Data.Database.SurfaceType.Rainforest;
-    else if (rootValue == 22) result = FlightControl.Data.Database.SurfaceType.Mountain;
-    else if (rootValue == 23) result = FlightControl.Data.Database.SurfaceType.Test;
+    if (rootValue == 0) result = FlightControl.Data.Database.SurfaceType.Tarmac;
+    else if (rootValue == 1) result = FlightControl.Data.Database.SurfaceType.Ramp;
+    else if (rootValue == 2) result = FlightControl.Data.Database.SurfaceType.Cinder;
+    else if (rootValue == 3) result = FlightControl.Data.Database.SurfaceType.Dock;
+    else if (rootValue == 4) result = FlightControl.Data.Database.SurfaceType.Runway;
+    else if (rootValue == 7) result = FlightControl.Data.Database.SurfaceType.Taxiway;
+    else if (rootValue == 8) result = FlightControl.Data.Database.SurfaceType.ILS;
+    else if (rootValue == 9) result = FlightControl.Data.Database.SurfaceType.VOR;
+    else if (rootValue == 12) result = FlightControl.Data.Database.SurfaceType.FarkParklot;
+    else if (rootValue == 13) result = FlightControl.Data.Database.SurfaceType.RescueService;
+    else if (rootValue == 14) result = FlightControl.Data.Database.SurfaceType.OutsideImport;
+    else if (rootValue == 15) result = FlightControl.Data.Database.SurfaceType.Fenceline;
+    else if (rootValue == 16) result = FlightControl.Data.Database.SurfaceType.ParkLotLane;
+    else if (rootValue == 17) result = FlightControl.Data.Database.SurfaceType.TreeLine;
+    else if (rootValue == 18) result = FlightControl.Data.Database.SurfaceType.Guildline;
+    else if (rootValue == 19) result = FlightControl.Data.Database.SurfaceType.LightingPole;
+    else if (rootValue == 20) result = FlightControl.Data.Database.SurfaceType.TurnLane;
+    else if (rootValue == 21) result = FlightControl.Data.Database.SurfaceType.Pavement;
+    else if (rootValue == 22) result = FlightControl.Data.Database.SurfaceType.AirControlTower;
+    else if (rootValue == 23) result = FlightControl.Data.Database.SurfaceType.AirBuilding;
     else if (rootValue == 254) result = (FlightControl.Data.Database.SurfaceType)254;
     else if (rootValue == 255) result = (FlightControl.Data.Database.SurfaceType)255;
     else protoReader.ThrowEnumException(typeof(FlightControl.Data.Database.SurfaceType), rootValue);
@@ -91,7 +91,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
     // With AsReference, a Helipad that was already written in this stream is emitted only as its
     // object key, and isNewObject stays false. Its fields are then written just once per stream,
     // however many times the object is referenced.
-    var netObjectToken = NetObjectHelpers.WriteNetObject_Start(instance, protoWriter, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, ref objectKey, ref isNewObject);
+    var netObjectToken = NetObjectHelpers.WriteNetObject_Start(instance, protoWriter, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out objectKey, out isNewObject);
     if (isNewObject) {
       // The field block is a nested sub-item so a reader can skip it as a unit. It is opened only
       // for a newly seen object.
@@ -177,26 +177,26 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
           if(value != 0) {
             ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, protoWriter);
             //FlightControl.Data.Database.SurfaceType instance has type enum
-            if (value == FlightControl.Data.Database.SurfaceType.Asphalt) ProtoWriter.WriteInt32(0, protoWriter);
-            else if (value == FlightControl.Data.Database.SurfaceType.Grass) ProtoWriter.WriteInt32(1, protoWriter);
-            else if (value == FlightControl.Data.Database.SurfaceType.Water) ProtoWriter.WriteInt32(2, protoWriter);
-            else if (value == FlightControl.Data.Database.SurfaceType.Dirt) ProtoWriter.WriteInt32(3, protoWriter);
-            else if (value == FlightControl.Data.Database.SurfaceType.Grassbumpy) ProtoWriter.WriteInt32(4, protoWriter);
-            else if (value == FlightControl.Data.Database.SurfaceType.UnderwaterMin20) ProtoWriter.WriteInt32(7, protoWriter);
-            else if (value == FlightControl.Data.Database.SurfaceType.UnderwaterMin10) ProtoWriter.WriteInt32(8, protoWriter);
-            else if (value == FlightControl.Data.Database.SurfaceType.ShallowGround) ProtoWriter.WriteInt32(9, protoWriter);
-            else if (value == FlightControl.Data.Database.SurfaceType.Snow) ProtoWriter.WriteInt32(12, protoWriter);
-            else if (value == FlightControl.Data.Database.SurfaceType.Ice) ProtoWriter.WriteInt32(13, protoWriter);
-            else if (value == FlightControl.Data.Database.SurfaceType.Urban) ProtoWriter.WriteInt32(14, protoWriter);
-            else if (value == FlightControl.Data.Database.SurfaceType.Forest) ProtoWriter.WriteInt32(15, protoWriter);
-            else if (value == FlightControl.Data.Database.SurfaceType.Desert) ProtoWriter.WriteInt32(16, protoWriter);
-            else if (value == FlightControl.Data.Database.SurfaceType.Rock) ProtoWriter.WriteInt32(17, protoWriter);
-            else if (value == FlightControl.Data.Database.SurfaceType.Lava) ProtoWriter.WriteInt32(18, protoWriter);
-            else if (value == FlightControl.Data.Database.SurfaceType.Tundra) ProtoWriter.WriteInt32(19, protoWriter);
-            else if (value == FlightControl.Data.Database.SurfaceType.Savannah) ProtoWriter.WriteInt32(20, protoWriter);
-            else if (value == FlightControl.Data.Database.SurfaceType.Rainforest) ProtoWriter.WriteInt32(21, protoWriter);
-            else if (value == FlightControl.Data.Database.SurfaceType.Mountain) ProtoWriter.WriteInt32(22, protoWriter);
-            else if (value == FlightControl.Data.Database.SurfaceType.Test) ProtoWriter.WriteInt32(23, protoWriter);
+            if (value == FlightControl.Data.Database.SurfaceType.Tarmac) ProtoWriter.WriteInt32(0, protoWriter);
+            else if (value == FlightControl.Data.Database.SurfaceType.Ramp) ProtoWriter.WriteInt32(1, protoWriter);
+            else if (value == FlightControl.Data.Database.SurfaceType.Cinder) ProtoWriter.WriteInt32(2, protoWriter);
+            else if (value == FlightControl.Data.Database.SurfaceType.Dock) ProtoWriter.WriteInt32(3, protoWriter);
+            else if (value == FlightControl.Data.Database.SurfaceType.Runway) ProtoWriter.WriteInt32(4, protoWriter);
+            else if (value == FlightControl.Data.Database.SurfaceType.Taxiway) ProtoWriter.WriteInt32(7, protoWriter);
+            else if (value == FlightControl.Data.Database.SurfaceType.ILS) ProtoWriter.WriteInt32(8, protoWriter);
+            else if (value == FlightControl.Data.Database.SurfaceType.VOR) ProtoWriter.WriteInt32(9, protoWriter);
+            else if (value == FlightControl.Data.Database.SurfaceType.FarkParklot) ProtoWriter.WriteInt32(12, protoWriter);
+            else if (value == FlightControl.Data.Database.SurfaceType.RescueService) ProtoWriter.WriteInt32(13, protoWriter);
+            else if (value == FlightControl.Data.Database.SurfaceType.OutsideImport) ProtoWriter.WriteInt32(14, protoWriter);
+            else if (value == FlightControl.Data.Database.SurfaceType.Fenceline) ProtoWriter.WriteInt32(15, protoWriter);
+            else if (value == FlightControl.Data.Database.SurfaceType.ParkLotLane) ProtoWriter.WriteInt32(16, protoWriter);
+            else if (value == FlightControl.Data.Database.SurfaceType.TreeLine) ProtoWriter.WriteInt32(17, protoWriter);
+            else if (value == FlightControl.Data.Database.SurfaceType.Guildline) ProtoWriter.WriteInt32(18, protoWriter);
+            else if (value == FlightControl.Data.Database.SurfaceType.LightingPole) ProtoWriter.WriteInt32(19, protoWriter);
+            else if (value == FlightControl.Data.Database.SurfaceType.TurnLane) ProtoWriter.WriteInt32(20, protoWriter);
+            else if (value == FlightControl.Data.Database.SurfaceType.Pavement) ProtoWriter.WriteInt32(21, protoWriter);
+            else if (value == FlightControl.Data.Database.SurfaceType.AirControlTower) ProtoWriter.WriteInt32(22, protoWriter);
+            else if (value == FlightControl.Data.Database.SurfaceType.AirBuilding) ProtoWriter.WriteInt32(23, protoWriter);
             else if ((int) value == 254) ProtoWriter.WriteInt32(254, protoWriter);
             else if ((int) value == 255) ProtoWriter.WriteInt32(255, protoWriter);
             else ProtoWriter.ThrowEnumException(protoWriter, value);

@@ -95,28 +95,28 @@ public sealed partial class FlightControlModel : TypeModel
                   // before old readers can load it.
                   switch (rawSurface)
                   {
-                    case 0: surface = FlightControl.Data.Database.SurfaceType.Concrete; break;
-                    case 1: surface = FlightControl.Data.Database.SurfaceType.Grass; break;
-                    case 2: surface = FlightControl.Data.Database.SurfaceType.Water; break;
-                    case 3: surface = FlightControl.Data.Database.SurfaceType.GrassBumpy; break;
-                    case 4: surface = FlightControl.Data.Database.SurfaceType.Asphalt; break;
-                    case 7: surface = FlightControl.Data.Database.SurfaceType.HardTurf; break;
-                    case 8: surface = FlightControl.Data.Database.SurfaceType.Snow; break;
-                    case 9: surface = FlightControl.Data.Database.SurfaceType.Ice; break;
-                    case 12: surface = FlightControl.Data.Database.SurfaceType.Dirt; break;
-                    case 13: surface = FlightControl.Data.Database.SurfaceType.Coral; break;
-                    case 14: surface = FlightControl.Data.Database.SurfaceType.Gravel; break;
-                    case 15: surface = FlightControl.Data.Database.SurfaceType.OilTreated; break;
-                    case 16: surface = FlightControl.Data.Database.SurfaceType.SteelMats; break;
-                    case 17: surface = FlightControl.Data.Database.SurfaceType.Bituminous; break;
-                    case 18: surface = FlightControl.Data.Database.SurfaceType.Brick; break;
-                    case 19: surface = FlightControl.Data.Database.SurfaceType.Macadam; break;
-                    case 20: surface = FlightControl.Data.Database.SurfaceType.Planks; break;
-                    case 21: surface = FlightControl.Data.Database.SurfaceType.Sand; break;
-                    case 22: surface = FlightControl.Data.Database.SurfaceType.Shale; break;
-                    case 23: surface = FlightControl.Data.Database.SurfaceType.Tarmac; break;
-                    case 254: surface = FlightControl.Data.Database.SurfaceType.Unknown; break;
-                    case 255: surface = FlightControl.Data.Database.SurfaceType.Undefined; break;
+                    case 0: surface = FlightControl.Data.Database.SurfaceType.Tarmac; break;
+                    case 1: surface = FlightControl.Data.Database.SurfaceType.Ramp; break;
+                    case 2: surface = FlightControl.Data.Database.SurfaceType.Cinder; break;
+                    case 3: surface = FlightControl.Data.Database.SurfaceType.Dock; break;
+                    case 4: surface = FlightControl.Data.Database.SurfaceType.Runway; break;
+                    case 7: surface = FlightControl.Data.Database.SurfaceType.Taxiway; break;
+                    case 8: surface = FlightControl.Data.Database.SurfaceType.ILS; break;
+                    case 9: surface = FlightControl.Data.Database.SurfaceType.VOR; break;
+                    case 12: surface = FlightControl.Data.Database.SurfaceType.FarkParklot; break;
+                    case 13: surface = FlightControl.Data.Database.SurfaceType.RescueService; break;
+                    case 14: surface = FlightControl.Data.Database.SurfaceType.OutsideImport; break;
+                    case 15: surface = FlightControl.Data.Database.SurfaceType.Fenceline; break;
+                    case 16: surface = FlightControl.Data.Database.SurfaceType.ParkLotLane; break;
+                    case 17: surface = FlightControl.Data.Database.SurfaceType.TreeLine; break;
+                    case 18: surface = FlightControl.Data.Database.SurfaceType.Guildline; break;
+                    case 19: surface = FlightControl.Data.Database.SurfaceType.LightingPole; break;
+                    case 20: surface = FlightControl.Data.Database.SurfaceType.TurnLane; break;
+                    case 21: surface = FlightControl.Data.Database.SurfaceType.Pavement; break;
+                    case 22: surface = FlightControl.Data.Database.SurfaceType.AirControlTower; break;
+                    case 23: surface = FlightControl.Data.Database.SurfaceType.AirBuilding; break;
+                    case 254: surface = FlightControl.Data.Database.SurfaceType.None; break;
+                    case 255: surface = FlightControl.Data.Database.SurfaceType.Invalid; break;
                     default: reader.ThrowEnumException(typeof(FlightControl.Data.Database.SurfaceType), rawSurface); break;
                   }
                   result.Surface = surface;
@@ -126,10 +126,10 @@ public sealed partial class FlightControlModel : TypeModel
                   switch (rawType)
                   {
                     case 0: helipadType = FlightControl.Data.Database.Helipad.HelipadType.Grass; break;
-                    case 1: helipadType = FlightControl.Data.Database.Helipad.HelipadType.AirportColtdWhiteDashed; break;
-                    case 2: helipadType = FlightControl.Data.Database.Helipad.HelipadType.AirportColtdYellowDashed; break;
-                    case 3: helipadType = FlightControl.Data.Database.Helipad.HelipadType.BorderYellow; break;
-                    case 4: helipadType = FlightControl.Data.Database.Helipad.HelipadType.Civilian; break;
+                    case 1: helipadType = FlightControl.Data.Database.Helipad.HelipadType.Hospital; break;
+                    case 2: helipadType = FlightControl.Data.Database.Helipad.HelipadType.OilPlatform; break;
+                    case 3: helipadType = FlightControl.Data.Database.Helipad.HelipadType.Police; break;
+                    case 4: helipadType = FlightControl.Data.Database.Helipad.HelipadType.Rooftop; break;
                     default: reader.ThrowEnumException(typeof(FlightControl.Data.Database.Helipad.HelipadType), rawType); break;
                   }
                   result.Type = helipadType;
@@ -155,9 +155,9 @@ public sealed partial class FlightControlModel : TypeModel
     { ProtoWriter.ExpectRoot(writer); ProtoWriter.WriteFieldHeaderBegin(1, writer);
       ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, writer);
       // The write mapping must mirror the read mapping in the next method exactly. For example,
-      // BorderYellow is written as 3 and read back from 3. A value outside the five members
+      // Police is written as 3 and read back from 3. A value outside the five members
       // throws.
-      if (value == FlightControl.Data.Database.Helipad.HelipadType.Grass) { ProtoWriter.WriteInt32(0, writer); } else if (value == FlightControl.Data.Database.Helipad.HelipadType.AirportColtdWhiteDashed) { ProtoWriter.WriteInt32(1, writer); } else if (value == FlightControl.Data.Database.Helipad.HelipadType.AirportColtdYellowDashed) { ProtoWriter.WriteInt32(2, writer); } else if (value == FlightControl.Data.Database.Helipad.HelipadType.BorderYellow) { ProtoWriter.WriteInt32(3, writer); } else if (value == FlightControl.Data.Database.Helipad.HelipadType.Civilian) { ProtoWriter.WriteInt32(4, writer); } else { ProtoWriter.ThrowEnumException(writer, (object)value); }
+      if (value == FlightControl.Data.Database.Helipad.HelipadType.Grass) { ProtoWriter.WriteInt32(0, writer); } else if (value == FlightControl.Data.Database.Helipad.HelipadType.Hospital) { ProtoWriter.WriteInt32(1, writer); } else if (value == FlightControl.Data.Database.Helipad.HelipadType.OilPlatform) { ProtoWriter.WriteInt32(2, writer); } else if (value == FlightControl.Data.Database.Helipad.HelipadType.Police) { ProtoWriter.WriteInt32(3, writer); } else if (value == FlightControl.Data.Database.Helipad.HelipadType.Rooftop) { ProtoWriter.WriteInt32(4, writer); } else { ProtoWriter.ThrowEnumException(writer, (object)value); }
     }
     private static FlightControl.Data.Database.Helipad.HelipadType ReadRoot(FlightControl.Data.Database.Helipad.HelipadType value, ProtoReader reader)
     { var result = default(FlightControl.Data.Database.Helipad.HelipadType);
@@ -165,7 +165,7 @@ public sealed partial class FlightControlModel : TypeModel
       // Only field 1 is accepted at the root. Any other leading tag is treated as corrupt data.
       if (reader.ReadFieldHeader() != 1) { throw new ProtoException("Expected tag 1"); }
       int raw = reader.ReadInt32();
-      if (raw == 0) { result = FlightControl.Data.Database.Helipad.HelipadType.Grass; } else if (raw == 1) { result = FlightControl.Data.Database.Helipad.HelipadType.AirportColtdWhiteDashed; } else if (raw == 2) { result = FlightControl.Data.Database.Helipad.HelipadType.AirportColtdYellowDashed; } else if (raw == 3) { result = FlightControl.Data.Database.Helipad.HelipadType.BorderYellow; } else if (raw == 4) { result = FlightControl.Data.Database.Helipad.HelipadType.Civilian; }
+      if (raw == 0) { result = FlightControl.Data.Database.Helipad.HelipadType.Grass; } else if (raw == 1) { result = FlightControl.Data.Database.Helipad.HelipadType.Hospital; } else if (raw == 2) { result = FlightControl.Data.Database.Helipad.HelipadType.OilPlatform; } else if (raw == 3) { result = FlightControl.Data.Database.Helipad.HelipadType.Police; } else if (raw == 4) { result = FlightControl.Data.Database.Helipad.HelipadType.Rooftop; }
        else reader.ThrowEnumException(typeof(FlightControl.Data.Database.Helipad.HelipadType), raw); return result; }
     private static void WriteRoot(FlightControl.Data.Database.Com value, ProtoWriter writer)
     { ProtoWriter.ExpectRoot(writer);
@@ -177,12 +177,12 @@ public sealed partial class FlightControlModel : TypeModel
       { SubItemToken token = ProtoWriter.StartSubItem((object)value, true, writer); if (((object)value).GetType() != typeof(FlightControl.Data.Database.Com)) { TypeModel.ThrowUnexpectedSubtype(typeof(FlightControl.Data.Database.Com), ((object)value).GetType()); }
         ProtoWriter.WriteFieldHeaderBegin(1, writer);
         var comType = value.Type;
-        // UserDefined is not written; the header is cancelled instead. On read, Type is then never
+        // Atc is not written; the header is cancelled instead. On read, Type is then never
         // assigned, so it keeps whatever the Com constructor sets.
-        if (comType != FlightControl.Data.Database.Com.ComType.UserDefined)
+        if (comType != FlightControl.Data.Database.Com.ComType.Atc)
         {
       // These numbers must match the read switch, which maps 0 to 15 in the same order.
-      ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, writer); var type = comType; if (type == FlightControl.Data.Database.Com.ComType.UserDefined) { ProtoWriter.WriteInt32(0, writer); } else if (type == FlightControl.Data.Database.Com.ComType.SingleFrequencyDefined) { ProtoWriter.WriteInt32(1, writer); } else if (type == FlightControl.Data.Database.Com.ComType.DoubleFrequencyDefined) { ProtoWriter.WriteInt32(2, writer); } else if (type == FlightControl.Data.Database.Com.ComType.TripleFrequencyDefined) { ProtoWriter.WriteInt32(3, writer); } else if (type == FlightControl.Data.Database.Com.ComType.Frequency010SingleFrequencyDefined) { ProtoWriter.WriteInt32(4, writer); } else if (type == FlightControl.Data.Database.Com.ComType.Frequency010DoubleFrequencyDefined) { ProtoWriter.WriteInt32(5, writer); } else if (type == FlightControl.Data.Database.Com.ComType.Frequency010TripleFrequencyDefined) { ProtoWriter.WriteInt32(6, writer); } else if (type == FlightControl.Data.Database.Com.ComType.Frequency025SingleFrequencyDefined) { ProtoWriter.WriteInt32(7, writer); } else if (type == FlightControl.Data.Database.Com.ComType.Frequency025DoubleFrequencyDefined) { ProtoWriter.WriteInt32(8, writer); } else if (type == FlightControl.Data.Database.Com.ComType.Frequency025TripleFrequencyDefined) { ProtoWriter.WriteInt32(9, writer); } else if (type == FlightControl.Data.Database.Com.ComType.Frequency975SingleFrequencyDefined) { ProtoWriter.WriteInt32(10, writer); } else if (type == FlightControl.Data.Database.Com.ComType.Frequency975DoubleFrequencyDefined) { ProtoWriter.WriteInt32(11, writer); } else if (type == FlightControl.Data.Database.Com.ComType.Frequency975TripleFrequencyDefined) { ProtoWriter.WriteInt32(12, writer); } else if (type == FlightControl.Data.Database.Com.ComType.NavGreen) { ProtoWriter.WriteInt32(13, writer); } else if (type == FlightControl.Data.Database.Com.ComType.NavRed) { ProtoWriter.WriteInt32(14, writer); } else if (type == FlightControl.Data.Database.Com.ComType.Tower) { ProtoWriter.WriteInt32(15, writer); } else { ProtoWriter.ThrowEnumException(writer, (object)type); }
+      ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, writer); var type = comType; if (type == FlightControl.Data.Database.Com.ComType.Atc) { ProtoWriter.WriteInt32(0, writer); } else if (type == FlightControl.Data.Database.Com.ComType.Pilot) { ProtoWriter.WriteInt32(1, writer); } else if (type == FlightControl.Data.Database.Com.ComType.WindInfo) { ProtoWriter.WriteInt32(2, writer); } else if (type == FlightControl.Data.Database.Com.ComType.Position) { ProtoWriter.WriteInt32(3, writer); } else if (type == FlightControl.Data.Database.Com.ComType.LogOn) { ProtoWriter.WriteInt32(4, writer); } else if (type == FlightControl.Data.Database.Com.ComType.LogOff) { ProtoWriter.WriteInt32(5, writer); } else if (type == FlightControl.Data.Database.Com.ComType.Next) { ProtoWriter.WriteInt32(6, writer); } else if (type == FlightControl.Data.Database.Com.ComType.NextOk) { ProtoWriter.WriteInt32(7, writer); } else if (type == FlightControl.Data.Database.Com.ComType.Node) { ProtoWriter.WriteInt32(8, writer); } else if (type == FlightControl.Data.Database.Com.ComType.Ok) { ProtoWriter.WriteInt32(9, writer); } else if (type == FlightControl.Data.Database.Com.ComType.Time) { ProtoWriter.WriteInt32(10, writer); } else if (type == FlightControl.Data.Database.Com.ComType.Airport) { ProtoWriter.WriteInt32(11, writer); } else if (type == FlightControl.Data.Database.Com.ComType.Coordination) { ProtoWriter.WriteInt32(12, writer); } else if (type == FlightControl.Data.Database.Com.ComType.Handover) { ProtoWriter.WriteInt32(13, writer); } else if (type == FlightControl.Data.Database.Com.ComType.Acknowledge) { ProtoWriter.WriteInt32(14, writer); } else if (type == FlightControl.Data.Database.Com.ComType.Unknown) { ProtoWriter.WriteInt32(15, writer); } else { ProtoWriter.ThrowEnumException(writer, (object)type); }
       }
       else { ProtoWriter.WriteFieldHeaderCancelBegin(writer); }
       ProtoWriter.WriteFieldHeaderBegin(2, writer);
@@ -262,22 +262,22 @@ public sealed partial class FlightControlModel : TypeModel
                   int raw = reader.ReadInt32();
                   switch (raw)
                   {
-                    case 0: comType = FlightControl.Data.Database.Com.ComType.UserDefined; break;
-                    case 1: comType = FlightControl.Data.Database.Com.ComType.SingleFrequencyDefined; break;
-                    case 2: comType = FlightControl.Data.Database.Com.ComType.DoubleFrequencyDefined; break;
-                    case 3: comType = FlightControl.Data.Database.Com.ComType.TripleFrequencyDefined; break;
-                    case 4: comType = FlightControl.Data.Database.Com.ComType.Frequency010SingleFrequencyDefined; break;
-                    case 5: comType = FlightControl.Data.Database.Com.ComType.Frequency010DoubleFrequencyDefined; break;
-                    case 6: comType = FlightControl.Data.Database.Com.ComType.Frequency010TripleFrequencyDefined; break;
-                    case 7: comType = FlightControl.Data.Database.Com.ComType.Frequency025SingleFrequencyDefined; break;
-                    case 8: comType = FlightControl.Data.Database.Com.ComType.Frequency025DoubleFrequencyDefined; break;
-                    case 9: comType = FlightControl.Data.Database.Com.ComType.Frequency025TripleFrequencyDefined; break;
-                    case 10: comType = FlightControl.Data.Database.Com.ComType.Frequency975SingleFrequencyDefined; break;
-                    case 11: comType = FlightControl.Data.Database.Com.ComType.Frequency975DoubleFrequencyDefined; break;
-                    case 12: comType = FlightControl.Data.Database.Com.ComType.Frequency975TripleFrequencyDefined; break;
-                    case 13: comType = FlightControl.Data.Database.Com.ComType.NavGreen; break;
-                    case 14: comType = FlightControl.Data.Database.Com.ComType.NavRed; break;
-                    case 15: comType = FlightControl.Data.Database.Com.ComType.Tower; break;
+                    case 0: comType = FlightControl.Data.Database.Com.ComType.Atc; break;
+                    case 1: comType = FlightControl.Data.Database.Com.ComType.Pilot; break;
+                    case 2: comType = FlightControl.Data.Database.Com.ComType.WindInfo; break;
+                    case 3: comType = FlightControl.Data.Database.Com.ComType.Position; break;
+                    case 4: comType = FlightControl.Data.Database.Com.ComType.LogOn; break;
+                    case 5: comType = FlightControl.Data.Database.Com.ComType.LogOff; break;
+                    case 6: comType = FlightControl.Data.Database.Com.ComType.Next; break;
+                    case 7: comType = FlightControl.Data.Database.Com.ComType.NextOk; break;
+                    case 8: comType = FlightControl.Data.Database.Com.ComType.Node; break;
+                    case 9: comType = FlightControl.Data.Database.Com.ComType.Ok; break;
+                    case 10: comType = FlightControl.Data.Database.Com.ComType.Time; break;
+                    case 11: comType = FlightControl.Data.Database.Com.ComType.Airport; break;
+                    case 12: comType = FlightControl.Data.Database.Com.ComType.Coordination; break;
+                    case 13: comType = FlightControl.Data.Database.Com.ComType.Handover; break;
+                    case 14: comType = FlightControl.Data.Database.Com.ComType.Acknowledge; break;
+                    case 15: comType = FlightControl.Data.Database.Com.ComType.Unknown; break;
                     default: reader.ThrowEnumException(typeof(FlightControl.Data.Database.Com.ComType), raw); break;
                   }
                   result.Type = comType;
@@ -286,7 +286,7 @@ public sealed partial class FlightControlModel : TypeModel
                 default: reader.SkipField(); break;
               }
             }
-            // An empty body still yields a Com. This is the usual case when Type is UserDefined
+            // An empty body still yields a Com. This is the usual case when Type is Atc
             // and Frequency is 0, because the writer omits both.
             if (result == null) { result = new FlightControl.Data.Database.Com(); ProtoReader.NoteObject(result, reader); }
             ProtoReader.EndSubItem(token, reader);

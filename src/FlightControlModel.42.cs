@@ -12,57 +12,57 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
     {
         global::AqlaSerializer.ProtoWriter.ExpectRoot(dest);
         global::AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(1, dest); // message base type for root
-        // The value is always written, even for the default member AID (wire 0). This differs from
+        // The value is always written, even for the default member Atc (wire 0). This differs from
         // the enum fields of TaxiPath, which are skipped when default.
         global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(global::AqlaSerializer.WireType.Variant, dest);
         switch (obj)
         {
-            case FlightControl.Data.Database.Com.ComType.AID:
+            case FlightControl.Data.Database.Com.ComType.Atc:
                 global::AqlaSerializer.ProtoWriter.WriteInt32(0, dest);
                 break;
-            case FlightControl.Data.Database.Com.ComType.AT:
+            case FlightControl.Data.Database.Com.ComType.Pilot:
                 global::AqlaSerializer.ProtoWriter.WriteInt32(1, dest);
                 break;
-            case FlightControl.Data.Database.Com.ComType.AWOS:
+            case FlightControl.Data.Database.Com.ComType.WindInfo:
                 global::AqlaSerializer.ProtoWriter.WriteInt32(2, dest);
                 break;
-            case FlightControl.Data.Database.Com.ComType.ACD:
+            case FlightControl.Data.Database.Com.ComType.Position:
                 global::AqlaSerializer.ProtoWriter.WriteInt32(3, dest);
                 break;
-            case FlightControl.Data.Database.Com.ComType.ASOS:
+            case FlightControl.Data.Database.Com.ComType.LogOn:
                 global::AqlaSerializer.ProtoWriter.WriteInt32(4, dest);
                 break;
-            case FlightControl.Data.Database.Com.ComType.ATF:
+            case FlightControl.Data.Database.Com.ComType.LogOff:
                 global::AqlaSerializer.ProtoWriter.WriteInt32(5, dest);
                 break;
-            case FlightControl.Data.Database.Com.ComType.ATIS:
+            case FlightControl.Data.Database.Com.ComType.Next:
                 global::AqlaSerializer.ProtoWriter.WriteInt32(6, dest);
                 break;
-            case FlightControl.Data.Database.Com.ComType.AFIS:
+            case FlightControl.Data.Database.Com.ComType.NextOk:
                 global::AqlaSerializer.ProtoWriter.WriteInt32(7, dest);
                 break;
-            case FlightControl.Data.Database.Com.ComType.ACC:
+            case FlightControl.Data.Database.Com.ComType.Node:
                 global::AqlaSerializer.ProtoWriter.WriteInt32(8, dest);
                 break;
-            case FlightControl.Data.Database.Com.ComType.Approach:
+            case FlightControl.Data.Database.Com.ComType.Ok:
                 global::AqlaSerializer.ProtoWriter.WriteInt32(9, dest);
                 break;
-            case FlightControl.Data.Database.Com.ComType.CDP:
+            case FlightControl.Data.Database.Com.ComType.Time:
                 global::AqlaSerializer.ProtoWriter.WriteInt32(10, dest);
                 break;
-            case FlightControl.Data.Database.Com.ComType.DEL:
+            case FlightControl.Data.Database.Com.ComType.Airport:
                 global::AqlaSerializer.ProtoWriter.WriteInt32(11, dest);
                 break;
-            case FlightControl.Data.Database.Com.ComType.EFC:
+            case FlightControl.Data.Database.Com.ComType.Coordination:
                 global::AqlaSerializer.ProtoWriter.WriteInt32(12, dest);
                 break;
-            case FlightControl.Data.Database.Com.ComType.EMERG:
+            case FlightControl.Data.Database.Com.ComType.Handover:
                 global::AqlaSerializer.ProtoWriter.WriteInt32(13, dest);
                 break;
-            case FlightControl.Data.Database.Com.ComType.FSS:
+            case FlightControl.Data.Database.Com.ComType.Acknowledge:
                 global::AqlaSerializer.ProtoWriter.WriteInt32(14, dest);
                 break;
-            case FlightControl.Data.Database.Com.ComType.GND:
+            case FlightControl.Data.Database.Com.ComType.Unknown:
                 global::AqlaSerializer.ProtoWriter.WriteInt32(15, dest);
                 break;
             default:
@@ -81,58 +81,58 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
         FlightControl.Data.Database.Com.ComType newValue;
         global::AqlaSerializer.ProtoReader.ExpectRoot(source);
         if (source.ReadFieldHeader() != 1) throw new global::AqlaSerializer.ProtoException("Expected tag 1");
-        // Wire numbers 0 to 15 map back exactly as WriteRoot wrote them, e.g. 9 becomes Approach.
+        // Wire numbers 0 to 15 map back exactly as WriteRoot wrote them, e.g. 9 becomes Ok.
         // Any other number, including 16 or a negative one, goes to the default branch.
         int wireValue = source.ReadInt32();
         switch (wireValue)
         {
             case 0:
-                newValue = FlightControl.Data.Database.Com.ComType.AID;
+                newValue = FlightControl.Data.Database.Com.ComType.Atc;
                 break;
             case 1:
-                newValue = FlightControl.Data.Database.Com.ComType.AT;
+                newValue = FlightControl.Data.Database.Com.ComType.Pilot;
                 break;
             case 2:
-                newValue = FlightControl.Data.Database.Com.ComType.AWOS;
+                newValue = FlightControl.Data.Database.Com.ComType.WindInfo;
                 break;
             case 3:
-                newValue = FlightControl.Data.Database.Com.ComType.ACD;
+                newValue = FlightControl.Data.Database.Com.ComType.Position;
                 break;
             case 4:
-                newValue = FlightControl.Data.Database.Com.ComType.ASOS;
+                newValue = FlightControl.Data.Database.Com.ComType.LogOn;
                 break;
             case 5:
-                newValue = FlightControl.Data.Database.Com.ComType.ATF;
+                newValue = FlightControl.Data.Database.Com.ComType.LogOff;
                 break;
             case 6:
-                newValue = FlightControl.Data.Database.Com.ComType.ATIS;
+                newValue = FlightControl.Data.Database.Com.ComType.Next;
                 break;
             case 7:
-                newValue = FlightControl.Data.Database.Com.ComType.AFIS;
+                newValue = FlightControl.Data.Database.Com.ComType.NextOk;
                 break;
             case 8:
-                newValue = FlightControl.Data.Database.Com.ComType.ACC;
+                newValue = FlightControl.Data.Database.Com.ComType.Node;
                 break;
             case 9:
-                newValue = FlightControl.Data.Database.Com.ComType.Approach;
+                newValue = FlightControl.Data.Database.Com.ComType.Ok;
                 break;
             case 10:
-                newValue = FlightControl.Data.Database.Com.ComType.CDP;
+                newValue = FlightControl.Data.Database.Com.ComType.Time;
                 break;
             case 11:
-                newValue = FlightControl.Data.Database.Com.ComType.DEL;
+                newValue = FlightControl.Data.Database.Com.ComType.Airport;
                 break;
             case 12:
-                newValue = FlightControl.Data.Database.Com.ComType.EFC;
+                newValue = FlightControl.Data.Database.Com.ComType.Coordination;
                 break;
             case 13:
-                newValue = FlightControl.Data.Database.Com.ComType.EMERG;
+                newValue = FlightControl.Data.Database.Com.ComType.Handover;
                 break;
             case 14:
-                newValue = FlightControl.Data.Database.Com.ComType.FSS;
+                newValue = FlightControl.Data.Database.Com.ComType.Acknowledge;
                 break;
             case 15:
-                newValue = FlightControl.Data.Database.Com.ComType.GND;
+                newValue = FlightControl.Data.Database.Com.ComType.Unknown;
                 break;
             default:
                 source.ThrowEnumException(typeof(FlightControl.Data.Database.Com.ComType), wireValue);
@@ -157,7 +157,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
         global::AqlaSerializer.ProtoWriter.ExpectRoot(dest);
         global::AqlaSerializer.SubItemToken tok0 = global::AqlaSerializer.ProtoWriter.StartSubItem(null, false, dest);
         global::AqlaSerializer.RootHelpers.WriteOwnHeader(dest);
-        global::AqlaSerializer.SubItemToken tok1 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(obj, dest, global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, ref tmp1, ref tmp0);
+        global::AqlaSerializer.SubItemToken tok1 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(obj, dest, global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out tmp1, out tmp0);
         // tmp0 is set by WriteNetObject_Start only when the body must be written. When this object
         // was already written earlier in the stream, only its reference goes out and the field
         // block below is skipped.
@@ -178,7 +178,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                 // tmp2 and tmp3 are shared by the start point, end point and TaxiName. They are
                 // reset by each WriteNetObject_Start call before being tested, so reuse is fine
                 // only while each call stays directly before its own check.
-                global::AqlaSerializer.SubItemToken tok3 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp4, dest, global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, ref tmp3, ref tmp2);
+                global::AqlaSerializer.SubItemToken tok3 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp4, dest, global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out tmp3, out tmp2);
                 // If the same TaxiPoint instance is both start and end, the second field holds
                 // only a back-reference and the point's body is written once.
                 if (tmp2) Write(tmp4, dest);
@@ -188,7 +188,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
             tmp4 = obj.TaxiPointEnd;
             if (tmp4 == null) global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(global::AqlaSerializer.WireType.Null, dest);
             else {
-                global::AqlaSerializer.SubItemToken tok3 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp4, dest, global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, ref tmp3, ref tmp2);
+                global::AqlaSerializer.SubItemToken tok3 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp4, dest, global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out tmp3, out tmp2);
                 if (tmp2) Write(tmp4, dest);
                 global::AqlaSerializer.ProtoWriter.EndSubItem(tok3, dest);
             }
@@ -202,73 +202,73 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                 global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(global::AqlaSerializer.WireType.Variant, dest);
                 switch (tmp5)
                 {
-                    case FlightControl.Data.Database.SurfaceType.Asphalt:
+                    case FlightControl.Data.Database.SurfaceType.Tarmac:
                         global::AqlaSerializer.ProtoWriter.WriteInt32(0, dest);
                         break;
-                    case FlightControl.Data.Database.SurfaceType.Concrete:
+                    case FlightControl.Data.Database.SurfaceType.Ramp:
                         global::AqlaSerializer.ProtoWriter.WriteInt32(1, dest);
                         break;
-                    case FlightControl.Data.Database.SurfaceType.Gravel:
+                    case FlightControl.Data.Database.SurfaceType.Cinder:
                         global::AqlaSerializer.ProtoWriter.WriteInt32(2, dest);
                         break;
-                    case FlightControl.Data.Database.SurfaceType.Sandy:
+                    case FlightControl.Data.Database.SurfaceType.Dock:
                         global::AqlaSerializer.ProtoWriter.WriteInt32(3, dest);
                         break;
-                    case FlightControl.Data.Database.SurfaceType.Grass:
+                    case FlightControl.Data.Database.SurfaceType.Runway:
                         global::AqlaSerializer.ProtoWriter.WriteInt32(4, dest);
                         break;
-                    case FlightControl.Data.Database.SurfaceType.Snow:
+                    case FlightControl.Data.Database.SurfaceType.Taxiway:
                         // The wire numbers have gaps: 5, 6, 10 and 11 have no member here, and
-                        // WaterShallow and WaterDeep jump to 254 and 255. Any new member needs its
+                        // None and Invalid jump to 254 and 255. Any new member needs its
                         // own explicit case, or writing it reaches ThrowEnumException.
                         global::AqlaSerializer.ProtoWriter.WriteInt32(7, dest);
                         break;
-                    case FlightControl.Data.Database.SurfaceType.Ice:
+                    case FlightControl.Data.Database.SurfaceType.ILS:
                         global::AqlaSerializer.ProtoWriter.WriteInt32(8, dest);
                         break;
-                    case FlightControl.Data.Database.SurfaceType.Water:
+                    case FlightControl.Data.Database.SurfaceType.VOR:
                         global::AqlaSerializer.ProtoWriter.WriteInt32(9, dest);
                         break;
-                    case FlightControl.Data.Database.SurfaceType.DirtRough:
+                    case FlightControl.Data.Database.SurfaceType.FarkParklot:
                         global::AqlaSerializer.ProtoWriter.WriteInt32(12, dest);
                         break;
-                    case FlightControl.Data.Database.SurfaceType.DirtSmooth:
+                    case FlightControl.Data.Database.SurfaceType.RescueService:
                         global::AqlaSerializer.ProtoWriter.WriteInt32(13, dest);
                         break;
-                    case FlightControl.Data.Database.SurfaceType.BitumenIcy:
+                    case FlightControl.Data.Database.SurfaceType.OutsideImport:
                         global::AqlaSerializer.ProtoWriter.WriteInt32(14, dest);
                         break;
-                    case FlightControl.Data.Database.SurfaceType.BitumenWet:
+                    case FlightControl.Data.Database.SurfaceType.Fenceline:
                         global::AqlaSerializer.ProtoWriter.WriteInt32(15, dest);
                         break;
-                    case FlightControl.Data.Database.SurfaceType.ConcreteIcy:
+                    case FlightControl.Data.Database.SurfaceType.ParkLotLane:
                         global::AqlaSerializer.ProtoWriter.WriteInt32(16, dest);
                         break;
-                    case FlightControl.Data.Database.SurfaceType.ConcreteWet:
+                    case FlightControl.Data.Database.SurfaceType.TreeLine:
                         global::AqlaSerializer.ProtoWriter.WriteInt32(17, dest);
                         break;
-                    case FlightControl.Data.Database.SurfaceType.GrassWet:
+                    case FlightControl.Data.Database.SurfaceType.Guildline:
                         global::AqlaSerializer.ProtoWriter.WriteInt32(18, dest);
                         break;
-                    case FlightControl.Data.Database.SurfaceType.GrassBurry:
+                    case FlightControl.Data.Database.SurfaceType.LightingPole:
                         global::AqlaSerializer.ProtoWriter.WriteInt32(19, dest);
                         break;
-                    case FlightControl.Data.Database.SurfaceType.SnowPowder:
+                    case FlightControl.Data.Database.SurfaceType.TurnLane:
                         global::AqlaSerializer.ProtoWriter.WriteInt32(20, dest);
                         break;
-                    case FlightControl.Data.Database.SurfaceType.SnowWet:
+                    case FlightControl.Data.Database.SurfaceType.Pavement:
                         global::AqlaSerializer.ProtoWriter.WriteInt32(21, dest);
                         break;
-                    case FlightControl.Data.Database.SurfaceType.SnowCompleted:
+                    case FlightControl.Data.Database.SurfaceType.AirControlTower:
                         global::AqlaSerializer.ProtoWriter.WriteInt32(22, dest);
                         break;
-                    case FlightControl.Data.Database.SurfaceType.SnowCompletedIcy:
+                    case FlightControl.Data.Database.SurfaceType.AirBuilding:
                         global::AqlaSerializer.ProtoWriter.WriteInt32(23, dest);
                         break;
-                    case FlightControl.Data.Database.SurfaceType.WaterShallow:
+                    case FlightControl.Data.Database.SurfaceType.None:
                         global::AqlaSerializer.ProtoWriter.WriteInt32(254, dest);
                         break;
-                    case FlightControl.Data.Database.SurfaceType.WaterDeep:
+                    case FlightControl.Data.Database.SurfaceType.Invalid:
                         global::AqlaSerializer.ProtoWriter.WriteInt32(255, dest);
                         break;
                     default:
@@ -286,25 +286,25 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                 global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(global::AqlaSerializer.WireType.Variant, dest);
                 switch (tmp6)
                 {
-                    case FlightControl.Data.Database.TaxiPath.PathType.Taxiway:
+                    case FlightControl.Data.Database.TaxiPath.PathType.Departure:
                         global::AqlaSerializer.ProtoWriter.WriteInt32(0, dest);
                         break;
-                    case FlightControl.Data.Database.TaxiPath.PathType.Gate:
+                    case FlightControl.Data.Database.TaxiPath.PathType.DepartureArrival:
                         global::AqlaSerializer.ProtoWriter.WriteInt32(1, dest);
                         break;
-                    case FlightControl.Data.Database.TaxiPath.PathType.DeIce:
+                    case FlightControl.Data.Database.TaxiPath.PathType.EntExitBus:
                         global::AqlaSerializer.ProtoWriter.WriteInt32(2, dest);
                         break;
-                    case FlightControl.Data.Database.TaxiPath.PathType.Hangar:
+                    case FlightControl.Data.Database.TaxiPath.PathType.IceStack:
                         global::AqlaSerializer.ProtoWriter.WriteInt32(3, dest);
                         break;
-                    case FlightControl.Data.Database.TaxiPath.PathType.Ramp:
+                    case FlightControl.Data.Database.TaxiPath.PathType.IceStackToGate:
                         global::AqlaSerializer.ProtoWriter.WriteInt32(4, dest);
                         break;
-                    case FlightControl.Data.Database.TaxiPath.PathType.Lift:
+                    case FlightControl.Data.Database.TaxiPath.PathType.MainRouteChekInGate:
                         global::AqlaSerializer.ProtoWriter.WriteInt32(5, dest);
                         break;
-                    case FlightControl.Data.Database.TaxiPath.PathType.Location:
+                    case FlightControl.Data.Database.TaxiPath.PathType.ArrivalHubCheckIn:
                         global::AqlaSerializer.ProtoWriter.WriteInt32(6, dest);
                         break;
                     default:
@@ -319,7 +319,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
             // left out.
             if (tmp7 == null) global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(global::AqlaSerializer.WireType.Null, dest);
             else {
-                global::AqlaSerializer.SubItemToken tok3 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp7, dest, global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, ref tmp3, ref tmp2);
+                global::AqlaSerializer.SubItemToken tok3 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp7, dest, global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out tmp3, out tmp2);
                 if (tmp2) Write(tmp7, dest);
                 global::AqlaSerializer.ProtoWriter.EndSubItem(tok3, dest);
             }

@@ -64,7 +64,7 @@ public sealed partial class FlightControlModel : TypeModel {
             // This resolves whether the stream holds a new object, a reference to one already
             // read, or a late reference. On a back-reference ShouldRead is false and typedObj2
             // already holds the shared instance.
-            rNet0 = NetObjectHelpers.ReadNetObject_Start(ref typedObj2, reader, ref actualType, options, out key, true);
+            rNet0 = NetObjectHelpers.ReadNetObject_Start(ref typedObj2, reader, ref actualType, options, ref key, true);
             object oldTypedValue3 = typedObj2;
             if (rNet0.ShouldRead) {
                 if (key >= 0) {
@@ -202,31 +202,31 @@ public sealed partial class FlightControlModel : TypeModel {
         ProtoWriter.ExpectRoot(writer);
         ProtoWriter.WriteFieldHeaderBegin(1, writer);
         ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, writer);
-        if(obj == FlightControl.Data.Database.TaxiPath.PathType.None)
+        if(obj == FlightControl.Data.Database.TaxiPath.PathType.Departure)
         {
         ProtoWriter.WriteInt32(0, writer);
         }
-        else if(obj == FlightControl.Data.Database.TaxiPath.PathType.Taxi)
+        else if(obj == FlightControl.Data.Database.TaxiPath.PathType.DepartureArrival)
         {
         ProtoWriter.WriteInt32(1, writer);
         }
-        else if(obj == FlightControl.Data.Database.TaxiPath.PathType.Runway)
+        else if(obj == FlightControl.Data.Database.TaxiPath.PathType.EntExitBus)
         {
         ProtoWriter.WriteInt32(2, writer);
         }
-        else if(obj == FlightControl.Data.Database.TaxiPath.PathType.Parking)
+        else if(obj == FlightControl.Data.Database.TaxiPath.PathType.IceStack)
         {
         ProtoWriter.WriteInt32(3, writer);
         }
-        else if(obj == FlightControl.Data.Database.TaxiPath.PathType.Path)
+        else if(obj == FlightControl.Data.Database.TaxiPath.PathType.IceStackToGate)
         {
         ProtoWriter.WriteInt32(4, writer);
         }
-        else if(obj == FlightControl.Data.Database.TaxiPath.PathType.Closed)
+        else if(obj == FlightControl.Data.Database.TaxiPath.PathType.MainRouteChekInGate)
         {
         ProtoWriter.WriteInt32(5, writer);
         }
-        else if(obj == FlightControl.Data.Database.TaxiPath.PathType.Vehicle)
+        else if(obj == FlightControl.Data.Database.TaxiPath.PathType.ArrivalHubCheckIn)
         {
         ProtoWriter.WriteInt32(6, writer);
         }
@@ -238,8 +238,8 @@ public sealed partial class FlightControlModel : TypeModel {
         }
     }
     /// <summary>
-    /// This is the exact inverse of the writer's mapping: code 0 gives None and code 6 gives
-    /// Vehicle.
+    /// This is the exact inverse of the writer's mapping: code 0 gives Departure and code 6 gives
+    /// ArrivalHubCheckIn.
     /// </summary>
     private static FlightControl.Data.Database.TaxiPath.PathType ReadRoot(FlightControl.Data.Database.TaxiPath.PathType obj, AqlaSerializer.ProtoReader reader) {
         FlightControl.Data.Database.TaxiPath.PathType result = default(FlightControl.Data.Database.TaxiPath.PathType);
@@ -251,29 +251,29 @@ public sealed partial class FlightControlModel : TypeModel {
         int value = reader.ReadInt32();
         switch (value) {
             case 0:
-                result = FlightControl.Data.Database.TaxiPath.PathType.None;
+                result = FlightControl.Data.Database.TaxiPath.PathType.Departure;
                 break;
             case 1:
-                result = FlightControl.Data.Database.TaxiPath.PathType.Taxi;
+                result = FlightControl.Data.Database.TaxiPath.PathType.DepartureArrival;
                 break;
             case 2:
-                result = FlightControl.Data.Database.TaxiPath.PathType.Runway;
+                result = FlightControl.Data.Database.TaxiPath.PathType.EntExitBus;
                 break;
             case 3:
-                result = FlightControl.Data.Database.TaxiPath.PathType.Parking;
+                result = FlightControl.Data.Database.TaxiPath.PathType.IceStack;
                 break;
             case 4:
-                result = FlightControl.Data.Database.TaxiPath.PathType.Path;
+                result = FlightControl.Data.Database.TaxiPath.PathType.IceStackToGate;
                 break;
             case 5:
-                result = FlightControl.Data.Database.TaxiPath.PathType.Closed;
+                result = FlightControl.Data.Database.TaxiPath.PathType.MainRouteChekInGate;
                 break;
             case 6:
-                result = FlightControl.Data.Database.TaxiPath.PathType.Vehicle;
+                result = FlightControl.Data.Database.TaxiPath.PathType.ArrivalHubCheckIn;
                 break;
             default:
                 // Unknown codes throw, so a stream from a writer with extra members fails here
-                // instead of silently becoming None.
+                // instead of silently becoming Departure.
                 reader.ThrowEnumException(typeof(FlightControl.Data.Database.TaxiPath.PathType), value);
                 break;
         }
@@ -326,7 +326,7 @@ public sealed partial class FlightControlModel : TypeModel {
             object typedObj2 = obj;
             key = -1;
             actualType = typeof(FlightControl.Data.Database.TaxiName);
-            rNet0 = NetObjectHelpers.ReadNetObject_Start(ref typedObj2, reader, ref actualType, options, out key, true);
+            rNet0 = NetObjectHelpers.ReadNetObject_Start(ref typedObj2, reader, ref actualType, options, ref key, true);
             object oldTypedValue3 = typedObj2;
             if (rNet0.ShouldRead) {
                 if (key >= 0) {
@@ -413,7 +413,7 @@ public sealed partial class FlightControlModel : TypeModel {
                                         object obj2 = default(System.String);
                                         var key2 = -1;
                                         System.Type at2 = typeof(System.String);
-                                        rNet2 = NetObjectHelpers.ReadNetObject_Start(ref obj2, reader, ref at2, opt2, out key2, true);
+                                        rNet2 = NetObjectHelpers.ReadNetObject_Start(ref obj2, reader, ref at2, opt2, ref key2, true);
                                         object oldObj2 = obj2;
                                         if (rNet2.ShouldRead)
                                         {

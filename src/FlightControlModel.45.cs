@@ -22,7 +22,7 @@ public sealed partial class FlightControlModel : TypeModel
         // AsReference means a TaxiParking already written in this stream gets only a
         // back-reference and isNewObject stays false, so its fields are skipped.
         SubItemToken objectToken = NetObjectHelpers.WriteNetObject_Start(value, writer,
-            BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, ref objectKey, ref isNewObject);
+            BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out objectKey, out isNewObject);
         if (isNewObject)
         {
             SubItemToken fieldsToken = ProtoWriter.StartSubItem(value, true, writer);
@@ -133,7 +133,7 @@ public sealed partial class FlightControlModel : TypeModel
                 // uses carry only a key.
                 SubItemToken textToken = NetObjectHelpers.WriteNetObject_Start((object)nameText, writer,
                     BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet,
-                    ref textKey, ref isNewText);
+                    out textKey, out isNewText);
                 if (isNewText)
                 {
                     ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, writer);
@@ -146,5 +146,38 @@ public sealed partial class FlightControlModel : TypeModel
         ProtoWriter.EndSubItem(objectToken, writer);
         RootHelpers.WriteOwnFooter(writer);
         ProtoWriter.EndSubItem(rootToken, writer);
+    }
+
+    /// <summary>
+    /// Reads one TaxiParking root: root header, the reference-tracked object read as an item of key
+    /// 54 (its body by Read(TaxiParking)), then the footer. A null root reads back as null.
+    /// </summary>
+    private static TaxiParking ReadRoot(TaxiParking value, ProtoReader reader)
+    {
+        ProtoReader.ExpectRoot(reader);
+        SubItemToken rootToken = ProtoReader.StartSubItem(reader);
+        int header = RootHelpers.ReadOwnHeader(true, reader);
+        value = ReadNetItem(value, reader, 54, Read);
+        RootHelpers.ReadOwnFooter(true, header, reader);
+        ProtoReader.EndSubItem(rootToken, true, reader);
+        return value;
+    }
+
+    /// <summary>
+    /// Writes a ParkingName root as field 1, a varint of its number. Only 0 to 37 are valid, the
+    /// same set that ReadRoot(ParkingName) accepts; any other value throws.
+    /// </summary>
+    private static void WriteRoot(TaxiParking.ParkingName value, ProtoWriter writer)
+    {
+        ProtoWriter.ExpectRoot(writer);
+        ProtoWriter.WriteFieldHeaderBegin(1, writer);
+        ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, writer);
+        int num = (int)value;
+        if (num >= 0 && num <= 37)
+        {
+            ProtoWriter.WriteInt32(num, writer);
+            return;
+        }
+        ProtoWriter.ThrowEnumException(writer, value);
     }
 }

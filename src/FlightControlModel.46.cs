@@ -4,7 +4,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using FlightControl.Data.Database;
-using FlightControl.Data.Database.TaxiParking;
+using static FlightControl.Data.Database.TaxiParking;
 
 public sealed partial class FlightControlModel : TypeModel
 {
@@ -97,95 +97,95 @@ public sealed partial class FlightControlModel : TypeModel
             {
                 ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, writer);
                 // Each surface is mapped to a fixed wire number, with gaps at 5, 6, 10 and 11, and
-                // 254/255 for Error and NotFound. Stored data depends on these numbers, so
+                // 254/255 for None and Invalid. Stored data depends on these numbers, so
                 // changing one breaks reading of existing files.
                 switch (surface)
                 {
-                    case SurfaceType.Gress:
+                    case SurfaceType.Tarmac:
                         ProtoWriter.WriteInt32((int)0, writer);
                         break;
 
-                    case SurfaceType.Concrete:
+                    case SurfaceType.Ramp:
                         ProtoWriter.WriteInt32((int)1, writer);
                         break;
 
-                    case SurfaceType.Asphalt:
+                    case SurfaceType.Cinder:
                         ProtoWriter.WriteInt32((int)2, writer);
                         break;
 
-                    case SurfaceType.Paving:
+                    case SurfaceType.Dock:
                         ProtoWriter.WriteInt32((int)3, writer);
                         break;
 
-                    case SurfaceType.Grit:
+                    case SurfaceType.Runway:
                         ProtoWriter.WriteInt32((int)4, writer);
                         break;
 
-                    case SurfaceType.Wood:
+                    case SurfaceType.Taxiway:
                         ProtoWriter.WriteInt32((int)7, writer);
                         break;
 
-                    case SurfaceType.Metal:
+                    case SurfaceType.ILS:
                         ProtoWriter.WriteInt32((int)8, writer);
                         break;
 
-                    case SurfaceType.Water:
+                    case SurfaceType.VOR:
                         ProtoWriter.WriteInt32((int)9, writer);
                         break;
 
-                    case SurfaceType.Unpaved:
+                    case SurfaceType.FarkParklot:
                         ProtoWriter.WriteInt32((int)12, writer);
                         break;
 
-                    case SurfaceType.Ice:
+                    case SurfaceType.RescueService:
                         ProtoWriter.WriteInt32((int)13, writer);
                         break;
 
-                    case SurfaceType.Pierced_steel:
+                    case SurfaceType.OutsideImport:
                         ProtoWriter.WriteInt32((int)14, writer);
                         break;
 
-                    case SurfaceType.Astroturf:
+                    case SurfaceType.Fenceline:
                         ProtoWriter.WriteInt32((int)15, writer);
                         break;
 
-                    case SurfaceType.Tartan:
+                    case SurfaceType.ParkLotLane:
                         ProtoWriter.WriteInt32((int)16, writer);
                         break;
 
-                    case SurfaceType.Snow:
+                    case SurfaceType.TreeLine:
                         ProtoWriter.WriteInt32((int)17, writer);
                         break;
 
-                    case SurfaceType.Slush:
+                    case SurfaceType.Guildline:
                         ProtoWriter.WriteInt32((int)18, writer);
                         break;
 
-                    case SurfaceType.Cycleway:
+                    case SurfaceType.LightingPole:
                         ProtoWriter.WriteInt32((int)19, writer);
                         break;
 
-                    case SurfaceType.Pavement:
+                    case SurfaceType.TurnLane:
                         ProtoWriter.WriteInt32((int)20, writer);
                         break;
 
-                    case SurfaceType.Crossway:
+                    case SurfaceType.Pavement:
                         ProtoWriter.WriteInt32((int)21, writer);
                         break;
 
-                    case SurfaceType.Whitetopping:
+                    case SurfaceType.AirControlTower:
                         ProtoWriter.WriteInt32((int)22, writer);
                         break;
 
-                    case SurfaceType.Other:
+                    case SurfaceType.AirBuilding:
                         ProtoWriter.WriteInt32((int)23, writer);
                         break;
 
-                    case SurfaceType.Error:
+                    case SurfaceType.None:
                         ProtoWriter.WriteInt32((int)254, writer);
                         break;
 
-                    case SurfaceType.NotFound:
+                    case SurfaceType.Invalid:
                         ProtoWriter.WriteInt32((int)255, writer);
                         break;
 

@@ -354,4 +354,76 @@ public sealed partial class FlightControlModel : TypeModel
 		global::AqlaSerializer.ProtoReader.NoteLateReference(58, value, source);
 		return value;
 	}
+
+	/// <summary>
+	/// Writes one ApronPoint root: root header, the reference-tracked point, whose body is
+	/// Write(ApronPoint) and is written only on its first sighting, then the footer.
+	/// </summary>
+	static void WriteRoot(global::FlightControl.Data.Database.ApronPoint value, global::AqlaSerializer.ProtoWriter writer)
+	{
+		bool write;
+		int key;
+		ProtoWriter.ExpectRoot(writer);
+		var rootToken = ProtoWriter.StartSubItem(null, false, writer);
+		global::AqlaSerializer.RootHelpers.WriteOwnHeader(writer);
+		var objectToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(value, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out key, out write);
+		if (write)
+		{
+			Write(value, writer);
+		}
+		ProtoWriter.EndSubItem(objectToken, writer);
+		global::AqlaSerializer.RootHelpers.WriteOwnFooter(writer);
+		ProtoWriter.EndSubItem(rootToken, writer);
+	}
+
+	/// <summary>
+	/// Reads one ApronPoint root, the point read as an item of key 58 like ReadApronPointItem does,
+	/// but into the passed value. A null root reads back as null.
+	/// </summary>
+	static global::FlightControl.Data.Database.ApronPoint ReadRoot(global::FlightControl.Data.Database.ApronPoint value, global::AqlaSerializer.ProtoReader source)
+	{
+		ProtoReader.ExpectRoot(source);
+		var token = ProtoReader.StartSubItem(source);
+		int headerPos = global::AqlaSerializer.RootHelpers.ReadOwnHeader(true,source);
+		value = ReadNetItem(value, source, 58, Read);
+		global::AqlaSerializer.RootHelpers.ReadOwnFooter(true,headerPos,source);
+		ProtoReader.EndSubItem(token, true, source);
+		return value;
+	}
+
+	/// <summary>
+	/// Writes one Procedure root in the same frame as WriteRoot(ApronPoint); the body is
+	/// Write(Procedure).
+	/// </summary>
+	static void WriteRoot(global::FlightControl.Data.Database.Procedure value, global::AqlaSerializer.ProtoWriter writer)
+	{
+		bool write;
+		int key;
+		ProtoWriter.ExpectRoot(writer);
+		var rootToken = ProtoWriter.StartSubItem(null, false, writer);
+		global::AqlaSerializer.RootHelpers.WriteOwnHeader(writer);
+		var objectToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(value, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out key, out write);
+		if (write)
+		{
+			Write(value, writer);
+		}
+		ProtoWriter.EndSubItem(objectToken, writer);
+		global::AqlaSerializer.RootHelpers.WriteOwnFooter(writer);
+		ProtoWriter.EndSubItem(rootToken, writer);
+	}
+
+	/// <summary>
+	/// Reads one Procedure root, the procedure read as an item of key 59 with Read(Procedure) as its
+	/// body. A null root reads back as null.
+	/// </summary>
+	static global::FlightControl.Data.Database.Procedure ReadRoot(global::FlightControl.Data.Database.Procedure value, global::AqlaSerializer.ProtoReader source)
+	{
+		ProtoReader.ExpectRoot(source);
+		var token = ProtoReader.StartSubItem(source);
+		int headerPos = global::AqlaSerializer.RootHelpers.ReadOwnHeader(true,source);
+		value = ReadNetItem(value, source, 59, Read);
+		global::AqlaSerializer.RootHelpers.ReadOwnFooter(true,headerPos,source);
+		ProtoReader.EndSubItem(token, true, source);
+		return value;
+	}
 }

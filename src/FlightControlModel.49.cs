@@ -202,27 +202,27 @@ public sealed partial class FlightControlModel : TypeModel
             }
             ProtoWriter.WriteFieldHeaderBegin(2, writer);
             FlightControl.Data.Database.Airway.AirwayType type = value.Type;
-            // Unknown is the default and is left out by cancelling the header. The Unknown case
+            // Hi is the default and is left out by cancelling the header. The Hi case
             // inside the switch can never run from here. Values outside the four named members
             // raise an enum exception and are never written as raw integers.
-            if (type != FlightControl.Data.Database.Airway.AirwayType.Unknown)
+            if (type != FlightControl.Data.Database.Airway.AirwayType.Hi)
             {
                 ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Variant, writer);
                 switch (type)
                 {
-                    case FlightControl.Data.Database.Airway.AirwayType.Unknown:
+                    case FlightControl.Data.Database.Airway.AirwayType.Hi:
                         // The wire numbers 0–3 are fixed here and not taken from the enum's
                         // underlying values. Renumbering the enum leaves the stream unchanged, but
                         // adding a member needs a new case, or it throws.
                         ProtoWriter.WriteInt32(0, writer);
                         break;
-                    case FlightControl.Data.Database.Airway.AirwayType.Unusable:
+                    case FlightControl.Data.Database.Airway.AirwayType.Lo:
                         ProtoWriter.WriteInt32(1, writer);
                         break;
-                    case FlightControl.Data.Database.Airway.AirwayType.LowAltitude:
+                    case FlightControl.Data.Database.Airway.AirwayType.LoHi:
                         ProtoWriter.WriteInt32(2, writer);
                         break;
-                    case FlightControl.Data.Database.Airway.AirwayType.HighAltitude:
+                    case FlightControl.Data.Database.Airway.AirwayType.Navigation:
                         ProtoWriter.WriteInt32(3, writer);
                         break;
                     default:

@@ -1,5 +1,5 @@
 using AqlaSerializer;
-using AqlaSerializer.BclHelpers;
+using static AqlaSerializer.BclHelpers;
 using AqlaSerializer.Internal;
 using AqlaSerializer.Meta;
 using FlightControl.Data.Database;
@@ -28,7 +28,7 @@ public sealed partial class FlightControlModel : TypeModel
 		{
 			// The root is written as a reference: a node already written earlier in this stream is
 			// emitted as a key only, so shared nodes keep one identity on load.
-			SubItemToken rootToken = NetObjectHelpers.WriteNetObject_Start(root, writer, NetObjectOptions.AsReference | NetObjectOptions.UseConstructor, ref objectKey, ref writeObject);
+			SubItemToken rootToken = NetObjectHelpers.WriteNetObject_Start(root, writer, NetObjectOptions.AsReference | NetObjectOptions.UseConstructor, out objectKey, out writeObject);
 			// writeObject is false when the node was already written; its body must not be written
 			// twice or the reader's key numbering would drift.
 			if (writeObject)
@@ -326,7 +326,7 @@ public sealed partial class FlightControlModel : TypeModel
 			ProtoWriter.WriteFieldHeaderComplete(WireType.Null, writer);
 		else
 		{
-			SubItemToken contentsToken = NetObjectHelpers.WriteNetObject_Start(contents, writer, NetObjectOptions.AsReference | NetObjectOptions.UseConstructor, ref objectKey, ref writeObject);
+			SubItemToken contentsToken = NetObjectHelpers.WriteNetObject_Start(contents, writer, NetObjectOptions.AsReference | NetObjectOptions.UseConstructor, out objectKey, out writeObject);
 			if (writeObject)
 			{
 				SubItemToken listToken = ProtoWriter.StartSubItem(null, true, writer);
@@ -359,7 +359,7 @@ public sealed partial class FlightControlModel : TypeModel
 						IDatabase item = list[index];
 						// Each item is written by reference, so an item shared between nodes or
 						// lists is stored once and later appearances are keys.
-						SubItemToken itemToken = NetObjectHelpers.WriteNetObject_Start(item, writer, NetObjectOptions.AsReference | NetObjectOptions.UseConstructor, ref objectKey, ref writeObject);
+						SubItemToken itemToken = NetObjectHelpers.WriteNetObject_Start(item, writer, NetObjectOptions.AsReference | NetObjectOptions.UseConstructor, out objectKey, out writeObject);
 						if (writeObject)
 						{
 							Write(item, writer);
@@ -379,7 +379,7 @@ public sealed partial class FlightControlModel : TypeModel
 			ProtoWriter.WriteFieldHeaderComplete(WireType.Null, writer);
 		else
 		{
-			SubItemToken nodesToken = NetObjectHelpers.WriteNetObject_Start(nodes, writer, NetObjectOptions.AsReference | NetObjectOptions.UseConstructor, ref objectKey, ref writeObject);
+			SubItemToken nodesToken = NetObjectHelpers.WriteNetObject_Start(nodes, writer, NetObjectOptions.AsReference | NetObjectOptions.UseConstructor, out objectKey, out writeObject);
 			if (writeObject)
 			{
 				SubItemToken listToken = ProtoWriter.StartSubItem(null, true, writer);
@@ -406,7 +406,7 @@ public sealed partial class FlightControlModel : TypeModel
 						else
 							ProtoWriter.WriteFieldHeaderBeginIgnored(writer);
 						DatabaseNode item = list[index];
-						SubItemToken itemToken = NetObjectHelpers.WriteNetObject_Start(item, writer, NetObjectOptions.AsReference | NetObjectOptions.UseConstructor, ref objectKey, ref writeObject);
+						SubItemToken itemToken = NetObjectHelpers.WriteNetObject_Start(item, writer, NetObjectOptions.AsReference | NetObjectOptions.UseConstructor, out objectKey, out writeObject);
 						if (writeObject)
 						{
 							Write(item, writer);

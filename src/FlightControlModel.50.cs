@@ -258,8 +258,8 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                                     }
 
                                     // The enum goes over the wire as a fixed number, not as the
-                                    // member's underlying value. Railway is 0, Airway 1, SeaRoute
-                                    // 2 and Terrain 3. This mapping must stay identical to the
+                                    // member's underlying value. Hi is 0, Lo 1, LoHi
+                                    // 2 and Navigation 3. This mapping must stay identical to the
                                     // writer and to the root enum reader below.
                                     global::FlightControl.Data.Database.Airway.AirwayType value;
                                     // The local tag variable is reused to hold the enum number.
@@ -268,19 +268,19 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                                     tag = (int)(reader.ReadInt32());
                                     if(tag == (int)0)
                                     {
-                                        value = global::FlightControl.Data.Database.Airway.AirwayType.Railway;
+                                        value = global::FlightControl.Data.Database.Airway.AirwayType.Hi;
                                     }
                                     else if(tag == (int)1)
                                     {
-                                        value = global::FlightControl.Data.Database.Airway.AirwayType.Airway;
+                                        value = global::FlightControl.Data.Database.Airway.AirwayType.Lo;
                                     }
                                     else if(tag == (int)2)
                                     {
-                                        value = global::FlightControl.Data.Database.Airway.AirwayType.SeaRoute;
+                                        value = global::FlightControl.Data.Database.Airway.AirwayType.LoHi;
                                     }
                                     else if(tag == (int)3)
                                     {
-                                        value = global::FlightControl.Data.Database.Airway.AirwayType.Terrain;
+                                        value = global::FlightControl.Data.Database.Airway.AirwayType.Navigation;
                                     }
                                     else
                                     {
@@ -856,19 +856,19 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
         global::AqlaSerializer.ProtoWriter.ExpectRoot(writer);
         global::AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin((int)1, writer);
         global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Variant,writer);
-        if(value == global::FlightControl.Data.Database.Airway.AirwayType.Railway)
+        if(value == global::FlightControl.Data.Database.Airway.AirwayType.Hi)
         {
             global::AqlaSerializer.ProtoWriter.WriteInt32((int)0,writer);
         }
-        else if(value == global::FlightControl.Data.Database.Airway.AirwayType.Airway)
+        else if(value == global::FlightControl.Data.Database.Airway.AirwayType.Lo)
         {
             global::AqlaSerializer.ProtoWriter.WriteInt32((int)1,writer);
         }
-        else if(value == global::FlightControl.Data.Database.Airway.AirwayType.SeaRoute)
+        else if(value == global::FlightControl.Data.Database.Airway.AirwayType.LoHi)
         {
             global::AqlaSerializer.ProtoWriter.WriteInt32((int)2,writer);
         }
-        else if(value == global::FlightControl.Data.Database.Airway.AirwayType.Terrain)
+        else if(value == global::FlightControl.Data.Database.Airway.AirwayType.Navigation)
         {
             global::AqlaSerializer.ProtoWriter.WriteInt32((int)3,writer);
         }
@@ -895,19 +895,19 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
         ev = (int)(reader.ReadInt32());
         if(ev == (int)0)
         {
-            result__ = global::FlightControl.Data.Database.Airway.AirwayType.Railway;
+            result__ = global::FlightControl.Data.Database.Airway.AirwayType.Hi;
         }
         else if(ev == (int)1)
         {
-            result__ = global::FlightControl.Data.Database.Airway.AirwayType.Airway;
+            result__ = global::FlightControl.Data.Database.Airway.AirwayType.Lo;
         }
         else if(ev == (int)2)
         {
-            result__ = global::FlightControl.Data.Database.Airway.AirwayType.SeaRoute;
+            result__ = global::FlightControl.Data.Database.Airway.AirwayType.LoHi;
         }
         else if(ev == (int)3)
         {
-            result__ = global::FlightControl.Data.Database.Airway.AirwayType.Terrain;
+            result__ = global::FlightControl.Data.Database.Airway.AirwayType.Navigation;
         }
         else 
         {

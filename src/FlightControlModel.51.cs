@@ -17,10 +17,10 @@ public sealed partial class FlightControlModel : TypeModel
 		// Field 1 is always written here, even for `None`, unlike the object writers, which drop
 		// default values. Only the five listed members are accepted, and any other numeric value
 		// throws instead of being stored.
-		if(value == FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.AtOrAbove) { AqlaSerializer.ProtoWriter.WriteInt32((int)FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.AtOrAbove, dest); }
-		else if(value == FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.AtOrBelow) { AqlaSerializer.ProtoWriter.WriteInt32((int)FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.AtOrBelow, dest); }
+		if(value == FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.Above) { AqlaSerializer.ProtoWriter.WriteInt32((int)FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.Above, dest); }
+		else if(value == FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.Below) { AqlaSerializer.ProtoWriter.WriteInt32((int)FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.Below, dest); }
 		else if(value == FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.Between) { AqlaSerializer.ProtoWriter.WriteInt32((int)FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.Between, dest); }
-		else if(value == FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.Exact) { AqlaSerializer.ProtoWriter.WriteInt32((int)FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.Exact, dest); }
+		else if(value == FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.At) { AqlaSerializer.ProtoWriter.WriteInt32((int)FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.At, dest); }
 		else if(value == FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.None) { AqlaSerializer.ProtoWriter.WriteInt32((int)FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.None, dest); }
 		else AqlaSerializer.ProtoWriter.ThrowEnumException(dest, value);
 	}
@@ -34,10 +34,10 @@ public sealed partial class FlightControlModel : TypeModel
 		AqlaSerializer.ProtoReader.ExpectRoot(source);
 		if(source.ReadFieldHeader() != 1) { throw new AqlaSerializer.ProtoException("Expected tag 1"); }
 		int raw = source.ReadInt32();
-		if(raw == (int)FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.AtOrAbove) result = FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.AtOrAbove;
-		else if(raw == (int)FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.AtOrBelow) result = FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.AtOrBelow;
+		if(raw == (int)FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.Above) result = FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.Above;
+		else if(raw == (int)FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.Below) result = FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.Below;
 		else if(raw == (int)FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.Between) result = FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.Between;
-		else if(raw == (int)FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.Exact) result = FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.Exact;
+		else if(raw == (int)FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.At) result = FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.At;
 		else if(raw == (int)FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.None) result = FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.None;
 		else source.ThrowEnumException(typeof(FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType), raw);
 
@@ -53,10 +53,10 @@ public sealed partial class FlightControlModel : TypeModel
 		AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Variant, dest);
 		// This writer applies the same rule as the altitude constraint writer: always field 1,
 		// five accepted members, anything else throws.
-		if(value == FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.AtOrAbove) { AqlaSerializer.ProtoWriter.WriteInt32((int)FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.AtOrAbove, dest); }
-		else if(value == FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.AtOrBelow) { AqlaSerializer.ProtoWriter.WriteInt32((int)FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.AtOrBelow, dest); }
+		if(value == FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Maximum) { AqlaSerializer.ProtoWriter.WriteInt32((int)FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Maximum, dest); }
+		else if(value == FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Mach) { AqlaSerializer.ProtoWriter.WriteInt32((int)FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Mach, dest); }
 		else if(value == FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Between) { AqlaSerializer.ProtoWriter.WriteInt32((int)FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Between, dest); }
-		else if(value == FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Exact) { AqlaSerializer.ProtoWriter.WriteInt32((int)FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Exact, dest); }
+		else if(value == FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Minimum) { AqlaSerializer.ProtoWriter.WriteInt32((int)FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Minimum, dest); }
 		else if(value == FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.None) { AqlaSerializer.ProtoWriter.WriteInt32((int)FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.None, dest); }
 		else AqlaSerializer.ProtoWriter.ThrowEnumException(dest, value);
 	}
@@ -69,10 +69,10 @@ public sealed partial class FlightControlModel : TypeModel
 		AqlaSerializer.ProtoReader.ExpectRoot(source);
 		if(source.ReadFieldHeader() != 1) { throw new AqlaSerializer.ProtoException("Expected tag 1"); }
 		int raw = source.ReadInt32();
-		if(raw == (int)FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.AtOrAbove) result = FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.AtOrAbove;
-		else if(raw == (int)FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.AtOrBelow) result = FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.AtOrBelow;
+		if(raw == (int)FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Maximum) result = FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Maximum;
+		else if(raw == (int)FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Mach) result = FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Mach;
 		else if(raw == (int)FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Between) result = FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Between;
-		else if(raw == (int)FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Exact) result = FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Exact;
+		else if(raw == (int)FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Minimum) result = FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Minimum;
 		else if(raw == (int)FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.None) result = FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.None;
 		else source.ThrowEnumException(typeof(FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType), raw);
 
@@ -85,10 +85,10 @@ public sealed partial class FlightControlModel : TypeModel
 		AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(1, dest);
 		AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Variant, dest);
 		// This enum has four accepted members and no `None`. Any other value throws.
-		if(value == FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.Flyover) { AqlaSerializer.ProtoWriter.WriteInt32((int)FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.Flyover, dest); }
-		else if(value == FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.HoldingFix) { AqlaSerializer.ProtoWriter.WriteInt32((int)FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.HoldingFix, dest); }
-		else if(value == FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.MissedApproachPoint) { AqlaSerializer.ProtoWriter.WriteInt32((int)FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.MissedApproachPoint, dest); }
-		else if(value == FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.OverFlyNotAllowed) { AqlaSerializer.ProtoWriter.WriteInt32((int)FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.OverFlyNotAllowed, dest); }
+		if(value == FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.ClimbViaToEnd) { AqlaSerializer.ProtoWriter.WriteInt32((int)FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.ClimbViaToEnd, dest); }
+		else if(value == FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.ClimbViaFromStart) { AqlaSerializer.ProtoWriter.WriteInt32((int)FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.ClimbViaFromStart, dest); }
+		else if(value == FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.Interim) { AqlaSerializer.ProtoWriter.WriteInt32((int)FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.Interim, dest); }
+		else if(value == FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.Normal) { AqlaSerializer.ProtoWriter.WriteInt32((int)FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.Normal, dest); }
 		else AqlaSerializer.ProtoWriter.ThrowEnumException(dest, value);
 	}
 	/// <summary>
@@ -100,10 +100,10 @@ public sealed partial class FlightControlModel : TypeModel
 		AqlaSerializer.ProtoReader.ExpectRoot(source);
 		if(source.ReadFieldHeader() != 1) { throw new AqlaSerializer.ProtoException("Expected tag 1"); }
 		int raw = source.ReadInt32();
-		if(raw == (int)FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.Flyover) result = FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.Flyover;
-		else if(raw == (int)FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.HoldingFix) result = FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.HoldingFix;
-		else if(raw == (int)FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.MissedApproachPoint) result = FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.MissedApproachPoint;
-		else if(raw == (int)FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.OverFlyNotAllowed) result = FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.OverFlyNotAllowed;
+		if(raw == (int)FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.ClimbViaToEnd) result = FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.ClimbViaToEnd;
+		else if(raw == (int)FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.ClimbViaFromStart) result = FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.ClimbViaFromStart;
+		else if(raw == (int)FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.Interim) result = FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.Interim;
+		else if(raw == (int)FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.Normal) result = FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.Normal;
 		else source.ThrowEnumException(typeof(FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType), raw);
 
 		return result;
@@ -121,7 +121,7 @@ public sealed partial class FlightControlModel : TypeModel
 		// `shouldWrite` stays false so its fields are not repeated.
 		AqlaSerializer.SubItemToken netToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(value, writer,
 			AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor,
-			ref objectKey, ref shouldWrite);
+			out objectKey, out shouldWrite);
 		if (shouldWrite)
 		{
 			AqlaSerializer.SubItemToken token = AqlaSerializer.ProtoWriter.StartSubItem(value, true, writer);
@@ -314,7 +314,7 @@ public sealed partial class FlightControlModel : TypeModel
 		AqlaSerializer.RootHelpers.WriteOwnHeader(writer);
 		AqlaSerializer.SubItemToken netToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(value, writer,
 			AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor,
-			ref objectKey, ref shouldWrite);
+			out objectKey, out shouldWrite);
 		if (shouldWrite)
 		{
 			AqlaSerializer.SubItemToken token = AqlaSerializer.ProtoWriter.StartSubItem(value, true, writer);
@@ -336,7 +336,7 @@ public sealed partial class FlightControlModel : TypeModel
 				// holdings is serialized once and referenced afterwards.
 				AqlaSerializer.SubItemToken pointToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(taxiPoint, writer,
 					AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor,
-					ref pointKey, ref pointShouldWrite);
+					out pointKey, out pointShouldWrite);
 				if (pointShouldWrite)
 				{
 					// The point's fields are written only the first time this instance is met in
@@ -348,12 +348,12 @@ public sealed partial class FlightControlModel : TypeModel
 			AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(2, writer);
 			FlightControl.Data.Database.TaxiHolding.HoldingType holdingType = value.Type;
 			// The default holding type is omitted, like zero doubles. Any other value must be
-			// `Intersection` or `Gate`, otherwise the writer throws.
+			// `EndToEnd` or `LeftRight`, otherwise the writer throws.
 			if (holdingType != default(FlightControl.Data.Database.TaxiHolding.HoldingType))
 			{
 				AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Variant, writer);
-				if(holdingType == FlightControl.Data.Database.TaxiHolding.HoldingType.Intersection) { AqlaSerializer.ProtoWriter.WriteInt32((int)FlightControl.Data.Database.TaxiHolding.HoldingType.Intersection, writer); }
-				else if(holdingType == FlightControl.Data.Database.TaxiHolding.HoldingType.Gate) { AqlaSerializer.ProtoWriter.WriteInt32((int)FlightControl.Data.Database.TaxiHolding.HoldingType.Gate, writer); }
+				if(holdingType == FlightControl.Data.Database.TaxiHolding.HoldingType.EndToEnd) { AqlaSerializer.ProtoWriter.WriteInt32((int)FlightControl.Data.Database.TaxiHolding.HoldingType.EndToEnd, writer); }
+				else if(holdingType == FlightControl.Data.Database.TaxiHolding.HoldingType.LeftRight) { AqlaSerializer.ProtoWriter.WriteInt32((int)FlightControl.Data.Database.TaxiHolding.HoldingType.LeftRight, writer); }
 				else AqlaSerializer.ProtoWriter.ThrowEnumException(writer, holdingType);
 			}
 			else

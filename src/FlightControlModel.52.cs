@@ -164,17 +164,17 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                                     AqlaSerializer.ProtoReader.NoteObject(created, reader);
                                     value = created;
                                 }
-                                // Only 0 (Stop) and 1 (Marker) are accepted; any other number
+                                // Only 0 (EndToEnd) and 1 (LeftRight) are accepted; any other number
                                 // throws, so a new HoldingType member needs a case here and in the
                                 // writer.
                                 int rawType = reader.ReadInt32();
                                 switch (rawType)
                                 {
                                     case 0:
-                                        holdingType = FlightControl.Data.Database.TaxiHolding.HoldingType.Stop;
+                                        holdingType = FlightControl.Data.Database.TaxiHolding.HoldingType.EndToEnd;
                                         break;
                                     case 1:
-                                        holdingType = FlightControl.Data.Database.TaxiHolding.HoldingType.Marker;
+                                        holdingType = FlightControl.Data.Database.TaxiHolding.HoldingType.LeftRight;
                                         break;
                                     default:
                                         reader.ThrowEnumException(typeof(FlightControl.Data.Database.TaxiHolding.HoldingType), rawType);
@@ -424,7 +424,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
     }
 
     /// <summary>
-    /// Writes HoldingType as field 1, a varint: Stop is 0, Marker is 1. These numbers must match
+    /// Writes HoldingType as field 1, a varint: EndToEnd is 0, LeftRight is 1. These numbers must match
     /// the reader below or stored data changes meaning.
     /// </summary>
     private static void WriteRoot(FlightControl.Data.Database.TaxiHolding.HoldingType value, AqlaSerializer.ProtoWriter writer)
@@ -434,13 +434,13 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
         AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Variant, writer);
         switch (value)
         {
-            case FlightControl.Data.Database.TaxiHolding.HoldingType.Stop:
+            case FlightControl.Data.Database.TaxiHolding.HoldingType.EndToEnd:
                 {
                     AqlaSerializer.ProtoWriter.WriteInt32(0, writer);
                     break;
                 }
 
-            case FlightControl.Data.Database.TaxiHolding.HoldingType.Marker:
+            case FlightControl.Data.Database.TaxiHolding.HoldingType.LeftRight:
                 {
                     AqlaSerializer.ProtoWriter.WriteInt32(1, writer);
                     break;
@@ -473,13 +473,13 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
         {
             case 0:
                 {
-                    type = FlightControl.Data.Database.TaxiHolding.HoldingType.Stop;
+                    type = FlightControl.Data.Database.TaxiHolding.HoldingType.EndToEnd;
                     break;
                 }
 
             case 1:
                 {
-                    type = FlightControl.Data.Database.TaxiHolding.HoldingType.Marker;
+                    type = FlightControl.Data.Database.TaxiHolding.HoldingType.LeftRight;
                     break;
                 }
 
@@ -504,7 +504,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
         AqlaSerializer.RootHelpers.WriteOwnHeader(writer);
         bool shouldWrite = default;
         int typeKey = default;
-        AqlaSerializer.SubItemToken objectToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(value, writer, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, ref typeKey, ref shouldWrite);
+        AqlaSerializer.SubItemToken objectToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(value, writer, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out typeKey, out shouldWrite);
         if (shouldWrite)
         {
             AqlaSerializer.SubItemToken fieldsToken = AqlaSerializer.ProtoWriter.StartSubItem(value, true, writer);
@@ -529,7 +529,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                 int pathTypeKey = default;
                 // The path string is tracked as a reference too, so equal instances written again
                 // become back-references instead of repeated text.
-                AqlaSerializer.SubItemToken pathToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(path, writer, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | AqlaSerializer.BclHelpers.NetObjectOptions.LateSet, ref pathTypeKey, ref shouldWritePath);
+                AqlaSerializer.SubItemToken pathToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(path, writer, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | AqlaSerializer.BclHelpers.NetObjectOptions.LateSet, out pathTypeKey, out shouldWritePath);
                 if (shouldWritePath)
                 {
                     AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.String, writer);
@@ -780,8 +780,8 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
     }
 
     /// <summary>
-    /// Writes MarkerType as field 1, a varint: Default 0, CrashSite 1, Invisible 2, BirdStrike 3,
-    /// ConditionHigh 4. The reader below uses the same table, so renumbering breaks stored data.
+    /// Writes MarkerType as field 1, a varint: None 0, TaxiStart 1, TaxiStop 2, HoldingStart 3,
+    /// HoldingStop 4. The reader below uses the same table, so renumbering breaks stored data.
     /// </summary>
     private static void WriteRoot(FlightControl.Data.Database.Marker.MarkerType value, AqlaSerializer.ProtoWriter writer)
     {
@@ -790,31 +790,31 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
         AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Variant, writer);
         switch (value)
         {
-            case FlightControl.Data.Database.Marker.MarkerType.Default:
+            case FlightControl.Data.Database.Marker.MarkerType.None:
                 {
                     AqlaSerializer.ProtoWriter.WriteInt32(0, writer);
                     break;
                 }
 
-            case FlightControl.Data.Database.Marker.MarkerType.CrashSite:
+            case FlightControl.Data.Database.Marker.MarkerType.TaxiStart:
                 {
                     AqlaSerializer.ProtoWriter.WriteInt32(1, writer);
                     break;
                 }
 
-            case FlightControl.Data.Database.Marker.MarkerType.Invisible:
+            case FlightControl.Data.Database.Marker.MarkerType.TaxiStop:
                 {
                     AqlaSerializer.ProtoWriter.WriteInt32(2, writer);
                     break;
                 }
 
-            case FlightControl.Data.Database.Marker.MarkerType.BirdStrike:
+            case FlightControl.Data.Database.Marker.MarkerType.HoldingStart:
                 {
                     AqlaSerializer.ProtoWriter.WriteInt32(3, writer);
                     break;
                 }
 
-            case FlightControl.Data.Database.Marker.MarkerType.ConditionHigh:
+            case FlightControl.Data.Database.Marker.MarkerType.HoldingStop:
                 {
                     AqlaSerializer.ProtoWriter.WriteInt32(4, writer);
                     break;
@@ -845,31 +845,31 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
         {
             case 0:
                 {
-                    type = FlightControl.Data.Database.Marker.MarkerType.Default;
+                    type = FlightControl.Data.Database.Marker.MarkerType.None;
                     break;
                 }
 
             case 1:
                 {
-                    type = FlightControl.Data.Database.Marker.MarkerType.CrashSite;
+                    type = FlightControl.Data.Database.Marker.MarkerType.TaxiStart;
                     break;
                 }
 
             case 2:
                 {
-                    type = FlightControl.Data.Database.Marker.MarkerType.Invisible;
+                    type = FlightControl.Data.Database.Marker.MarkerType.TaxiStop;
                     break;
                 }
 
             case 3:
                 {
-                    type = FlightControl.Data.Database.Marker.MarkerType.BirdStrike;
+                    type = FlightControl.Data.Database.Marker.MarkerType.HoldingStart;
                     break;
                 }
 
             case 4:
                 {
-                    type = FlightControl.Data.Database.Marker.MarkerType.ConditionHigh;
+                    type = FlightControl.Data.Database.Marker.MarkerType.HoldingStop;
                     break;
                 }
 

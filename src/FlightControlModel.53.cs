@@ -25,20 +25,20 @@ public sealed partial class FlightControlModel : TypeModel
 	static void WriteRoot(Vor.VorType value, ProtoWriter dest)
 {
 	ProtoWriter.ExpectRoot(dest);
-ProtoWriter.WriteFieldHeaderBegin(1,dest);ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Varint, dest);
-	if ( value ==  Vor.VorType.VOR)
+ProtoWriter.WriteFieldHeaderBegin(1,dest);ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, dest);
+	if ( value ==  Vor.VorType.Unknown)
 	{
 		ProtoWriter.WriteInt32(0, dest);
 	}
-	else if(value == Vor.VorType.DME)
+	else if(value == Vor.VorType.VOR)
 	{
 		ProtoWriter.WriteInt32(1, dest);
 	}
-	else if(value == Vor.VorType.VORDME)
+	else if(value == Vor.VorType.VOR_DME)
 	{
 		ProtoWriter.WriteInt32(2, dest);
 	}
-	else if(value == Vor.VorType.VORTAC)
+	else if(value == Vor.VorType.DME)
 	{
 		ProtoWriter.WriteInt32(3, dest);
 	}
@@ -46,7 +46,7 @@ ProtoWriter.WriteFieldHeaderBegin(1,dest);ProtoWriter.WriteFieldHeaderCompleteAn
 	{
 		ProtoWriter.WriteInt32(4, dest);
 	}
-	else if(value == Vor.VorType.MXL)
+	else if(value == Vor.VorType.VORTAC)
 	{
 		ProtoWriter.WriteInt32(5, dest);
 	}
@@ -67,19 +67,19 @@ ProtoWriter.WriteFieldHeaderBegin(1,dest);ProtoWriter.WriteFieldHeaderCompleteAn
 	if(source.ReadFieldHeader()!=1)throw new ProtoException("Expected tag 1");int num =  source.ReadInt32();
 	if(num == 0)
 	{
-		result =  Vor.VorType.VOR;
+		result =  Vor.VorType.Unknown;
 	}
 	else if(num == 1)
 	{
-		result =  Vor.VorType.DME;
+		result =  Vor.VorType.VOR;
 	}
 	else if(num == 2)
 	{
-		result =  Vor.VorType.VORDME;
+		result =  Vor.VorType.VOR_DME;
 	}
 	else if(num == 3)
 	{
-		result =  Vor.VorType.VORTAC;
+		result =  Vor.VorType.DME;
 	}
 	else if(num == 4)
 	{
@@ -87,7 +87,7 @@ ProtoWriter.WriteFieldHeaderBegin(1,dest);ProtoWriter.WriteFieldHeaderCompleteAn
 	}
 	else if(num == 5)
 	{
-		result =  Vor.VorType.MXL;
+		result =  Vor.VorType.VORTAC;
 	}
 	else
 	{
@@ -112,24 +112,24 @@ ProtoWriter.WriteFieldHeaderBegin(1,dest);ProtoWriter.WriteFieldHeaderCompleteAn
 	static void WriteRoot(Ndb.NdbType value, ProtoWriter dest)
 {
 	ProtoWriter.ExpectRoot(dest);
-ProtoWriter.WriteFieldHeaderBegin(1,dest);ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Varint, dest);
-	if ( value ==  Ndb.NdbType.NDB)
+ProtoWriter.WriteFieldHeaderBegin(1,dest);ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, dest);
+	if ( value ==  Ndb.NdbType.None)
 	{
 		ProtoWriter.WriteInt32(0, dest);
 	}
-	else if(value == Ndb.NdbType.NDB_MH)
+	else if(value == Ndb.NdbType.ILS)
 	{
 		ProtoWriter.WriteInt32(1, dest);
 	}
-	else if(value == Ndb.NdbType.NDB_LH)
+	else if(value == Ndb.NdbType.L)
 	{
 		ProtoWriter.WriteInt32(2, dest);
 	}
-	else if(value == Ndb.NdbType.MAR_NDB)
+	else if(value == Ndb.NdbType.LDM)
 	{
 		ProtoWriter.WriteInt32(3, dest);
 	}
-	else if(value == Ndb.NdbType.MAR_NDB_ICAO)
+	else if(value == Ndb.NdbType.LM)
 	{
 		ProtoWriter.WriteInt32(4, dest);
 	}
@@ -146,23 +146,23 @@ ProtoWriter.WriteFieldHeaderBegin(1,dest);ProtoWriter.WriteFieldHeaderCompleteAn
 	if(source.ReadFieldHeader()!=1)throw new ProtoException("Expected tag 1");int num =  source.ReadInt32();
 	if(num == 0)
 	{
-		result =  Ndb.NdbType.NDB;
+		result =  Ndb.NdbType.None;
 	}
 	else if(num == 1)
 	{
-		result =  Ndb.NdbType.NDB_MH;
+		result =  Ndb.NdbType.ILS;
 	}
 	else if(num == 2)
 	{
-		result =  Ndb.NdbType.NDB_LH;
+		result =  Ndb.NdbType.L;
 	}
 	else if(num == 3)
 	{
-		result =  Ndb.NdbType.MAR_NDB;
+		result =  Ndb.NdbType.LDM;
 	}
 	else if(num == 4)
 	{
-		result =  Ndb.NdbType.MAR_NDB_ICAO;
+		result =  Ndb.NdbType.LM;
 	}
 	else
 	{
@@ -185,116 +185,116 @@ ProtoWriter.WriteFieldHeaderBegin(1,dest);ProtoWriter.WriteFieldHeaderCompleteAn
 	static void WriteRoot(Airspace.AirspaceType value, ProtoWriter dest)
 {
 	ProtoWriter.ExpectRoot(dest);
-ProtoWriter.WriteFieldHeaderBegin(1,dest);ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Varint, dest);
-	if ( value ==  Airspace.AirspaceType.ParachuteJump)
+ProtoWriter.WriteFieldHeaderBegin(1,dest);ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, dest);
+	if ( value ==  Airspace.AirspaceType.NotSpecified)
 	{
 		ProtoWriter.WriteInt32(0, dest);
 	}
-	else if(value == Airspace.AirspaceType.Fence)
+	else if(value == Airspace.AirspaceType.ClassA)
 	{
 		ProtoWriter.WriteInt32(1, dest);
 	}
-	else if(value == Airspace.AirspaceType.GliderProhibited)
+	else if(value == Airspace.AirspaceType.ClassB)
 	{
 		ProtoWriter.WriteInt32(2, dest);
 	}
-	else if(value == Airspace.AirspaceType.GliderSoarArea)
+	else if(value == Airspace.AirspaceType.ClassC)
 	{
 		ProtoWriter.WriteInt32(3, dest);
 	}
-	else if(value == Airspace.AirspaceType.MoAOperationArea)
+	else if(value == Airspace.AirspaceType.ClassD)
 	{
 		ProtoWriter.WriteInt32(4, dest);
 	}
-	else if(value == Airspace.AirspaceType.Restricted)
+	else if(value == Airspace.AirspaceType.ClassE)
 	{
 		ProtoWriter.WriteInt32(5, dest);
 	}
-	else if(value == Airspace.AirspaceType.Radar)
+	else if(value == Airspace.AirspaceType.ClassF)
 	{
 		ProtoWriter.WriteInt32(6, dest);
 	}
-	else if(value == Airspace.AirspaceType.VfrFix)
+	else if(value == Airspace.AirspaceType.ClassG)
 	{
 		ProtoWriter.WriteInt32(7, dest);
 	}
-	else if(value == Airspace.AirspaceType.ProhibitedArea)
+	else if(value == Airspace.AirspaceType.Danger)
 	{
 		ProtoWriter.WriteInt32(8, dest);
 	}
-	else if(value == Airspace.AirspaceType.MountainousArea)
+	else if(value == Airspace.AirspaceType.Restricted)
 	{
 		ProtoWriter.WriteInt32(9, dest);
 	}
-	else if(value == Airspace.AirspaceType.Firing)
+	else if(value == Airspace.AirspaceType.Prohibited)
 	{
 		ProtoWriter.WriteInt32(10, dest);
 	}
-	else if(value == Airspace.AirspaceType.RestrictedFIR)
+	else if(value == Airspace.AirspaceType.CTR)
 	{
 		ProtoWriter.WriteInt32(11, dest);
 	}
-	else if(value == Airspace.AirspaceType.TSAForRestrictedFIR)
+	else if(value == Airspace.AirspaceType.TMZ)
 	{
 		ProtoWriter.WriteInt32(12, dest);
 	}
-	else if(value == Airspace.AirspaceType.Danger)
+	else if(value == Airspace.AirspaceType.RMZ)
 	{
 		ProtoWriter.WriteInt32(13, dest);
 	}
-	else if(value == Airspace.AirspaceType.ParachuteStaging)
+	else if(value == Airspace.AirspaceType.Undefined)
 	{
 		ProtoWriter.WriteInt32(14, dest);
 	}
-	else if(value == Airspace.AirspaceType.MilitaryTrainingRoute)
+	else if(value == Airspace.AirspaceType.ATZ)
 	{
 		ProtoWriter.WriteInt32(15, dest);
 	}
-	else if(value == Airspace.AirspaceType.VfrPoint)
+	else if(value == Airspace.AirspaceType.MATZ)
 	{
 		ProtoWriter.WriteInt32(16, dest);
 	}
-	else if(value == Airspace.AirspaceType.Human)
+	else if(value == Airspace.AirspaceType.AWY)
 	{
 		ProtoWriter.WriteInt32(17, dest);
 	}
-	else if(value == Airspace.AirspaceType.Unmanned)
+	else if(value == Airspace.AirspaceType.MTR)
 	{
 		ProtoWriter.WriteInt32(18, dest);
 	}
-	else if(value == Airspace.AirspaceType.Aerobatic)
+	else if(value == Airspace.AirspaceType.TRA)
 	{
 		ProtoWriter.WriteInt32(19, dest);
 	}
-	else if(value == Airspace.AirspaceType.Tmz)
+	else if(value == Airspace.AirspaceType.TSA)
 	{
 		ProtoWriter.WriteInt32(20, dest);
 	}
-	else if(value == Airspace.AirspaceType.Rmz)
+	else if(value == Airspace.AirspaceType.FIS)
 	{
 		ProtoWriter.WriteInt32(21, dest);
 	}
-	else if(value == Airspace.AirspaceType.AirshowArea)
+	else if(value == Airspace.AirspaceType.ADIZ)
 	{
 		ProtoWriter.WriteInt32(22, dest);
 	}
-	else if(value == Airspace.AirspaceType.Hangglider)
+	else if(value == Airspace.AirspaceType.TFR)
 	{
 		ProtoWriter.WriteInt32(23, dest);
 	}
-	else if(value == Airspace.AirspaceType.Charted_VFR)
+	else if(value == Airspace.AirspaceType.TMA)
 	{
 		ProtoWriter.WriteInt32(101, dest);
 	}
-	else if(value == Airspace.AirspaceType.ClassA)
+	else if(value == Airspace.AirspaceType.MOA)
 	{
 		ProtoWriter.WriteInt32(102, dest);
 	}
-	else if(value == Airspace.AirspaceType.ClassB)
+	else if(value == Airspace.AirspaceType.SUA)
 	{
 		ProtoWriter.WriteInt32(103, dest);
 	}
-	else if(value == Airspace.AirspaceType.ClassC)
+	else if(value == Airspace.AirspaceType.APR)
 	{
 		ProtoWriter.WriteInt32(104, dest);
 	}
@@ -312,115 +312,115 @@ ProtoWriter.WriteFieldHeaderBegin(1,dest);ProtoWriter.WriteFieldHeaderCompleteAn
 	if(source.ReadFieldHeader()!=1)throw new ProtoException("Expected tag 1");int num =  source.ReadInt32();
 	if(num == 0)
 	{
-		result =  Airspace.AirspaceType.ParachuteJump;
+		result =  Airspace.AirspaceType.NotSpecified;
 	}
 	else if(num == 1)
 	{
-		result =  Airspace.AirspaceType.Fence;
+		result =  Airspace.AirspaceType.ClassA;
 	}
 	else if(num == 2)
 	{
-		result =  Airspace.AirspaceType.GliderProhibited;
+		result =  Airspace.AirspaceType.ClassB;
 	}
 	else if(num == 3)
 	{
-		result =  Airspace.AirspaceType.GliderSoarArea;
+		result =  Airspace.AirspaceType.ClassC;
 	}
 	else if(num == 4)
 	{
-		result =  Airspace.AirspaceType.MoAOperationArea;
+		result =  Airspace.AirspaceType.ClassD;
 	}
 	else if(num == 5)
 	{
-		result =  Airspace.AirspaceType.Restricted;
+		result =  Airspace.AirspaceType.ClassE;
 	}
 	else if(num == 6)
 	{
-		result =  Airspace.AirspaceType.Radar;
+		result =  Airspace.AirspaceType.ClassF;
 	}
 	else if(num == 7)
 	{
-		result =  Airspace.AirspaceType.VfrFix;
+		result =  Airspace.AirspaceType.ClassG;
 	}
 	else if(num == 8)
 	{
-		result =  Airspace.AirspaceType.ProhibitedArea;
+		result =  Airspace.AirspaceType.Danger;
 	}
 	else if(num == 9)
 	{
-		result =  Airspace.AirspaceType.MountainousArea;
+		result =  Airspace.AirspaceType.Restricted;
 	}
 	else if(num == 10)
 	{
-		result =  Airspace.AirspaceType.Firing;
+		result =  Airspace.AirspaceType.Prohibited;
 	}
 	else if(num == 11)
 	{
-		result =  Airspace.AirspaceType.RestrictedFIR;
+		result =  Airspace.AirspaceType.CTR;
 	}
 	else if(num == 12)
 	{
-		result =  Airspace.AirspaceType.TSAForRestrictedFIR;
+		result =  Airspace.AirspaceType.TMZ;
 	}
 	else if(num == 13)
 	{
-		result =  Airspace.AirspaceType.Danger;
+		result =  Airspace.AirspaceType.RMZ;
 	}
 	else if(num == 14)
 	{
-		result =  Airspace.AirspaceType.ParachuteStaging;
+		result =  Airspace.AirspaceType.Undefined;
 	}
 	else if(num == 15)
 	{
-		result =  Airspace.AirspaceType.MilitaryTrainingRoute;
+		result =  Airspace.AirspaceType.ATZ;
 	}
 	else if(num == 16)
 	{
-		result =  Airspace.AirspaceType.VfrPoint;
+		result =  Airspace.AirspaceType.MATZ;
 	}
 	else if(num == 17)
 	{
-		result =  Airspace.AirspaceType.Human;
+		result =  Airspace.AirspaceType.AWY;
 	}
 	else if(num == 18)
 	{
-		result =  Airspace.AirspaceType.Unmanned;
+		result =  Airspace.AirspaceType.MTR;
 	}
 	else if(num == 19)
 	{
-		result =  Airspace.AirspaceType.Aerobatic;
+		result =  Airspace.AirspaceType.TRA;
 	}
 	else if(num == 20)
 	{
-		result =  Airspace.AirspaceType.Tmz;
+		result =  Airspace.AirspaceType.TSA;
 	}
 	else if(num == 21)
 	{
-		result =  Airspace.AirspaceType.Rmz;
+		result =  Airspace.AirspaceType.FIS;
 	}
 	else if(num == 22)
 	{
-		result =  Airspace.AirspaceType.AirshowArea;
+		result =  Airspace.AirspaceType.ADIZ;
 	}
 	else if(num == 23)
 	{
-		result =  Airspace.AirspaceType.Hangglider;
+		result =  Airspace.AirspaceType.TFR;
 	}
 	else if(num == 101)
 	{
-		result =  Airspace.AirspaceType.Charted_VFR;
+		result =  Airspace.AirspaceType.TMA;
 	}
 	else if(num == 102)
 	{
-		result =  Airspace.AirspaceType.ClassA;
+		result =  Airspace.AirspaceType.MOA;
 	}
 	else if(num == 103)
 	{
-		result =  Airspace.AirspaceType.ClassB;
+		result =  Airspace.AirspaceType.SUA;
 	}
 	else if(num == 104)
 	{
-		result =  Airspace.AirspaceType.ClassC;
+		result =  Airspace.AirspaceType.APR;
 	}
 	else
 	{
@@ -434,24 +434,24 @@ ProtoWriter.WriteFieldHeaderBegin(1,dest);ProtoWriter.WriteFieldHeaderCompleteAn
 	static void WriteRoot(Airspace.AltitudeType value, ProtoWriter dest)
 {
 	ProtoWriter.ExpectRoot(dest);
-ProtoWriter.WriteFieldHeaderBegin(1,dest);ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Varint, dest);
-	if ( value ==  Airspace.AltitudeType.STD)
+ProtoWriter.WriteFieldHeaderBegin(1,dest);ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, dest);
+	if ( value ==  Airspace.AltitudeType.Undefined)
 	{
 		ProtoWriter.WriteInt32(0, dest);
 	}
-	else if(value == Airspace.AltitudeType.Altitude)
+	else if(value == Airspace.AltitudeType.MSL)
 	{
 		ProtoWriter.WriteInt32(1, dest);
 	}
-	else if(value == Airspace.AltitudeType.FlightLevel)
+	else if(value == Airspace.AltitudeType.AGL)
 	{
 		ProtoWriter.WriteInt32(2, dest);
 	}
-	else if(value == Airspace.AltitudeType.HeightAboveTerrain)
+	else if(value == Airspace.AltitudeType.STD)
 	{
 		ProtoWriter.WriteInt32(3, dest);
 	}
-	else if(value == Airspace.AltitudeType.Surface)
+	else if(value == Airspace.AltitudeType.GND)
 	{
 		ProtoWriter.WriteInt32(4, dest);
 	}
@@ -468,23 +468,23 @@ ProtoWriter.WriteFieldHeaderBegin(1,dest);ProtoWriter.WriteFieldHeaderCompleteAn
 	if(source.ReadFieldHeader()!=1)throw new ProtoException("Expected tag 1");int num =  source.ReadInt32();
 	if(num == 0)
 	{
-		result =  Airspace.AltitudeType.STD;
+		result =  Airspace.AltitudeType.Undefined;
 	}
 	else if(num == 1)
 	{
-		result =  Airspace.AltitudeType.Altitude;
+		result =  Airspace.AltitudeType.MSL;
 	}
 	else if(num == 2)
 	{
-		result =  Airspace.AltitudeType.FlightLevel;
+		result =  Airspace.AltitudeType.AGL;
 	}
 	else if(num == 3)
 	{
-		result =  Airspace.AltitudeType.HeightAboveTerrain;
+		result =  Airspace.AltitudeType.STD;
 	}
 	else if(num == 4)
 	{
-		result =  Airspace.AltitudeType.Surface;
+		result =  Airspace.AltitudeType.GND;
 	}
 	else
 	{
@@ -527,37 +527,37 @@ ProtoWriter.WriteFieldHeaderBegin(3, dest);
 float val2 =  value.Radius;if(val2 != default(float)){ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed32, dest);ProtoWriter.WriteSingle(val2, dest);}else {ProtoWriter.WriteFieldHeaderCancelBegin(dest);}
 // The origin index is a byte written as a varint, so it stays within 0..255 on the wire, and a
 // value of 0 is omitted.
-ProtoWriter.WriteFieldHeaderBegin(4, dest);byte val3 =  value.OriginIndex;if(val3 != default(byte)){ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Varint, dest);ProtoWriter.WriteByte(val3, dest);}else {ProtoWriter.WriteFieldHeaderCancelBegin(dest);}
+ProtoWriter.WriteFieldHeaderBegin(4, dest);byte val3 =  value.OriginIndex;if(val3 != default(byte)){ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, dest);ProtoWriter.WriteByte(val3, dest);}else {ProtoWriter.WriteFieldHeaderCancelBegin(dest);}
 ProtoWriter.WriteFieldHeaderBegin(5, dest);
 // The default point type is not written. The wire numbers below are fixed per member and must keep
 // matching any reader of this format, whatever order the enum declares.
 FlightControl.Data.Database.AirspacePoint.AirspacePointType val4 =  value.Type;if(val4 !=  default(FlightControl.Data.Database.AirspacePoint.AirspacePointType)){
-	ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Varint, dest);
-	if ( val4 ==  AirspacePoint.AirspacePointType.Fixed)
+	ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, dest);
+	if ( val4 ==  AirspacePoint.AirspacePointType.Normal)
 	{
 		ProtoWriter.WriteInt32(0, dest);
 	}
-	else if(val4 == AirspacePoint.AirspacePointType.GrClockwise)
+	else if(val4 == AirspacePoint.AirspacePointType.Ccw)
 	{
 		ProtoWriter.WriteInt32(1, dest);
 	}
-	else if(val4 == AirspacePoint.AirspacePointType.GrCounterclockwise)
+	else if(val4 == AirspacePoint.AirspacePointType.Cw)
 	{
 		ProtoWriter.WriteInt32(2, dest);
 	}
-	else if(val4 == AirspacePoint.AirspacePointType.AcClockwise)
+	else if(val4 == AirspacePoint.AirspacePointType.ArcCenter)
 	{
 		ProtoWriter.WriteInt32(3, dest);
 	}
-	else if(val4 == AirspacePoint.AirspacePointType.AcCounterclockwise)
+	else if(val4 == AirspacePoint.AirspacePointType.CcwEnd)
 	{
 		ProtoWriter.WriteInt32(4, dest);
 	}
-	else if(val4 == AirspacePoint.AirspacePointType.Rhumbline)
+	else if(val4 == AirspacePoint.AirspacePointType.CwEnd)
 	{
 		ProtoWriter.WriteInt32(5, dest);
 	}
-	else if(val4 == AirspacePoint.AirspacePointType.CircleArc)
+	else if(val4 == AirspacePoint.AirspacePointType.Virtual)
 	{
 		ProtoWriter.WriteInt32(6, dest);
 	}

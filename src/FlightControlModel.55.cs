@@ -17,7 +17,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
         RootHelpers.WriteOwnHeader(dest);
         bool writeSubItemHeader_1 = default(bool);
         int returnTypeKey_1 = default(int);
-        SubItemToken stok_1 = NetObjectHelpers.WriteNetObject_Start(value, dest, BclHelpers.NetObjectOptions.UseConstructor, ref returnTypeKey_1, ref writeSubItemHeader_1);
+        SubItemToken stok_1 = NetObjectHelpers.WriteNetObject_Start(value, dest, BclHelpers.NetObjectOptions.UseConstructor, out returnTypeKey_1, out writeSubItemHeader_1);
         if (writeSubItemHeader_1)
         {
             SubItemToken stok_2 = ProtoWriter.StartSubItem((object)null, true, dest);
@@ -60,7 +60,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
         var head0 = RootHelpers.ReadOwnHeader(false, source);
         // With a None wire type at the root, the stored value was empty, so the result is the
         // type's default rather than the caller's value.
-        if (source.WireType == WireType.None) value = default(System.Collections.Generic.KeyValuePair<int,float>);
+        if (source.WireType == WireType.Null) value = default(System.Collections.Generic.KeyValuePair<int,float>);
         else
         {
             
@@ -160,7 +160,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
         RootHelpers.WriteOwnHeader(dest);
         bool writeSubItemHeader_1 = default(bool);
         int returnTypeKey_1 = default(int);
-        SubItemToken stok_1 = NetObjectHelpers.WriteNetObject_Start(value, dest, BclHelpers.NetObjectOptions.UseConstructor, ref returnTypeKey_1, ref writeSubItemHeader_1);
+        SubItemToken stok_1 = NetObjectHelpers.WriteNetObject_Start(value, dest, BclHelpers.NetObjectOptions.UseConstructor, out returnTypeKey_1, out writeSubItemHeader_1);
         if (writeSubItemHeader_1)
         {
             SubItemToken stok_2 = ProtoWriter.StartSubItem((object)null, true, dest);
@@ -170,13 +170,13 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
             // can tell null from absent.
             if (value_3 == null)
             {
-                ProtoWriter.WriteFieldHeaderComplete(WireType.None, dest);
+                ProtoWriter.WriteFieldHeaderComplete(WireType.Null, dest);
             }
             else
             {
                 int returnTypeKey_3 = default(int);
                 bool writeSubItemHeader_3 = default(bool);
-                SubItemToken stok_3 = NetObjectHelpers.WriteNetObject_Start(value_3, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, ref returnTypeKey_3, ref writeSubItemHeader_3);
+                SubItemToken stok_3 = NetObjectHelpers.WriteNetObject_Start(value_3, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out returnTypeKey_3, out writeSubItemHeader_3);
                 // When the writer finds the array already written, no header is needed and only
                 // the reference is emitted.
                 if (writeSubItemHeader_3)
@@ -202,7 +202,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
         // Passing true here, unlike for the pair, matches the reference-tracked reading of this
         // type's fields.
         var head0 = RootHelpers.ReadOwnHeader(true, source);
-        if (source.WireType == WireType.None) value = default(FlightControl.Data.Surrogate.ImageSurrogate);
+        if (source.WireType == WireType.Null) value = default(FlightControl.Data.Surrogate.ImageSurrogate);
         else
         {
             
@@ -243,7 +243,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                             byte[] value_3;
                             // Wire type None is the writer's null marker, so the field is set to
                             // null rather than read.
-                            if (source.WireType == WireType.None) value_3 = null;
+                            if (source.WireType == WireType.Null) value_3 = null;
                             else
                             {
                                 BclHelpers.NetObjectOptions options_3 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor;
@@ -329,7 +329,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
         RootHelpers.WriteOwnHeader(dest);
         bool writeSubItemHeader_1 = default(bool);
         int returnTypeKey_1 = default(int);
-        SubItemToken stok_1 = NetObjectHelpers.WriteNetObject_Start(value, dest, BclHelpers.NetObjectOptions.UseConstructor, ref returnTypeKey_1, ref writeSubItemHeader_1);
+        SubItemToken stok_1 = NetObjectHelpers.WriteNetObject_Start(value, dest, BclHelpers.NetObjectOptions.UseConstructor, out returnTypeKey_1, out writeSubItemHeader_1);
         if (writeSubItemHeader_1)
         {
             SubItemToken stok_2 = ProtoWriter.StartSubItem((object)null, true, dest);
@@ -384,7 +384,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
         ProtoReader.ExpectRoot(source);
         SubItemToken stok0 = ProtoReader.StartSubItem(source);
         var head0 = RootHelpers.ReadOwnHeader(false, source);
-        if (source.WireType == WireType.None) value = default(FlightControl.Data.Surrogate.RectangleFSurrogate);
+        if (source.WireType == WireType.Null) value = default(FlightControl.Data.Surrogate.RectangleFSurrogate);
         else
         {
             
@@ -477,7 +477,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
         RootHelpers.WriteOwnHeader(dest);
         bool writeSubItemHeader_1 = default(bool);
         int returnTypeKey_1 = default(int);
-        SubItemToken stok_1 = NetObjectHelpers.WriteNetObject_Start(value, dest, BclHelpers.NetObjectOptions.UseConstructor, ref returnTypeKey_1, ref writeSubItemHeader_1);
+        SubItemToken stok_1 = NetObjectHelpers.WriteNetObject_Start(value, dest, BclHelpers.NetObjectOptions.UseConstructor, out returnTypeKey_1, out writeSubItemHeader_1);
         if (writeSubItemHeader_1)
         {
             SubItemToken stok_2 = ProtoWriter.StartSubItem((object)null, true, dest);
@@ -485,13 +485,13 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
             ProtoWriter.WriteFieldHeaderBegin(1, dest);
             if (value_3 == null)
             {
-                ProtoWriter.WriteFieldHeaderComplete(WireType.None, dest);
+                ProtoWriter.WriteFieldHeaderComplete(WireType.Null, dest);
             }
             else
             {
                 int returnTypeKey_3 = default(int);
                 bool writeSubItemHeader_3 = default(bool);
-                SubItemToken stok_3 = NetObjectHelpers.WriteNetObject_Start(value_3, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, ref returnTypeKey_3, ref writeSubItemHeader_3);
+                SubItemToken stok_3 = NetObjectHelpers.WriteNetObject_Start(value_3, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out returnTypeKey_3, out writeSubItemHeader_3);
                 if (writeSubItemHeader_3)
                 {
                     ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, dest);
@@ -517,7 +517,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
         ProtoReader.ExpectRoot(source);
         SubItemToken stok0 = ProtoReader.StartSubItem(source);
         var head0 = RootHelpers.ReadOwnHeader(true, source);
-        if (source.WireType == WireType.None) value = default(FlightControl.Data.Surrogate.BitmapSurrogate);
+        if (source.WireType == WireType.Null) value = default(FlightControl.Data.Surrogate.BitmapSurrogate);
         else
         {
             
@@ -557,7 +557,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                         case 1:
                             byte[] value_3;
                             // None on this field means the writer stored null.
-                            if (source.WireType == WireType.None) value_3 = null;
+                            if (source.WireType == WireType.Null) value_3 = null;
                             else
                             {
                                 BclHelpers.NetObjectOptions options_3 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor;
@@ -632,7 +632,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
         RootHelpers.WriteOwnHeader(dest);
         bool writeSubItemHeader_1 = default(bool);
         int returnTypeKey_1 = default(int);
-        SubItemToken stok_1 = NetObjectHelpers.WriteNetObject_Start(value, dest, BclHelpers.NetObjectOptions.UseConstructor, ref returnTypeKey_1, ref writeSubItemHeader_1);
+        SubItemToken stok_1 = NetObjectHelpers.WriteNetObject_Start(value, dest, BclHelpers.NetObjectOptions.UseConstructor, out returnTypeKey_1, out writeSubItemHeader_1);
         if (writeSubItemHeader_1)
         {
             SubItemToken stok_2 = ProtoWriter.StartSubItem((object)null, true, dest);
@@ -664,7 +664,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
         ProtoReader.ExpectRoot(source);
         SubItemToken stok0 = ProtoReader.StartSubItem(source);
         var head0 = RootHelpers.ReadOwnHeader(false, source);
-        if (source.WireType == WireType.None) value = default(FlightControl.Data.Surrogate.ColorSurrogate);
+        if (source.WireType == WireType.Null) value = default(FlightControl.Data.Surrogate.ColorSurrogate);
         else
         {
             

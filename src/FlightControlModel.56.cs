@@ -15,7 +15,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
         // WriteNetObject_Start decides whether the fields are written at all. When writeObject
         // comes back false, only the net-object frame is emitted and the field block is skipped.
         // Its token must still be closed below, whichever way writeObject comes back.
-        AqlaSerializer.SubItemToken netObjectToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(value, writer, AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, ref dynamicTypeKey, ref writeObject);
+        AqlaSerializer.SubItemToken netObjectToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(value, writer, AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out dynamicTypeKey, out writeObject);
         if (writeObject) {
             AqlaSerializer.SubItemToken fieldsToken = AqlaSerializer.ProtoWriter.StartSubItem(null, true, writer);
             // Each field header is begun before the value is known to be non-zero. The header is
@@ -148,7 +148,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
         AqlaSerializer.RootHelpers.WriteOwnHeader(writer);
         bool writeObject = false;
         int dynamicTypeKey = 0;
-        AqlaSerializer.SubItemToken netObjectToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(value, writer, AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, ref dynamicTypeKey, ref writeObject);
+        AqlaSerializer.SubItemToken netObjectToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(value, writer, AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out dynamicTypeKey, out writeObject);
         if (writeObject) {
             AqlaSerializer.SubItemToken fieldsToken = AqlaSerializer.ProtoWriter.StartSubItem(null, true, writer);
             // The header is begun first, then completed or cancelled. A zero width writes nothing.

@@ -451,7 +451,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
 	/// reusing one makes stored streams decode as the wrong type, so new types must take fresh
 	/// numbers.
 	/// </summary>
-	protected internal object Deserialize(int key, object value, ProtoReader source, bool isRoot) {
+	protected internal override object Deserialize(int key, object value, ProtoReader source, bool isRoot) {
 		switch (key)
 		{
 			// Reference types are cast straight from value. A null value stays null through the

@@ -1,17 +1,8 @@
 using System;
 using AqlaSerializer;
 using AqlaSerializer.Meta;
-using FlightControl.Core.Plugin;
 using FlightControl.Data.Database;
-using FlightControl.Data.Database.Airport;
-using FlightControl.Data.Database.Airspace;
-using FlightControl.Data.Database.Com;
-using FlightControl.Data.Database.Display;
-using FlightControl.Data.Database.Navigation;
-using FlightControl.Data.Database.Radar;
-using FlightControl.Traffic;
-using FlightControl.Traffic.Pilot;
-using FlightControl.Traffic.Radar;
+using static FlightControl.Data.Database.Com;
 
 public sealed partial class FlightControlModel : TypeModel
 {
@@ -313,7 +304,7 @@ public sealed partial class FlightControlModel : TypeModel
             // Endpoints are written by reference. A point already seen earlier in this stream is
             // stored as a back-reference only, and ai comes back false, so shared points are
             // written once.
-            ak = NetObjectHelpers.WriteNetObject_Start(ah, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, ref aj, ref ai);
+            ak = NetObjectHelpers.WriteNetObject_Start(ah, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out aj, out ai);
             // The body is written only the first time a point appears. On later appearances the
             // reference alone is enough for the reader to resolve the same instance.
             if (ai)
@@ -338,7 +329,7 @@ public sealed partial class FlightControlModel : TypeModel
         {
             // Uses the same reference handling as the start point. A path whose start and end are
             // the same object writes the point once and a back-reference for the second.
-            ak = NetObjectHelpers.WriteNetObject_Start(ah, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, ref aj, ref ai);
+            ak = NetObjectHelpers.WriteNetObject_Start(ah, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out aj, out ai);
             if (ai)
             {
                 Write(ah, af);
@@ -350,41 +341,41 @@ public sealed partial class FlightControlModel : TypeModel
         ProtoWriter.WriteFieldHeaderBegin(3, af);
         SurfaceType ao = ae.Surface;
         SurfaceType al;
-        // Asphalt is the default surface, so it is not written at all. A reader that finds no
-        // field 3 has to fall back to Asphalt, so the default must stay the same on both sides.
-        if (ao != SurfaceType.Asphalt)
+        // Tarmac is the default surface, so it is not written at all. A reader that finds no
+        // field 3 has to fall back to Tarmac, so the default must stay the same on both sides.
+        if (ao != SurfaceType.Tarmac)
         {
-            // Surface values are written as varints. For example, Concrete goes out as 1 and Grass
+            // Surface values are written as varints. For example, Ramp goes out as 1 and ParkLotLane
             // as 16.
             ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, af);
             al = ao;
-            // This branch can never be true, because Asphalt was filtered out above. It stays so
+            // This branch can never be true, because Tarmac was filtered out above. It stays so
             // the list matches the full enum mapping; removing it has no effect on the output.
-            if (al == SurfaceType.Asphalt)
+            if (al == SurfaceType.Tarmac)
             {
                 ProtoWriter.WriteInt32(0, af);
             }
             else
             {
-                if (al == SurfaceType.Concrete)
+                if (al == SurfaceType.Ramp)
                 {
                     ProtoWriter.WriteInt32(1, af);
                 }
                 else
                 {
-                    if (al == SurfaceType.Cement)
+                    if (al == SurfaceType.Cinder)
                     {
                         ProtoWriter.WriteInt32(2, af);
                     }
                     else
                     {
-                        if (al == SurfaceType.BitumenEmulsion)
+                        if (al == SurfaceType.Dock)
                         {
                             ProtoWriter.WriteInt32(3, af);
                         }
                         else
                         {
-                            if (al == SurfaceType.CrushedRock)
+                            if (al == SurfaceType.Runway)
                             {
                                 ProtoWriter.WriteInt32(4, af);
                             }
@@ -394,91 +385,91 @@ public sealed partial class FlightControlModel : TypeModel
                                 // below. The numbers are part of the stored format, so new surface
                                 // members must not reuse them without a matching change in every
                                 // reader.
-                                if (al == SurfaceType.Coral)
+                                if (al == SurfaceType.Taxiway)
                                 {
                                     ProtoWriter.WriteInt32(7, af);
                                 }
                                 else
                                 {
-                                    if (al == SurfaceType.Lime)
+                                    if (al == SurfaceType.ILS)
                                     {
                                         ProtoWriter.WriteInt32(8, af);
                                     }
                                     else
                                     {
-                                        if (al == SurfaceType.Pierced_Steel_Planking)
+                                        if (al == SurfaceType.VOR)
                                         {
                                             ProtoWriter.WriteInt32(9, af);
                                         }
                                         else
                                         {
-                                            if (al == SurfaceType.Slag_Brick)
+                                            if (al == SurfaceType.FarkParklot)
                                             {
                                                 ProtoWriter.WriteInt32(12, af);
                                             }
                                             else
                                             {
-                                                if (al == SurfaceType.Tarmac)
+                                                if (al == SurfaceType.RescueService)
                                                 {
                                                     ProtoWriter.WriteInt32(13, af);
                                                 }
                                                 else
                                                 {
-                                                    if (al == SurfaceType.Gravel)
+                                                    if (al == SurfaceType.OutsideImport)
                                                     {
                                                         ProtoWriter.WriteInt32(14, af);
                                                     }
                                                     else
                                                     {
-                                                        if (al == SurfaceType.Earth)
+                                                        if (al == SurfaceType.Fenceline)
                                                         {
                                                             ProtoWriter.WriteInt32(15, af);
                                                         }
                                                         else
                                                         {
-                                                            if (al == SurfaceType.Grass)
+                                                            if (al == SurfaceType.ParkLotLane)
                                                             {
                                                                 ProtoWriter.WriteInt32(16, af);
                                                             }
                                                             else
                                                             {
-                                                                if (al == SurfaceType.Sand_or_Shingle)
+                                                                if (al == SurfaceType.TreeLine)
                                                                 {
                                                                     ProtoWriter.WriteInt32(17, af);
                                                                 }
                                                                 else
                                                                 {
-                                                                    if (al == SurfaceType.Bituminous_Mix)
+                                                                    if (al == SurfaceType.Guildline)
                                                                     {
                                                                         ProtoWriter.WriteInt32(18, af);
                                                                     }
                                                                     else
                                                                     {
-                                                                        if (al == SurfaceType.Rock)
+                                                                        if (al == SurfaceType.LightingPole)
                                                                         {
                                                                             ProtoWriter.WriteInt32(19, af);
                                                                         }
                                                                         else
                                                                         {
-                                                                            if (al == SurfaceType.Snow)
+                                                                            if (al == SurfaceType.TurnLane)
                                                                             {
                                                                                 ProtoWriter.WriteInt32(20, af);
                                                                             }
                                                                             else
                                                                             {
-                                                                                if (al == SurfaceType.Grooved_tarmac)
+                                                                                if (al == SurfaceType.Pavement)
                                                                                 {
                                                                                     ProtoWriter.WriteInt32(21, af);
                                                                                 }
                                                                                 else
                                                                                 {
-                                                                                    if (al == SurfaceType.Cord)
+                                                                                    if (al == SurfaceType.AirControlTower)
                                                                                     {
                                                                                         ProtoWriter.WriteInt32(22, af);
                                                                                     }
                                                                                     else
                                                                                     {
-                                                                                        if (al == SurfaceType.RSC)
+                                                                                        if (al == SurfaceType.AirBuilding)
                                                                                         {
                                                                                             ProtoWriter.WriteInt32(23, af);
                                                                                         }
@@ -530,60 +521,60 @@ public sealed partial class FlightControlModel : TypeModel
         else
         {
             // Cancels the field header begun above, so nothing for field 3 goes out. A record with
-            // an Asphalt surface carries no surface bytes.
+            // a Tarmac surface carries no surface bytes.
             ProtoWriter.WriteFieldHeaderCancelBegin(af);
         }
         // Field 4 follows the same begin-then-cancel pattern as the surface.
         ProtoWriter.WriteFieldHeaderBegin(4, af);
         TaxiPath.PathType ap = ae.Type;
         TaxiPath.PathType am;
-        // Normal is the default path kind and is skipped the same way as the Asphalt surface. A
-        // missing field 4 must be read back as Normal.
-        if (ap != TaxiPath.PathType.Normal)
+        // Departure is the default path kind and is skipped the same way as the Tarmac surface. A
+        // missing field 4 must be read back as Departure.
+        if (ap != TaxiPath.PathType.Departure)
         {
-            // Path kinds are written as varints from 1 (StandRelated) to 6 (StopBar), since 0 is
+            // Path kinds are written as varints from 1 (DepartureArrival) to 6 (ArrivalHubCheckIn), since 0 is
             // never emitted.
             ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, af);
             am = ap;
-            // This branch cannot be reached, because Normal was filtered out above. It keeps the
+            // This branch cannot be reached, because Departure was filtered out above. It keeps the
             // mapping complete.
-            if (am == TaxiPath.PathType.Normal)
+            if (am == TaxiPath.PathType.Departure)
             {
                 ProtoWriter.WriteInt32(0, af);
             }
             else
             {
-                if (am == TaxiPath.PathType.StandRelated)
+                if (am == TaxiPath.PathType.DepartureArrival)
                 {
                     ProtoWriter.WriteInt32(1, af);
                 }
                 else
                 {
-                    if (am == TaxiPath.PathType.Auxiliar)
+                    if (am == TaxiPath.PathType.EntExitBus)
                     {
                         ProtoWriter.WriteInt32(2, af);
                     }
                     else
                     {
-                        if (am == TaxiPath.PathType.Runway)
+                        if (am == TaxiPath.PathType.IceStack)
                         {
                             ProtoWriter.WriteInt32(3, af);
                         }
                         else
                         {
-                            if (am == TaxiPath.PathType.Holding)
+                            if (am == TaxiPath.PathType.IceStackToGate)
                             {
                                 ProtoWriter.WriteInt32(4, af);
                             }
                             else
                             {
-                                if (am == TaxiPath.PathType.GateHolding)
+                                if (am == TaxiPath.PathType.MainRouteChekInGate)
                                 {
                                     ProtoWriter.WriteInt32(5, af);
                                 }
                                 else
                                 {
-                                    if (am == TaxiPath.PathType.StopBar)
+                                    if (am == TaxiPath.PathType.ArrivalHubCheckIn)
                                     {
                                         ProtoWriter.WriteInt32(6, af);
                                     }
@@ -603,7 +594,7 @@ public sealed partial class FlightControlModel : TypeModel
         }
         else
         {
-            // Field 4 is dropped for Normal paths, so the stream holds no path-kind bytes for
+            // Field 4 is dropped for Departure paths, so the stream holds no path-kind bytes for
             // them.
             ProtoWriter.WriteFieldHeaderCancelBegin(af);
         }
@@ -620,7 +611,7 @@ public sealed partial class FlightControlModel : TypeModel
         {
             // The taxiway name is also stored by reference. Paths in the same stream that share
             // one TaxiName instance write its body only once.
-            ak = NetObjectHelpers.WriteNetObject_Start(an, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, ref aj, ref ai);
+            ak = NetObjectHelpers.WriteNetObject_Start(an, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out aj, out ai);
             if (ai)
             {
                 Write(an, af);
@@ -629,5 +620,39 @@ public sealed partial class FlightControlModel : TypeModel
         }
         // Closes the outer record opened at the top. It must come after every field.
         ProtoWriter.EndSubItem(ag, af);
+    }
+
+    /// <summary>
+    /// Reads what Write(TaxiPath) writes; the body of ReadRoot(TaxiPath) without the root frame. The
+    /// path is created and noted on the first field, so the points read after it can refer back.
+    /// </summary>
+    private static TaxiPath Read(TaxiPath ae, ProtoReader af)
+    {
+        SubItemToken ag = ProtoReader.StartSubItem(af);
+        int fieldNumber;
+        while ((fieldNumber = af.ReadFieldHeader()) > 0)
+        {
+            if (ae == null)
+            {
+                ae = new TaxiPath();
+                ProtoReader.NoteObject(ae, af);
+            }
+            switch (fieldNumber)
+            {
+                case 1: ae.TaxiPointStart = ReadNetItem(ae.TaxiPointStart, af, 51, Read); break;
+                case 2: ae.TaxiPointEnd = ReadNetItem(ae.TaxiPointEnd, af, 51, Read); break;
+                case 3: ae.Surface = Read(ae.Surface, af); break;
+                case 4: ae.Type = Read(ae.Type, af); break;
+                case 5: ae.TaxiName = ReadNetItem(ae.TaxiName, af, 53, Read); break;
+                default: af.SkipField(); break;
+            }
+        }
+        if (ae == null)
+        {
+            ae = new TaxiPath();
+            ProtoReader.NoteObject(ae, af);
+        }
+        ProtoReader.EndSubItem(ag, af);
+        return ae;
     }
 }

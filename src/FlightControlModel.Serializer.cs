@@ -9,19 +9,19 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
     {
         AqlaSerializer.ProtoWriter.ExpectRoot(af);
         AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(1, af);
-        AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Varint, af);
+        AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Variant, af);
         // The first match wins. Any value outside the four named members, such as a cast integer,
         // reaches the enum exception, so nothing unknown is written.
-        if (ae == FlightControl.Data.Database.Procedure.ProcedureType.SiDsProcedure) {
+        if (ae == FlightControl.Data.Database.Procedure.ProcedureType.Sid) {
             AqlaSerializer.ProtoWriter.WriteInt32(0, af);
         }
-        else if (ae == FlightControl.Data.Database.Procedure.ProcedureType.Siasd) {
+        else if (ae == FlightControl.Data.Database.Procedure.ProcedureType.Star) {
             AqlaSerializer.ProtoWriter.WriteInt32(1, af);
         }
-        else if (ae == FlightControl.Data.Database.Procedure.ProcedureType.Staratd) {
+        else if (ae == FlightControl.Data.Database.Procedure.ProcedureType.Approach) {
             AqlaSerializer.ProtoWriter.WriteInt32(2, af);
         }
-        else if (ae == FlightControl.Data.Database.Procedure.ProcedureType.Star) {
+        else if (ae == FlightControl.Data.Database.Procedure.ProcedureType.Transition) {
             AqlaSerializer.ProtoWriter.WriteInt32(3, af);
         }
         else {
@@ -45,16 +45,16 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
         }
         int result = af.ReadInt32();
         if (result == 0) {
-            arg = FlightControl.Data.Database.Procedure.ProcedureType.SiDsProcedure;
+            arg = FlightControl.Data.Database.Procedure.ProcedureType.Sid;
         }
         else if (result == 1) {
-            arg = FlightControl.Data.Database.Procedure.ProcedureType.Siasd;
+            arg = FlightControl.Data.Database.Procedure.ProcedureType.Star;
         }
         else if (result == 2) {
-            arg = FlightControl.Data.Database.Procedure.ProcedureType.Staratd;
+            arg = FlightControl.Data.Database.Procedure.ProcedureType.Approach;
         }
         else if (result == 3) {
-            arg = FlightControl.Data.Database.Procedure.ProcedureType.Star;
+            arg = FlightControl.Data.Database.Procedure.ProcedureType.Transition;
         }
         else {
             af.ThrowEnumException(typeof(FlightControl.Data.Database.Procedure.ProcedureType), result);
@@ -148,21 +148,21 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
             // emitted. A default value therefore leaves no trace in the stream.
             AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(11, af);
             FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType altitudeConstraint = ae.AltitudeConstraint;
-            if (altitudeConstraint != FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.NoConstraint) {
-                AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Varint, af);
-                // This NoConstraint branch cannot run, because the enclosing check has already
-                // excluded it. The mapping is still listed in full: NoConstraint=0, Exact=1,
-                // Atleast=2, Atmost=3, Between=4.
-                if (altitudeConstraint == FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.NoConstraint) {
+            if (altitudeConstraint != FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.None) {
+                AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Variant, af);
+                // This None branch cannot run, because the enclosing check has already
+                // excluded it. The mapping is still listed in full: None=0, At=1,
+                // Above=2, Below=3, Between=4.
+                if (altitudeConstraint == FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.None) {
                     AqlaSerializer.ProtoWriter.WriteInt32(0, af);
                 }
-                else if (altitudeConstraint == FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.Exact) {
+                else if (altitudeConstraint == FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.At) {
                     AqlaSerializer.ProtoWriter.WriteInt32(1, af);
                 }
-                else if (altitudeConstraint == FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.Atleast) {
+                else if (altitudeConstraint == FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.Above) {
                     AqlaSerializer.ProtoWriter.WriteInt32(2, af);
                 }
-                else if (altitudeConstraint == FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.Atmost) {
+                else if (altitudeConstraint == FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.Below) {
                     AqlaSerializer.ProtoWriter.WriteInt32(3, af);
                 }
                 else if (altitudeConstraint == FlightControl.Data.Database.ProcedureSegment.AltitudeConstraintType.Between) {
@@ -182,7 +182,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
             AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(12, af);
             var altitude = ae.Altitude1;
             if (altitude != 0) {
-                AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Varint, af);
+                AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Variant, af);
                 AqlaSerializer.ProtoWriter.WriteInt32(altitude, af);
             }
             else {
@@ -193,7 +193,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
             AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(13, af);
             var altitude2 = ae.Altitude2;
             if (altitude2 != 0) {
-                AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Varint, af);
+                AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Variant, af);
                 AqlaSerializer.ProtoWriter.WriteInt32(altitude2, af);
             }
             else {
@@ -201,21 +201,21 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
             }
         
             // Speed constraints use the same numbering as altitude constraints, 0 to 4.
-            // NoConstraint is omitted and unknown values throw.
+            // None is omitted and unknown values throw.
             AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(14, af);
             FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType speedConstraint = ae.SpeedConstraint;
-            if (speedConstraint != FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.NoConstraint) {
-                AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Varint, af);
-                if (speedConstraint == FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.NoConstraint) {
+            if (speedConstraint != FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.None) {
+                AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Variant, af);
+                if (speedConstraint == FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.None) {
                     AqlaSerializer.ProtoWriter.WriteInt32(0, af);
                 }
-                else if (speedConstraint == FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Exact) {
+                else if (speedConstraint == FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Minimum) {
                     AqlaSerializer.ProtoWriter.WriteInt32(1, af);
                 }
-                else if (speedConstraint == FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Atleast) {
+                else if (speedConstraint == FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Maximum) {
                     AqlaSerializer.ProtoWriter.WriteInt32(2, af);
                 }
-                else if (speedConstraint == FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Atmost) {
+                else if (speedConstraint == FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Mach) {
                     AqlaSerializer.ProtoWriter.WriteInt32(3, af);
                 }
                 else if (speedConstraint == FlightControl.Data.Database.ProcedureSegment.SpeedConstraintType.Between) {
@@ -234,7 +234,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
             AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(15, af);
             var speed = ae.Speed1;
             if (speed != 0) {
-                AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Varint, af);
+                AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Variant, af);
                 AqlaSerializer.ProtoWriter.WriteInt32(speed, af);
             }
             else {
@@ -244,29 +244,29 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
             AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(16, af);
             var speed2 = ae.Speed2;
             if (speed2 != 0) {
-                AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Varint, af);
+                AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Variant, af);
                 AqlaSerializer.ProtoWriter.WriteInt32(speed2, af);
             }
             else {
                 AqlaSerializer.ProtoWriter.WriteFieldHeaderCancelBegin(af);
             }
                 
-            // Mapping: None=0, Fo=1, Hf=2, Ia=3. None is never written, because the check above
+            // Mapping: Normal=0, ClimbViaToEnd=1, ClimbViaFromStart=2, Interim=3. Normal is never written, because the check above
             // cancels the field.
             AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(17, af);
             FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType specialWaypoint = ae.SpecialWaypoint;
-            if (specialWaypoint != FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.None) {
-                AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Varint, af);
-                if (specialWaypoint == FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.None) {
+            if (specialWaypoint != FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.Normal) {
+                AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Variant, af);
+                if (specialWaypoint == FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.Normal) {
                     AqlaSerializer.ProtoWriter.WriteInt32(0, af);
                 }
-                else if (specialWaypoint == FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.Fo) {
+                else if (specialWaypoint == FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.ClimbViaToEnd) {
                     AqlaSerializer.ProtoWriter.WriteInt32(1, af);
                 }
-                else if (specialWaypoint == FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.Hf) {
+                else if (specialWaypoint == FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.ClimbViaFromStart) {
                     AqlaSerializer.ProtoWriter.WriteInt32(2, af);
                 }
-                else if (specialWaypoint == FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.Ia) {
+                else if (specialWaypoint == FlightControl.Data.Database.ProcedureSegment.SpecialWaypointType.Interim) {
                     AqlaSerializer.ProtoWriter.WriteInt32(3, af);
                 }
                 else {
@@ -282,7 +282,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
             AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(18, af);
             var overflyWaypoint = ae.OverflyWaypoint;
             if (overflyWaypoint) {
-                AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Varint, af);
+                AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Variant, af);
                 AqlaSerializer.ProtoWriter.WriteBoolean(overflyWaypoint, af);
             }
             else {
@@ -292,7 +292,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
             AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(19, af);
             var missedApproachFix = ae.MissedApproachFix;
             if (missedApproachFix) {
-                AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Varint, af);
+                AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.Variant, af);
                 AqlaSerializer.ProtoWriter.WriteBoolean(missedApproachFix, af);
             }
             else {

@@ -10,7 +10,6 @@ using NetObjectOptions = AqlaSerializer.BclHelpers.NetObjectOptions;
 
 public sealed partial class FlightControlModel : TypeModel
 {
-  static readonly Dictionary<System.Type, int> knownTypes;
 
   /// <summary>
   /// Writes ModelTypeRelationsData as a sub-item whose field 1 is the Types array, written as a
@@ -43,7 +42,7 @@ public sealed partial class FlightControlModel : TypeModel
     }
     else
     {
-      arrayToken = NetObjectHelpers.WriteNetObject_Start((object) types, writer, NetObjectOptions.AsReferenceDefault, ref arrayKey, ref writeArray);
+      arrayToken = NetObjectHelpers.WriteNetObject_Start((object) types, writer, NetObjectOptions.AsReferenceDefault, out arrayKey, out writeArray);
       // writeArray is false when this array was already written, and then only its reference is
       // emitted.
       if (writeArray)
@@ -71,7 +70,7 @@ public sealed partial class FlightControlModel : TypeModel
             item = list[index];
             // Each element is reference-tracked on its own, so one TypeData appearing several
             // times is written once and referenced afterwards.
-            SubItemToken itemToken = NetObjectHelpers.WriteNetObject_Start((object) item, writer, NetObjectOptions.AsReferenceDefault, ref itemKey, ref writeItem);
+            SubItemToken itemToken = NetObjectHelpers.WriteNetObject_Start((object) item, writer, NetObjectOptions.AsReferenceDefault, out itemKey, out writeItem);
             if (writeItem)
               Write(item, writer);
             ProtoWriter.EndSubItem(itemToken, writer);
@@ -702,7 +701,7 @@ public sealed partial class FlightControlModel : TypeModel
     }
     else
     {
-      arrayToken = NetObjectHelpers.WriteNetObject_Start((object) subtypes, writer, NetObjectOptions.AsReferenceDefault, ref arrayKey, ref writeArray);
+      arrayToken = NetObjectHelpers.WriteNetObject_Start((object) subtypes, writer, NetObjectOptions.AsReferenceDefault, out arrayKey, out writeArray);
       if (writeArray)
       {
         contentToken = ProtoWriter.StartSubItem((object) null, true, writer);
@@ -722,7 +721,7 @@ public sealed partial class FlightControlModel : TypeModel
             else
               ProtoWriter.WriteFieldHeaderBeginIgnored(writer);
             item = list[index];
-            itemToken = NetObjectHelpers.WriteNetObject_Start((object) item, writer, NetObjectOptions.AsReferenceDefault, ref itemKey, ref writeItem);
+            itemToken = NetObjectHelpers.WriteNetObject_Start((object) item, writer, NetObjectOptions.AsReferenceDefault, out itemKey, out writeItem);
             if (writeItem)
               Write(item, writer);
             ProtoWriter.EndSubItem(itemToken, writer);
@@ -743,7 +742,7 @@ public sealed partial class FlightControlModel : TypeModel
     {
       // The Type is written with DynamicType set, so the type itself is recorded in the stream and
       // the same Type object used twice is stored once.
-      itemToken = NetObjectHelpers.WriteNetObject_Start((object) type, writer, NetObjectOptions.AsReferenceDefault | NetObjectOptions.DynamicType, ref itemKey, ref writeItem);
+      itemToken = NetObjectHelpers.WriteNetObject_Start((object) type, writer, NetObjectOptions.AsReferenceDefault | NetObjectOptions.DynamicType, out itemKey, out writeItem);
       if (writeItem)
       {
         ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, writer);

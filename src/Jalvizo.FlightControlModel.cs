@@ -359,7 +359,7 @@ sealed public partial class FlightControlModel : TypeModel
                 // Strings are written with reference tracking. writeValue is false when the same
                 // string instance was already written, in which case only the reference is emitted
                 // and the text is not repeated.
-                SubItemToken objectToken = NetObjectHelpers.WriteNetObject_Start(navaidIdent, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, ref objectKey, ref writeValue);
+                SubItemToken objectToken = NetObjectHelpers.WriteNetObject_Start(navaidIdent, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out objectKey, out writeValue);
                 if (writeValue) {
                     ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, writer);
                     ProtoWriter.WriteString(navaidIdent, writer);
@@ -568,7 +568,7 @@ sealed public partial class FlightControlModel : TypeModel
             if (navaidIdent == null) {
                 ProtoWriter.WriteFieldHeaderComplete(WireType.Null, writer);
             } else {
-                SubItemToken objectToken = NetObjectHelpers.WriteNetObject_Start(navaidIdent, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, ref objectKey, ref writeValue);
+                SubItemToken objectToken = NetObjectHelpers.WriteNetObject_Start(navaidIdent, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out objectKey, out writeValue);
                 if (writeValue) {
                     ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, writer);
                     ProtoWriter.WriteString(navaidIdent, writer);

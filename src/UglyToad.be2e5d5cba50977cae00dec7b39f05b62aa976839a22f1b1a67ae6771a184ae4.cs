@@ -101,25 +101,25 @@ public sealed partial class FlightControlModel : TypeModel
                                 int typeValue = reader.ReadInt32();
                                 switch (typeValue) {
                                     case 0:
-                                        pointType = FlightControl.Data.Database.AirspacePoint.AirspacePointType.None;
+                                        pointType = FlightControl.Data.Database.AirspacePoint.AirspacePointType.Normal;
                                         break;
                                     case 1:
-                                        pointType = FlightControl.Data.Database.AirspacePoint.AirspacePointType.Contact;
+                                        pointType = FlightControl.Data.Database.AirspacePoint.AirspacePointType.Ccw;
                                         break;
                                     case 2:
-                                        pointType = FlightControl.Data.Database.AirspacePoint.AirspacePointType.Waypoint;
+                                        pointType = FlightControl.Data.Database.AirspacePoint.AirspacePointType.Cw;
                                         break;
                                     case 3:
-                                        pointType = FlightControl.Data.Database.AirspacePoint.AirspacePointType.VOR;
+                                        pointType = FlightControl.Data.Database.AirspacePoint.AirspacePointType.ArcCenter;
                                         break;
                                     case 4:
-                                        pointType = FlightControl.Data.Database.AirspacePoint.AirspacePointType.NDB;
+                                        pointType = FlightControl.Data.Database.AirspacePoint.AirspacePointType.CcwEnd;
                                         break;
                                     case 5:
-                                        pointType = FlightControl.Data.Database.AirspacePoint.AirspacePointType.Tacan;
+                                        pointType = FlightControl.Data.Database.AirspacePoint.AirspacePointType.CwEnd;
                                         break;
                                     case 6:
-                                        pointType = FlightControl.Data.Database.AirspacePoint.AirspacePointType.NavAid;
+                                        pointType = FlightControl.Data.Database.AirspacePoint.AirspacePointType.Virtual;
                                         break;
                                     default:
                                         reader.ThrowEnumException(typeof(FlightControl.Data.Database.AirspacePoint.AirspacePointType), typeValue);
@@ -161,28 +161,28 @@ public sealed partial class FlightControlModel : TypeModel
         ProtoWriter.WriteFieldHeaderBegin(1, writer);
         ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, writer);
         // The stored number comes from this table, not from the enum's underlying value, so
-        // reordering enum members leaves saved data readable. For example, Tacan is always written
+        // reordering enum members leaves saved data readable. For example, CwEnd is always written
         // as 5.
         switch (value) {
-            case FlightControl.Data.Database.AirspacePoint.AirspacePointType.None:
+            case FlightControl.Data.Database.AirspacePoint.AirspacePointType.Normal:
                 ProtoWriter.WriteInt32(0, writer);
                 break;
-            case FlightControl.Data.Database.AirspacePoint.AirspacePointType.Contact:
+            case FlightControl.Data.Database.AirspacePoint.AirspacePointType.Ccw:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
-            case FlightControl.Data.Database.AirspacePoint.AirspacePointType.Waypoint:
+            case FlightControl.Data.Database.AirspacePoint.AirspacePointType.Cw:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
-            case FlightControl.Data.Database.AirspacePoint.AirspacePointType.VOR:
+            case FlightControl.Data.Database.AirspacePoint.AirspacePointType.ArcCenter:
                 ProtoWriter.WriteInt32(3, writer);
                 break;
-            case FlightControl.Data.Database.AirspacePoint.AirspacePointType.NDB:
+            case FlightControl.Data.Database.AirspacePoint.AirspacePointType.CcwEnd:
                 ProtoWriter.WriteInt32(4, writer);
                 break;
-            case FlightControl.Data.Database.AirspacePoint.AirspacePointType.Tacan:
+            case FlightControl.Data.Database.AirspacePoint.AirspacePointType.CwEnd:
                 ProtoWriter.WriteInt32(5, writer);
                 break;
-            case FlightControl.Data.Database.AirspacePoint.AirspacePointType.NavAid:
+            case FlightControl.Data.Database.AirspacePoint.AirspacePointType.Virtual:
                 ProtoWriter.WriteInt32(6, writer);
                 break;
             default:
@@ -195,32 +195,32 @@ public sealed partial class FlightControlModel : TypeModel
         FlightControl.Data.Database.AirspacePoint.AirspacePointType pointType = default(FlightControl.Data.Database.AirspacePoint.AirspacePointType);
         ProtoReader.ExpectRoot(reader);
         // Exactly one field is read. A missing header (0 at the end of data) or any other field
-        // number throws rather than falling back to None. Anything after field 1 is left unread.
+        // number throws rather than falling back to Normal. Anything after field 1 is left unread.
         if (reader.ReadFieldHeader() != 1) {
             throw new ProtoException("Expected tag 1");
         }
         int typeValue = reader.ReadInt32();
         switch (typeValue) {
             case 0:
-                pointType = FlightControl.Data.Database.AirspacePoint.AirspacePointType.None;
+                pointType = FlightControl.Data.Database.AirspacePoint.AirspacePointType.Normal;
                 break;
             case 1:
-                pointType = FlightControl.Data.Database.AirspacePoint.AirspacePointType.Contact;
+                pointType = FlightControl.Data.Database.AirspacePoint.AirspacePointType.Ccw;
                 break;
             case 2:
-                pointType = FlightControl.Data.Database.AirspacePoint.AirspacePointType.Waypoint;
+                pointType = FlightControl.Data.Database.AirspacePoint.AirspacePointType.Cw;
                 break;
             case 3:
-                pointType = FlightControl.Data.Database.AirspacePoint.AirspacePointType.VOR;
+                pointType = FlightControl.Data.Database.AirspacePoint.AirspacePointType.ArcCenter;
                 break;
             case 4:
-                pointType = FlightControl.Data.Database.AirspacePoint.AirspacePointType.NDB;
+                pointType = FlightControl.Data.Database.AirspacePoint.AirspacePointType.CcwEnd;
                 break;
             case 5:
-                pointType = FlightControl.Data.Database.AirspacePoint.AirspacePointType.Tacan;
+                pointType = FlightControl.Data.Database.AirspacePoint.AirspacePointType.CwEnd;
                 break;
             case 6:
-                pointType = FlightControl.Data.Database.AirspacePoint.AirspacePointType.NavAid;
+                pointType = FlightControl.Data.Database.AirspacePoint.AirspacePointType.Virtual;
                 break;
             default:
                 reader.ThrowEnumException(typeof(FlightControl.Data.Database.AirspacePoint.AirspacePointType), typeValue);
@@ -249,7 +249,7 @@ public sealed partial class FlightControlModel : TypeModel
         int typeKey = 0;
         // UseConstructor without AsReference means each pair is written out in full and never as a
         // shared reference.
-        SubItemToken objectToken = NetObjectHelpers.WriteNetObject_Start(value, writer, BclHelpers.NetObjectOptions.UseConstructor, ref typeKey, ref shouldWrite);
+        SubItemToken objectToken = NetObjectHelpers.WriteNetObject_Start(value, writer, BclHelpers.NetObjectOptions.UseConstructor, out typeKey, out shouldWrite);
         bool shouldWriteMember = false;
         int memberKey = 0;
         if (shouldWrite) {
@@ -264,7 +264,7 @@ public sealed partial class FlightControlModel : TypeModel
             else {
                 // The key string is tracked by reference. When WriteNetObject_Start reports it as
                 // already written, only the reference goes out and WriteString is skipped.
-                SubItemToken keyToken = NetObjectHelpers.WriteNetObject_Start(key, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, ref memberKey, ref shouldWriteMember);
+                SubItemToken keyToken = NetObjectHelpers.WriteNetObject_Start(key, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out memberKey, out shouldWriteMember);
                 if (shouldWriteMember) {
                     ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, writer);
                     ProtoWriter.WriteString(key, writer);
@@ -279,7 +279,7 @@ public sealed partial class FlightControlModel : TypeModel
             else {
                 // AsReference lets one aircraft shared by several pairs be stored once and
                 // restored as one instance.
-                SubItemToken aircraftToken = NetObjectHelpers.WriteNetObject_Start(aircraft, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, ref memberKey, ref shouldWriteMember);
+                SubItemToken aircraftToken = NetObjectHelpers.WriteNetObject_Start(aircraft, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out memberKey, out shouldWriteMember);
                 if (shouldWriteMember) {
                     Write(aircraft, writer);
                 }

@@ -2,7 +2,7 @@
 
 using FlightControl.Data.Database;
 using System.Collections.Generic;
-namespace AppModels{ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel{ 
+public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel{
 
 
 
@@ -27,7 +27,7 @@ AqlaSerializer.SubItemToken dictionaryToken;
 // still writes its wrapper with no entries.
 if (flapPositions == null)AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(AqlaSerializer.WireType.Null,writer);
 else 
-{dictionaryToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start((object)flapPositions, writer, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, ref netKey, ref writeBody);
+{dictionaryToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start((object)flapPositions, writer, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out netKey, out writeBody);
 if (writeBody) {AqlaSerializer.SubItemToken entriesToken;
 System.Collections.ICollection collection;
 {entriesToken = AqlaSerializer.ProtoWriter.StartSubItem((object)null, true, writer);
@@ -79,7 +79,7 @@ bool writeString = false;
 if (category == null)AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(AqlaSerializer.WireType.Null,writer);
 else 
 {AqlaSerializer.SubItemToken stringToken;
-stringToken=AqlaSerializer.NetObjectHelpers.WriteNetObject_Start((object)category,writer,AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | AqlaSerializer.BclHelpers.NetObjectOptions.LateSet,ref stringKey,ref writeString);
+stringToken=AqlaSerializer.NetObjectHelpers.WriteNetObject_Start((object)category,writer,AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | AqlaSerializer.BclHelpers.NetObjectOptions.LateSet,out stringKey,out writeString);
 // When the string was already written once, only its reference key is emitted and the text is not
 // repeated.
 if(writeString){AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.String,writer);
@@ -101,7 +101,7 @@ if (sourceFiles == null)AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(Aqla
 else 
 {AqlaSerializer.SubItemToken listToken;
 System.Collections.ICollection collection;
-{listToken=AqlaSerializer.NetObjectHelpers.WriteNetObject_Start((object)sourceFiles, writer, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, ref listKey, ref writeList);
+{listToken=AqlaSerializer.NetObjectHelpers.WriteNetObject_Start((object)sourceFiles, writer, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out listKey, out writeList);
 if (writeList) {AqlaSerializer.SubItemToken itemsToken;
 {itemsToken = AqlaSerializer.ProtoWriter.StartSubItem((object)null, true, writer);
 collection = sourceFiles as System.Collections.ICollection;
@@ -120,7 +120,7 @@ if (index == 0)AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(1, writer);
 else  AqlaSerializer.ProtoWriter.WriteFieldHeaderBeginIgnored(writer);
 sourceFile = sourceList[index];
 AqlaSerializer.SubItemToken itemToken;
-itemToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start((object)sourceFile, writer, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, ref itemKey, ref writeItem);
+itemToken = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start((object)sourceFile, writer, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out itemKey, out writeItem);
 if (writeItem) {Write(sourceFile, writer);}
 AqlaSerializer.ProtoWriter.EndSubItem(itemToken, writer);
 }} 
@@ -130,7 +130,6 @@ AqlaSerializer.ProtoWriter.EndSubItem(listToken, writer);
 
 // This closes the token opened at the top, so every inner EndSubItem must run first.
 AqlaSerializer.ProtoWriter.EndSubItem(aircraftToken, writer);
-}
 }
 }
 #pragma warning restore 1591

@@ -1,6 +1,7 @@
-namespace AqlaSerializer
-{
   using System;
+  using AqlaSerializer;
+  using Meta = AqlaSerializer.Meta;
+  using Internal = AqlaSerializer.Internal;
 
   public sealed partial class FlightControlModel : Meta.TypeModel
   {
@@ -170,7 +171,7 @@ namespace AqlaSerializer
             // The final true argument and the LateSet option must match what the writer used; if
             // the writer's options change, these must change with them or references written by
             // one side will not resolve on the other.
-            NetObjectHelpers.ReadReturnValue _rvReadNetObject0 = NetObjectHelpers.ReadNetObject_Start(ref newObjKey0, source, ref actualType0, dynamicType0, out key0, true);
+            NetObjectHelpers.ReadReturnValue _rvReadNetObject0 = NetObjectHelpers.ReadNetObject_Start(ref newObjKey0, source, ref actualType0, dynamicType0, ref key0, true);
             newObj0 = newObjKey0;
             if (_rvReadNetObject0.ShouldRead)
             {
@@ -318,7 +319,7 @@ namespace AqlaSerializer
             object newObjKey0 = null;
             int key0 = -1;
             Type actualType0 = typeof(string);
-            NetObjectHelpers.ReadReturnValue _rvReadNetObject0 = NetObjectHelpers.ReadNetObject_Start(ref newObjKey0, source, ref actualType0, dynamicType0, out key0, true);
+            NetObjectHelpers.ReadReturnValue _rvReadNetObject0 = NetObjectHelpers.ReadNetObject_Start(ref newObjKey0, source, ref actualType0, dynamicType0, ref key0, true);
             newObj0 = newObjKey0;
             if (_rvReadNetObject0.ShouldRead)
             {
@@ -510,7 +511,7 @@ namespace AqlaSerializer
             object newObjKey0 = null;
             int key0 = -1;
             Type actualType0 = typeof(string);
-            NetObjectHelpers.ReadReturnValue _rvReadNetObject0 = NetObjectHelpers.ReadNetObject_Start(ref newObjKey0, source, ref actualType0, dynamicType0, out key0, true);
+            NetObjectHelpers.ReadReturnValue _rvReadNetObject0 = NetObjectHelpers.ReadNetObject_Start(ref newObjKey0, source, ref actualType0, dynamicType0, ref key0, true);
             newObj0 = newObjKey0;
             if (_rvReadNetObject0.ShouldRead)
             {
@@ -567,4 +568,3 @@ namespace AqlaSerializer
       return obj;
     }
   }
-}

@@ -1,7 +1,5 @@
 using System;
 
-namespace FlightControlModel
-{
 	public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
 	{
 		#region Output
@@ -2041,4 +2039,3 @@ namespace FlightControlModel
 
 		#endregion
 	}
-}

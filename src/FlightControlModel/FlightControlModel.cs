@@ -2,8 +2,6 @@ using System;
 using AqlaSerializer;
 using AqlaSerializer.Meta;
 
-namespace FlightControlModel
-{
     public sealed partial class FlightControlModel : TypeModel
     {
         private static void Write(global::FlightControl.Data.Database.Airway ae, ProtoWriter af)
@@ -25,7 +23,7 @@ namespace FlightControlModel
                 bool aj;
                 global::AqlaSerializer.SubItemToken ak =
                     global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(ah, af, global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet,
-                        ref ai, out aj);
+                        out ai, out aj);
                 // Strings are also tracked as references with LateSet; when the same string was
                 // already written, aj is false and only the reference goes out, so the text body
                 // is written once per stream.
@@ -111,7 +109,7 @@ namespace FlightControlModel
                     an = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.WriteAsLateReference;
                 bool ao;
                 global::AqlaSerializer.SubItemToken ak =
-                    global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(am, af, an, ref ai, out ao);
+                    global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(am, af, an, out ai, out ao);
                 // WriteNetObject_Start reports false when the waypoint was already written in this
                 // stream, so only a back-reference is emitted and shared waypoints come back as
                 // one shared instance.
@@ -148,7 +146,7 @@ namespace FlightControlModel
                     an = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.WriteAsLateReference;
                 bool ao;
                 global::AqlaSerializer.SubItemToken ak =
-                    global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(am, af, an, ref ai, out ao);
+                    global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(am, af, an, out ai, out ao);
                 if (ao)
                 {
                     if (an == (global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.WriteAsLateReference))
@@ -779,4 +777,3 @@ namespace FlightControlModel
             return ag;
         }
     }
-}

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 
+using AqlaSerializer;
+using AqlaSerializer.Meta;
 using AqlaSerializer.Meta.Data;
 
-namespace AqlaSerializer.Meta
-{
     public sealed partial class FlightControlModel : TypeModel
     {
         /// <summary>
@@ -606,4 +606,3 @@ namespace AqlaSerializer.Meta
 
     }
 
-}

@@ -4,8 +4,6 @@ using AqlaSerializer.Meta;
 using System;
 using FlightControl.Data.Database;
 
-namespace FlightControl.Data
-{
 	public sealed partial class FlightControlModel : TypeModel
 	{
 		#region Read/Write Methods
@@ -37,8 +35,8 @@ namespace FlightControl.Data
 							value = obj1;
 						}
 						// Field 1 holds the wire ordinal of ParkingName, not the enum's own
-						// underlying value. Wire 8, for example, maps to A2 and wire 1 maps to
-						// A11, because the ordinals follow sorted name order.
+						// underlying value. Wire 8, for example, maps to C2 and wire 1 maps to
+						// A2, because the ordinals follow sorted name order.
 						int val = source.ReadInt32();
 						TaxiParking.ParkingName obj;
 						// This table must stay the exact inverse of the chain in
@@ -50,115 +48,115 @@ namespace FlightControl.Data
 								obj = TaxiParking.ParkingName.A1;
 								break;
 							case 1:
-								obj = TaxiParking.ParkingName.A11;
-								break;
-							case 2:
-								obj = TaxiParking.ParkingName.A12;
-								break;
-							case 3:
-								obj = TaxiParking.ParkingName.A13;
-								break;
-							case 4:
-								obj = TaxiParking.ParkingName.A14;
-								break;
-							case 5:
-								obj = TaxiParking.ParkingName.A15;
-								break;
-							case 6:
-								obj = TaxiParking.ParkingName.A16;
-								break;
-							case 7:
-								obj = TaxiParking.ParkingName.A17;
-								break;
-							case 8:
 								obj = TaxiParking.ParkingName.A2;
 								break;
+							case 2:
+								obj = TaxiParking.ParkingName.B1;
+								break;
+							case 3:
+								obj = TaxiParking.ParkingName.B2;
+								break;
+							case 4:
+								obj = TaxiParking.ParkingName.B2b;
+								break;
+							case 5:
+								obj = TaxiParking.ParkingName.B3;
+								break;
+							case 6:
+								obj = TaxiParking.ParkingName.B4;
+								break;
+							case 7:
+								obj = TaxiParking.ParkingName.C1;
+								break;
+							case 8:
+								obj = TaxiParking.ParkingName.C2;
+								break;
 							case 9:
-								obj = TaxiParking.ParkingName.A3;
+								obj = TaxiParking.ParkingName.C3;
 								break;
 							case 10:
-								obj = TaxiParking.ParkingName.A4;
-								break;
-							case 11:
-								obj = TaxiParking.ParkingName.A5;
-								break;
-							case 12:
-								obj = TaxiParking.ParkingName.A6;
-								break;
-							case 13:
-								obj = TaxiParking.ParkingName.A7;
-								break;
-							case 14:
-								obj = TaxiParking.ParkingName.A8;
-								break;
-							case 15:
-								obj = TaxiParking.ParkingName.A9;
-								break;
-							case 16:
 								obj = TaxiParking.ParkingName.D1;
 								break;
-							case 17:
+							case 11:
 								obj = TaxiParking.ParkingName.D2;
 								break;
-							case 18:
+							case 12:
 								obj = TaxiParking.ParkingName.D3;
 								break;
-							case 19:
+							case 13:
 								obj = TaxiParking.ParkingName.D4;
 								break;
-							case 20:
-								obj = TaxiParking.ParkingName.D5;
-								break;
-							case 21:
-								obj = TaxiParking.ParkingName.D6;
-								break;
-							case 22:
-								obj = TaxiParking.ParkingName.D7;
-								break;
-							case 23:
-								obj = TaxiParking.ParkingName.D8;
-								break;
-							case 24:
-								obj = TaxiParking.ParkingName.D9;
-								break;
-							case 25:
+							case 14:
 								obj = TaxiParking.ParkingName.E1;
 								break;
-							case 26:
+							case 15:
 								obj = TaxiParking.ParkingName.E2;
 								break;
-							case 27:
+							case 16:
 								obj = TaxiParking.ParkingName.E3;
 								break;
-							case 28:
+							case 17:
 								obj = TaxiParking.ParkingName.E4;
 								break;
+							case 18:
+								obj = TaxiParking.ParkingName.F1;
+								break;
+							case 19:
+								obj = TaxiParking.ParkingName.F2;
+								break;
+							case 20:
+								obj = TaxiParking.ParkingName.F3;
+								break;
+							case 21:
+								obj = TaxiParking.ParkingName.G1;
+								break;
+							case 22:
+								obj = TaxiParking.ParkingName.G2;
+								break;
+							case 23:
+								obj = TaxiParking.ParkingName.G3;
+								break;
+							case 24:
+								obj = TaxiParking.ParkingName.H2;
+								break;
+							case 25:
+								obj = TaxiParking.ParkingName.H3;
+								break;
+							case 26:
+								obj = TaxiParking.ParkingName.H4;
+								break;
+							case 27:
+								obj = TaxiParking.ParkingName.K1;
+								break;
+							case 28:
+								obj = TaxiParking.ParkingName.K2;
+								break;
 							case 29:
-								obj = TaxiParking.ParkingName.E5;
+								obj = TaxiParking.ParkingName.K3;
 								break;
 							case 30:
-								obj = TaxiParking.ParkingName.E6;
+								obj = TaxiParking.ParkingName.K4;
 								break;
 							case 31:
-								obj = TaxiParking.ParkingName.E7;
+								obj = TaxiParking.ParkingName.K5;
 								break;
 							case 32:
-								obj = TaxiParking.ParkingName.E8;
+								obj = TaxiParking.ParkingName.K6;
 								break;
 							case 33:
-								obj = TaxiParking.ParkingName.E9;
+								obj = TaxiParking.ParkingName.L1;
 								break;
 							case 34:
-								obj = TaxiParking.ParkingName.FD;
+								obj = TaxiParking.ParkingName.L2;
 								break;
 							case 35:
-								obj = TaxiParking.ParkingName.Reserved;
+								obj = TaxiParking.ParkingName.L3;
 								break;
 							case 36:
-								obj = TaxiParking.ParkingName.Z1;
+								obj = TaxiParking.ParkingName.L4;
 								break;
 							case 37:
-								obj = TaxiParking.ParkingName.Z2;
+								obj = TaxiParking.ParkingName.OUTSIDE;
 								break;
 							// Any ordinal outside 0..37 is treated as corrupt data.
 							// ThrowEnumException is expected to throw, and the default assignment
@@ -221,70 +219,70 @@ namespace FlightControl.Data
 							ProtoReader.NoteObject(obj6, source);
 							value = obj6;
 						}
-						// The ParkingType ordinals run 0..17 and then jump to 101 for not_set. A
+						// The ParkingType ordinals run 0..17 and then jump to 101 for Default. A
 						// value from 18 to 100 is rejected, as is any other value outside these.
 						int val2 = source.ReadInt32();
 						TaxiParking.ParkingType obj7;
 						switch (val2)
 						{
 							case 0:
-								obj7 = TaxiParking.ParkingType.ferry_berth;
+								obj7 = TaxiParking.ParkingType.Premium;
 								break;
 							case 1:
-								obj7 = TaxiParking.ParkingType.gate;
+								obj7 = TaxiParking.ParkingType.ShortTerm;
 								break;
 							case 2:
-								obj7 = TaxiParking.ParkingType.GAT_GATE;
+								obj7 = TaxiParking.ParkingType.LongTerm;
 								break;
 							case 3:
-								obj7 = TaxiParking.ParkingType.GEN_GENERIC;
+								obj7 = TaxiParking.ParkingType.Children;
 								break;
 							case 4:
-								obj7 = TaxiParking.ParkingType.GEN_GENERIC_ALL;
+								obj7 = TaxiParking.ParkingType.Disabled;
 								break;
 							case 5:
-								obj7 = TaxiParking.ParkingType.GEN_GENERIC_ARRIVAL;
+								obj7 = TaxiParking.ParkingType.BusLeft;
 								break;
 							case 6:
-								obj7 = TaxiParking.ParkingType.GEN_GENERIC_DEPARTURE;
+								obj7 = TaxiParking.ParkingType.BusRight;
 								break;
 							case 7:
-								obj7 = TaxiParking.ParkingType.GEN_GENERIC_DEPARTURE_ARRIVAL;
+								obj7 = TaxiParking.ParkingType.BusMiddle;
 								break;
 							case 8:
-								obj7 = TaxiParking.ParkingType.helicopter_fato;
+								obj7 = TaxiParking.ParkingType.TruckLeft;
 								break;
 							case 9:
-								obj7 = TaxiParking.ParkingType.helicopter_pad;
+								obj7 = TaxiParking.ParkingType.TruckRight;
 								break;
 							case 10:
-								obj7 = TaxiParking.ParkingType.helicopter_stand;
+								obj7 = TaxiParking.ParkingType.Airship;
 								break;
 							case 11:
-								obj7 = TaxiParking.ParkingType.hobbs_parking;
+								obj7 = TaxiParking.ParkingType.PlaneSmall;
 								break;
 							case 12:
-								obj7 = TaxiParking.ParkingType.hobbs_stand;
+								obj7 = TaxiParking.ParkingType.PlaneMedium;
 								break;
 							case 13:
-								obj7 = TaxiParking.ParkingType.itinerant_stand;
+								obj7 = TaxiParking.ParkingType.PlaneLarge;
 								break;
 							case 14:
-								obj7 = TaxiParking.ParkingType.misc;
+								obj7 = TaxiParking.ParkingType.PlaneXLarge;
 								break;
 							case 15:
-								obj7 = TaxiParking.ParkingType.misc_no_movement;
+								obj7 = TaxiParking.ParkingType.Double;
 								break;
 							case 16:
-								obj7 = TaxiParking.ParkingType.NULL;
+								obj7 = TaxiParking.ParkingType.NA;
 								break;
 							case 17:
-								obj7 = TaxiParking.ParkingType.RMP_NORMAL_PREFERRED_STARTUP;
+								obj7 = TaxiParking.ParkingType.Other;
 								break;
-							// The gap before 101 keeps not_set's stored value separate from the
+							// The gap before 101 keeps Default's stored value separate from the
 							// dense ordinals. Renumbering it would make older data unreadable.
 							case 101:
-								obj7 = TaxiParking.ParkingType.not_set;
+								obj7 = TaxiParking.ParkingType.Default;
 								break;
 							// Unknown ParkingType values end up here. The default assignment only
 							// satisfies the compiler, the same as for ParkingName.
@@ -408,7 +406,7 @@ namespace FlightControl.Data
 		#region Write Methods
 		/// <summary>
 		/// Writes a ParkingName as its wire ordinal, 0..37. These numbers must match both readers
-		/// in this file: for example, A2 is written as 8 and Z2 as 37.
+		/// in this file: for example, C2 is written as 8 and OUTSIDE as 37.
 		/// </summary>
 		private static void Write(TaxiParking.ParkingName obj, ProtoWriter dest)
 		{
@@ -421,228 +419,228 @@ namespace FlightControl.Data
 			}
 			else
 			{
-				if (obj == TaxiParking.ParkingName.A11)
+				if (obj == TaxiParking.ParkingName.A2)
 				{
 					ProtoWriter.WriteInt32(1, dest);
 				}
 				else
 				{
-					if (obj == TaxiParking.ParkingName.A12)
+					if (obj == TaxiParking.ParkingName.B1)
 					{
 						ProtoWriter.WriteInt32(2, dest);
 					}
 					else
 					{
-						if (obj == TaxiParking.ParkingName.A13)
+						if (obj == TaxiParking.ParkingName.B2)
 						{
 							ProtoWriter.WriteInt32(3, dest);
 						}
 						else
 						{
-							if (obj == TaxiParking.ParkingName.A14)
+							if (obj == TaxiParking.ParkingName.B2b)
 							{
 								ProtoWriter.WriteInt32(4, dest);
 							}
 							else
 							{
-								if (obj == TaxiParking.ParkingName.A15)
+								if (obj == TaxiParking.ParkingName.B3)
 								{
 									ProtoWriter.WriteInt32(5, dest);
 								}
 								else
 								{
-									if (obj == TaxiParking.ParkingName.A16)
+									if (obj == TaxiParking.ParkingName.B4)
 									{
 										ProtoWriter.WriteInt32(6, dest);
 									}
 									else
 									{
-										if (obj == TaxiParking.ParkingName.A17)
+										if (obj == TaxiParking.ParkingName.C1)
 										{
 											ProtoWriter.WriteInt32(7, dest);
 										}
 										else
 										{
-											// A2 follows A17 here because the ordinals follow
-											// sorted name order, not numeric order, so A2 is 8
+											// C2 follows C1 here because the ordinals follow
+											// sorted name order, not numeric order, so C2 is 8
 											// rather than 1.
-											if (obj == TaxiParking.ParkingName.A2)
+											if (obj == TaxiParking.ParkingName.C2)
 											{
 												ProtoWriter.WriteInt32(8, dest);
 											}
 											else
 											{
-												if (obj == TaxiParking.ParkingName.A3)
+												if (obj == TaxiParking.ParkingName.C3)
 												{
 													ProtoWriter.WriteInt32(9, dest);
 												}
 												else
 												{
-													if (obj == TaxiParking.ParkingName.A4)
+													if (obj == TaxiParking.ParkingName.D1)
 													{
 														ProtoWriter.WriteInt32(10, dest);
 													}
 													else
 													{
-														if (obj == TaxiParking.ParkingName.A5)
+														if (obj == TaxiParking.ParkingName.D2)
 														{
 															ProtoWriter.WriteInt32(11, dest);
 														}
 														else
 														{
-															if (obj == TaxiParking.ParkingName.A6)
+															if (obj == TaxiParking.ParkingName.D3)
 															{
 																ProtoWriter.WriteInt32(12, dest);
 															}
 															else
 															{
-																if (obj == TaxiParking.ParkingName.A7)
+																if (obj == TaxiParking.ParkingName.D4)
 																{
 																	ProtoWriter.WriteInt32(13, dest);
 																}
 																else
 																{
-																	if (obj == TaxiParking.ParkingName.A8)
+																	if (obj == TaxiParking.ParkingName.E1)
 																	{
 																		ProtoWriter.WriteInt32(14, dest);
 																	}
 																	else
 																	{
-																		if (obj == TaxiParking.ParkingName.A9)
+																		if (obj == TaxiParking.ParkingName.E2)
 																		{
 																			ProtoWriter.WriteInt32(15, dest);
 																		}
 																		else
 																		{
-																			if (obj == TaxiParking.ParkingName.D1)
+																			if (obj == TaxiParking.ParkingName.E3)
 																			{
 																				ProtoWriter.WriteInt32(16, dest);
 																			}
 																			else
 																			{
-																				if (obj == TaxiParking.ParkingName.D2)
+																				if (obj == TaxiParking.ParkingName.E4)
 																				{
 																					ProtoWriter.WriteInt32(17, dest);
 																				}
 																				else
 																				{
-																					if (obj == TaxiParking.ParkingName.D3)
+																					if (obj == TaxiParking.ParkingName.F1)
 																					{
 																						ProtoWriter.WriteInt32(18, dest);
 																					}
 																					else
 																					{
-																						if (obj == TaxiParking.ParkingName.D4)
+																						if (obj == TaxiParking.ParkingName.F2)
 																						{
 																							ProtoWriter.WriteInt32(19, dest);
 																						}
 																						else
 																						{
-																							if (obj == TaxiParking.ParkingName.D5)
+																							if (obj == TaxiParking.ParkingName.F3)
 																							{
 																								ProtoWriter.WriteInt32(20, dest);
 																							}
 																							else
 																							{
-																								if (obj == TaxiParking.ParkingName.D6)
+																								if (obj == TaxiParking.ParkingName.G1)
 																								{
 																									ProtoWriter.WriteInt32(21, dest);
 																								}
 																								else
 																								{
-																									if (obj == TaxiParking.ParkingName.D7)
+																									if (obj == TaxiParking.ParkingName.G2)
 																									{
 																										ProtoWriter.WriteInt32(22, dest);
 																									}
 																									else
 																									{
-																										if (obj == TaxiParking.ParkingName.D8)
+																										if (obj == TaxiParking.ParkingName.G3)
 																										{
 																											ProtoWriter.WriteInt32(23, dest);
 																										}
 																										else
 																										{
-																											if (obj == TaxiParking.ParkingName.D9)
+																											if (obj == TaxiParking.ParkingName.H2)
 																											{
 																												ProtoWriter.WriteInt32(24, dest);
 																											}
 																											else
 																											{
-																												if (obj == TaxiParking.ParkingName.E1)
+																												if (obj == TaxiParking.ParkingName.H3)
 																												{
 																													ProtoWriter.WriteInt32(25, dest);
 																												}
 																												else
 																												{
-																													if (obj == TaxiParking.ParkingName.E2)
+																													if (obj == TaxiParking.ParkingName.H4)
 																													{
 																														ProtoWriter.WriteInt32(26, dest);
 																													}
 																													else
 																													{
-																														if (obj == TaxiParking.ParkingName.E3)
+																														if (obj == TaxiParking.ParkingName.K1)
 																														{
 																															ProtoWriter.WriteInt32(27, dest);
 																														}
 																														else
 																														{
-																															if (obj == TaxiParking.ParkingName.E4)
+																															if (obj == TaxiParking.ParkingName.K2)
 																															{
 																																ProtoWriter.WriteInt32(28, dest);
 																															}
 																															else
 																															{
-																																if (obj == TaxiParking.ParkingName.E5)
+																																if (obj == TaxiParking.ParkingName.K3)
 																																{
 																																	ProtoWriter.WriteInt32(29, dest);
 																																}
 																																else
 																																{
-																																	if (obj == TaxiParking.ParkingName.E6)
+																																	if (obj == TaxiParking.ParkingName.K4)
 																																	{
 																																		ProtoWriter.WriteInt32(30, dest);
 																																	}
 																																	else
 																																	{
-																																		if (obj == TaxiParking.ParkingName.E7)
+																																		if (obj == TaxiParking.ParkingName.K5)
 																																		{
 																																			ProtoWriter.WriteInt32(31, dest);
 																																		}
 																																		else
 																																		{
-																																			if (obj == TaxiParking.ParkingName.E8)
+																																			if (obj == TaxiParking.ParkingName.K6)
 																																			{
 																																				ProtoWriter.WriteInt32(32, dest);
 																																			}
 																																			else
 																																			{
-																																				if (obj == TaxiParking.ParkingName.E9)
+																																				if (obj == TaxiParking.ParkingName.L1)
 																																				{
 																																					ProtoWriter.WriteInt32(33, dest);
 																																				}
 																																				else
 																																				{
-																																					if (obj == TaxiParking.ParkingName.FD)
+																																					if (obj == TaxiParking.ParkingName.L2)
 																																					{
 																																						ProtoWriter.WriteInt32(34, dest);
 																																					}
 																																					else
 																																					{
-																																						// Reserved sits between FD and Z1 in the ordinal
+																																						// L3 sits between L2 and L4 in the ordinal
 																																						// order, the same as in both readers.
-																																						if (obj == TaxiParking.ParkingName.Reserved)
+																																						if (obj == TaxiParking.ParkingName.L3)
 																																						{
 																																							ProtoWriter.WriteInt32(35, dest);
 																																						}
 																																						else
 																																						{
-																																							if (obj == TaxiParking.ParkingName.Z1)
+																																							if (obj == TaxiParking.ParkingName.L4)
 																																							{
 																																								ProtoWriter.WriteInt32(36, dest);
 																																							}
 																																							else
 																																							{
-																																								if (obj == TaxiParking.ParkingName.Z2)
+																																								if (obj == TaxiParking.ParkingName.OUTSIDE)
 																																								{
 																																									ProtoWriter.WriteInt32(37, dest);
 																																								}
@@ -713,223 +711,223 @@ namespace FlightControl.Data
 			{
 				if (val == 1)
 				{
-					result = TaxiParking.ParkingName.A11;
+					result = TaxiParking.ParkingName.A2;
 				}
 				else
 				{
 					if (val == 2)
 					{
-						result = TaxiParking.ParkingName.A12;
+						result = TaxiParking.ParkingName.B1;
 					}
 					else
 					{
 						if (val == 3)
 						{
-							result = TaxiParking.ParkingName.A13;
+							result = TaxiParking.ParkingName.B2;
 						}
 						else
 						{
 							if (val == 4)
 							{
-								result = TaxiParking.ParkingName.A14;
+								result = TaxiParking.ParkingName.B2b;
 							}
 							else
 							{
 								if (val == 5)
 								{
-									result = TaxiParking.ParkingName.A15;
+									result = TaxiParking.ParkingName.B3;
 								}
 								else
 								{
 									if (val == 6)
 									{
-										result = TaxiParking.ParkingName.A16;
+										result = TaxiParking.ParkingName.B4;
 									}
 									else
 									{
 										if (val == 7)
 										{
-											result = TaxiParking.ParkingName.A17;
+											result = TaxiParking.ParkingName.C1;
 										}
 										else
 										{
 											if (val == 8)
 											{
-												result = TaxiParking.ParkingName.A2;
+												result = TaxiParking.ParkingName.C2;
 											}
 											else
 											{
 												if (val == 9)
 												{
-													result = TaxiParking.ParkingName.A3;
+													result = TaxiParking.ParkingName.C3;
 												}
 												else
 												{
 													if (val == 10)
 													{
-														result = TaxiParking.ParkingName.A4;
+														result = TaxiParking.ParkingName.D1;
 													}
 													else
 													{
 														if (val == 11)
 														{
-															result = TaxiParking.ParkingName.A5;
+															result = TaxiParking.ParkingName.D2;
 														}
 														else
 														{
 															if (val == 12)
 															{
-																result = TaxiParking.ParkingName.A6;
+																result = TaxiParking.ParkingName.D3;
 															}
 															else
 															{
 																if (val == 13)
 																{
-																	result = TaxiParking.ParkingName.A7;
+																	result = TaxiParking.ParkingName.D4;
 																}
 																else
 																{
 																	if (val == 14)
 																	{
-																		result = TaxiParking.ParkingName.A8;
+																		result = TaxiParking.ParkingName.E1;
 																	}
 																	else
 																	{
 																		if (val == 15)
 																		{
-																			result = TaxiParking.ParkingName.A9;
+																			result = TaxiParking.ParkingName.E2;
 																		}
 																		else
 																		{
 																			if (val == 16)
 																			{
-																				result = TaxiParking.ParkingName.D1;
+																				result = TaxiParking.ParkingName.E3;
 																			}
 																			else
 																			{
 																				if (val == 17)
 																				{
-																					result = TaxiParking.ParkingName.D2;
+																					result = TaxiParking.ParkingName.E4;
 																				}
 																				else
 																				{
 																					if (val == 18)
 																					{
-																						result = TaxiParking.ParkingName.D3;
+																						result = TaxiParking.ParkingName.F1;
 																					}
 																					else
 																					{
 																						if (val == 19)
 																						{
-																							result = TaxiParking.ParkingName.D4;
+																							result = TaxiParking.ParkingName.F2;
 																						}
 																						else
 																						{
 																							if (val == 20)
 																							{
-																								result = TaxiParking.ParkingName.D5;
+																								result = TaxiParking.ParkingName.F3;
 																							}
 																							else
 																							{
 																								if (val == 21)
 																								{
-																									result = TaxiParking.ParkingName.D6;
+																									result = TaxiParking.ParkingName.G1;
 																								}
 																								else
 																								{
 																									if (val == 22)
 																									{
-																										result = TaxiParking.ParkingName.D7;
+																										result = TaxiParking.ParkingName.G2;
 																									}
 																									else
 																									{
 																										if (val == 23)
 																										{
-																											result = TaxiParking.ParkingName.D8;
+																											result = TaxiParking.ParkingName.G3;
 																										}
 																										else
 																										{
 																											if (val == 24)
 																											{
-																												result = TaxiParking.ParkingName.D9;
+																												result = TaxiParking.ParkingName.H2;
 																											}
 																											else
 																											{
 																												if (val == 25)
 																												{
-																													result = TaxiParking.ParkingName.E1;
+																													result = TaxiParking.ParkingName.H3;
 																												}
 																												else
 																												{
 																													if (val == 26)
 																													{
-																														result = TaxiParking.ParkingName.E2;
+																														result = TaxiParking.ParkingName.H4;
 																													}
 																													else
 																													{
 																														if (val == 27)
 																														{
-																															result = TaxiParking.ParkingName.E3;
+																															result = TaxiParking.ParkingName.K1;
 																														}
 																														else
 																														{
 																															if (val == 28)
 																															{
-																																result = TaxiParking.ParkingName.E4;
+																																result = TaxiParking.ParkingName.K2;
 																															}
 																															else
 																															{
 																																if (val == 29)
 																																{
-																																	result = TaxiParking.ParkingName.E5;
+																																	result = TaxiParking.ParkingName.K3;
 																																}
 																																else
 																																{
 																																	if (val == 30)
 																																	{
-																																		result = TaxiParking.ParkingName.E6;
+																																		result = TaxiParking.ParkingName.K4;
 																																	}
 																																	else
 																																	{
 																																		if (val == 31)
 																																		{
-																																			result = TaxiParking.ParkingName.E7;
+																																			result = TaxiParking.ParkingName.K5;
 																																		}
 																																		else
 																																		{
 																																			if (val == 32)
 																																			{
-																																				result = TaxiParking.ParkingName.E8;
+																																				result = TaxiParking.ParkingName.K6;
 																																			}
 																																			else
 																																			{
 																																				if (val == 33)
 																																				{
-																																					result = TaxiParking.ParkingName.E9;
+																																					result = TaxiParking.ParkingName.L1;
 																																				}
 																																				else
 																																				{
 																																					if (val == 34)
 																																					{
-																																						result = TaxiParking.ParkingName.FD;
+																																						result = TaxiParking.ParkingName.L2;
 																																					}
 																																					else
 																																					{
 																																						if (val == 35)
 																																						{
-																																							result = TaxiParking.ParkingName.Reserved;
+																																							result = TaxiParking.ParkingName.L3;
 																																						}
 																																						else
 																																						{
 																																							if (val == 36)
 																																							{
-																																								result = TaxiParking.ParkingName.Z1;
+																																								result = TaxiParking.ParkingName.L4;
 																																							}
 																																							else
 																																							{
 																																								if (val == 37)
 																																								{
-																																									result = TaxiParking.ParkingName.Z2;
+																																									result = TaxiParking.ParkingName.OUTSIDE;
 																																								}
 																																								else
 																																								{
@@ -981,4 +979,3 @@ namespace FlightControl.Data
 
 		#endregion
 	}
-}

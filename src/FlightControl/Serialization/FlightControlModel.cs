@@ -1,5 +1,3 @@
-namespace FlightControl.Serialization
-{
    #pragma warning disable 1591
 	using global::System;
 
@@ -691,4 +689,3 @@ namespace FlightControl.Serialization
 		}
 	}
 #pragma warning restore 1591
-}

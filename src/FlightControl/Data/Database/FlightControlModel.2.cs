@@ -1,7 +1,5 @@
 using AqlaSerializer.Meta;
 
-namespace FlightControl.Data.Database
-{
 #pragma warning disable 1591
     
     public sealed partial class FlightControlModel : TypeModel
@@ -592,4 +590,3 @@ namespace FlightControl.Data.Database
         }
     }
 #pragma warning restore 1591
-}

@@ -1,7 +1,5 @@
 using NetObjectOptions = AqlaSerializer.BclHelpers.NetObjectOptions;
 
-namespace FlightControl.Data.Database
-{
     /// <summary>Class for AqlaSerializer integration</summary>
     public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
     {
@@ -1746,4 +1744,3 @@ namespace FlightControl.Data.Database
             return value;
         }
     }
-}

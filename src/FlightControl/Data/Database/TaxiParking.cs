@@ -1,6 +1,6 @@
 namespace FlightControl.Data.Database
 {
-    using System; using AqlaSerializer;using FlightControl.Data;using FlightControl.Data.Database;using FlightControl.Data.Extra;using FlightControl.Data.Graphic;using FlightControl.Data.MessageWindow;using FlightControl.Data.Messaging.Messages;using FlightControl.Data.Messaging.Procedures;using FlightControl.Data.Messaging.Protocols;using FlightControl.Data.Plane;using FlightControl.Data.Plane.Tracking;using FlightControl.Data.Plane.Types;using FlightControl.Data.Weather;using FlightControl.Data.Weather.Info;using FlightControl.Task.Authorisation.Database;using FlightControl.Task.Authorisation.Network;using FlightControl.Task.SmartFlying;using System.Drawing;
+    using System; using AqlaSerializer;using FlightControl.Data;using FlightControl.Data.Database;using System.Drawing;
 
 /// <summary>
     /// Represents a spot on the airport map where planes can rest

@@ -1,4 +1,3 @@
-namespace FlightControl.Data.Surrogate {
     using AqlaSerializer;
     using AqlaSerializer.Internal;
     using AqlaSerializer.Meta;
@@ -39,7 +38,7 @@ namespace FlightControl.Data.Surrogate {
                 // never sets the property, so zero round-trips only because it is the default of a
                 // new SubtypeData.
                 if ((num1_ != 0)) {
-                    ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, dest);
                     ProtoWriter.WriteInt32(num1_, dest);
                 }
                 else {
@@ -47,11 +46,11 @@ namespace FlightControl.Data.Surrogate {
                 }
                 ProtoWriter.WriteFieldHeaderBegin(2, dest);
                 Type str2_ = value.Type;
-                // A null Type is written as a header with WireType.None. The reader checks for
+                // A null Type is written as a header with WireType.Null. The reader checks for
                 // that wire type to restore null, so null and an omitted field stay
                 // distinguishable.
                 if ((str2_ == null)) {
-                    ProtoWriter.WriteFieldHeaderComplete(WireType.None, dest);
+                    ProtoWriter.WriteFieldHeaderComplete(WireType.Null, dest);
                 }
                 else {
                     bool shouldWrite3_;
@@ -75,7 +74,7 @@ namespace FlightControl.Data.Surrogate {
         
         /// <summary>
         /// Reads what WriteRoot(SubtypeData, ProtoWriter) wrote. __value may be an existing
-        /// instance to fill, and null makes the method create one. A root marked WireType.None
+        /// instance to fill, and null makes the method create one. A root marked WireType.Null
         /// returns null.
         /// </summary>
         private static SubtypeData ReadRoot(SubtypeData __value, ProtoReader source) {
@@ -83,7 +82,7 @@ namespace FlightControl.Data.Surrogate {
             ProtoReader.ExpectRoot(source);
             SubItemToken token0_ = ProtoReader.StartSubItem(source);
             int tupleOwner0_ = RootHelpers.ReadOwnHeader(true, source);
-            if ((source.WireType == WireType.None)) {
+            if ((source.WireType == WireType.Null)) {
                 __value = null;
             }
             else {
@@ -127,7 +126,7 @@ namespace FlightControl.Data.Surrogate {
                             // A wrapped late reference with no Varint inside is closed at once,
                             // and the object is still created and registered so the reference slot
                             // is never left empty.
-                            if ((ProtoReader.HasSubValue(WireType.Varint, source) == false)) {
+                            if ((ProtoReader.HasSubValue(WireType.Variant, source) == false)) {
                                 ProtoReader.EndSubItem(token7c3aa05096b04f3cb5cebd6c89d5ae49_, source);
                                 if ((__value == null)) {
                                     __value = new SubtypeData();
@@ -171,7 +170,7 @@ namespace FlightControl.Data.Surrogate {
                                         ProtoReader.NoteObject(__value, source);
                                     }
                                     Type val5_ = null;
-                                    if ((source.WireType == WireType.None)) {
+                                    if ((source.WireType == WireType.Null)) {
                                         val5_ = null;
                                     }
                                     else {
@@ -266,10 +265,10 @@ namespace FlightControl.Data.Surrogate {
                 SubItemToken token26cf0faa877f4fc5af65be327610112c_ = ProtoWriter.StartSubItem(null, true, dest);
                 ProtoWriter.WriteFieldHeaderBegin(1, dest);
                 byte[] field6val_ = surrogate4_.BitmapData;
-                // Null BitmapData is written as WireType.None, and the reader turns that back into
+                // Null BitmapData is written as WireType.Null, and the reader turns that back into
                 // null.
                 if ((field6val_ == null)) {
-                    ProtoWriter.WriteFieldHeaderComplete(WireType.None, dest);
+                    ProtoWriter.WriteFieldHeaderComplete(WireType.Null, dest);
                 }
                 else {
                     bool shouldWrite5_;
@@ -292,7 +291,7 @@ namespace FlightControl.Data.Surrogate {
         }
         
         /// <summary>
-        /// Reads a Bitmap written by WriteRoot(System.Drawing.Bitmap, ProtoWriter). WireType.None
+        /// Reads a Bitmap written by WriteRoot(System.Drawing.Bitmap, ProtoWriter). WireType.Null
         /// at the root gives null.
         /// </summary>
         private static System.Drawing.Bitmap ReadRoot(System.Drawing.Bitmap __value, ProtoReader source) {
@@ -300,7 +299,7 @@ namespace FlightControl.Data.Surrogate {
             ProtoReader.ExpectRoot(source);
             SubItemToken token8_ = ProtoReader.StartSubItem(source);
             int tupleOwner8_ = RootHelpers.ReadOwnHeader(false, source);
-            if ((source.WireType == WireType.None)) {
+            if ((source.WireType == WireType.Null)) {
                 __value = null;
             }
             else {
@@ -344,7 +343,7 @@ namespace FlightControl.Data.Surrogate {
                             switch (num8_) {
                                 case 1:
                                     byte[] val23_ = null;
-                                    if ((source.WireType == WireType.None)) {
+                                    if ((source.WireType == WireType.Null)) {
                                         val23_ = null;
                                     }
                                     else {
@@ -436,7 +435,7 @@ namespace FlightControl.Data.Surrogate {
                 // An Argb of 0 is omitted. Reading then leaves the surrogate's Argb at its
                 // default, which is expected to be 0 as well.
                 if ((field6val_ != 0)) {
-                    ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, dest);
                     ProtoWriter.WriteInt32(field6val_, dest);
                 }
                 else {
@@ -450,7 +449,7 @@ namespace FlightControl.Data.Surrogate {
         }
         
         /// <summary>
-        /// Reads a Color. WireType.None at the root gives default(Color) rather than null, since
+        /// Reads a Color. WireType.Null at the root gives default(Color) rather than null, since
         /// Color cannot be null.
         /// </summary>
         private static System.Drawing.Color ReadRoot(System.Drawing.Color __value, ProtoReader source) {
@@ -458,7 +457,7 @@ namespace FlightControl.Data.Surrogate {
             ProtoReader.ExpectRoot(source);
             SubItemToken token7_ = ProtoReader.StartSubItem(source);
             int tupleOwner7_ = RootHelpers.ReadOwnHeader(false, source);
-            if ((source.WireType == WireType.None)) {
+            if ((source.WireType == WireType.Null)) {
                 __value = new System.Drawing.Color();
             }
             else {
@@ -528,7 +527,7 @@ namespace FlightControl.Data.Surrogate {
         
         /// <summary>
         /// Image is written the same way as Bitmap: through ImageSurrogate, with its ImageData
-        /// bytes in field 1 and null written as WireType.None.
+        /// bytes in field 1 and null written as WireType.Null.
         /// </summary>
         private static void WriteRoot(System.Drawing.Image value, ProtoWriter dest) {
             ProtoWriter.ExpectRoot(dest);
@@ -544,7 +543,7 @@ namespace FlightControl.Data.Surrogate {
                 ProtoWriter.WriteFieldHeaderBegin(1, dest);
                 byte[] field6val_ = surrogate4_.ImageData;
                 if ((field6val_ == null)) {
-                    ProtoWriter.WriteFieldHeaderComplete(WireType.None, dest);
+                    ProtoWriter.WriteFieldHeaderComplete(WireType.Null, dest);
                 }
                 else {
                     bool shouldWrite5_;
@@ -573,7 +572,7 @@ namespace FlightControl.Data.Surrogate {
             ProtoReader.ExpectRoot(source);
             SubItemToken token8_ = ProtoReader.StartSubItem(source);
             int tupleOwner8_ = RootHelpers.ReadOwnHeader(false, source);
-            if ((source.WireType == WireType.None)) {
+            if ((source.WireType == WireType.Null)) {
                 __value = null;
             }
             else {
@@ -612,7 +611,7 @@ namespace FlightControl.Data.Surrogate {
                             switch (num8_) {
                                 case 1:
                                     byte[] val23_ = null;
-                                    if ((source.WireType == WireType.None)) {
+                                    if ((source.WireType == WireType.Null)) {
                                         val23_ = null;
                                     }
                                     else {
@@ -680,4 +679,3 @@ namespace FlightControl.Data.Surrogate {
             return __value;
         }
     }
-}
