@@ -358,15 +358,14 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
 		}
 	}
 	/// <summary>
-	/// These helpers handle the surrogate types with the same null-to-default pattern. The pattern
-	/// protects against a failed unbox only if the surrogate is a struct. For a class, default is
-	/// null and the effect matches a plain cast.
+	/// These helpers handle the surrogate types. The surrogates are classes whose ReadRoot fills
+	/// the instance it is given, so the root helpers start a null value from a new surrogate.
 	/// </summary>
 	internal static object ReadRootImageSurrogate(object value, ProtoReader source) {
 		if (value != null) {
 			return ReadRoot(((FlightControl.Data.Surrogate.ImageSurrogate)value), source);
 		} else {
-			return ReadRoot((default(FlightControl.Data.Surrogate.ImageSurrogate)), source);
+			return ReadRoot(new FlightControl.Data.Surrogate.ImageSurrogate(), source);
 		}
 	}
 	internal static object ReadImageSurrogate(object value, ProtoReader source) {
@@ -380,7 +379,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
 		if (value != null) {
 			return ReadRoot(((FlightControl.Data.Surrogate.RectangleFSurrogate)value), source);
 		} else {
-			return ReadRoot((default(FlightControl.Data.Surrogate.RectangleFSurrogate)), source);
+			return ReadRoot(new FlightControl.Data.Surrogate.RectangleFSurrogate(), source);
 		}
 	}
 	internal static object ReadRectangleFSurrogate(object value, ProtoReader source) {
@@ -394,7 +393,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
 		if (value != null) {
 			return ReadRoot(((FlightControl.Data.Surrogate.BitmapSurrogate)value), source);
 		} else {
-			return ReadRoot((default(FlightControl.Data.Surrogate.BitmapSurrogate)), source);
+			return ReadRoot(new FlightControl.Data.Surrogate.BitmapSurrogate(), source);
 		}
 	}
 	internal static object ReadBitmapSurrogate(object value, ProtoReader source) {
@@ -408,7 +407,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
 		if (value != null) {
 			return ReadRoot(((FlightControl.Data.Surrogate.ColorSurrogate)value), source);
 		} else {
-			return ReadRoot((default(FlightControl.Data.Surrogate.ColorSurrogate)), source);
+			return ReadRoot(new FlightControl.Data.Surrogate.ColorSurrogate(), source);
 		}
 	}
 	internal static object ReadColorSurrogate(object value, ProtoReader source) {
@@ -422,7 +421,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
 		if (value != null) {
 			return ReadRoot(((FlightControl.Data.Surrogate.PointSurrogate)value), source);
 		} else {
-			return ReadRoot((default(FlightControl.Data.Surrogate.PointSurrogate)), source);
+			return ReadRoot(new FlightControl.Data.Surrogate.PointSurrogate(), source);
 		}
 	}
 	internal static object ReadPointSurrogate(object value, ProtoReader source) {
@@ -436,7 +435,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
 		if (value != null) {
 			return ReadRoot(((FlightControl.Data.Surrogate.SizeSurrogate)value), source);
 		} else {
-			return ReadRoot((default(FlightControl.Data.Surrogate.SizeSurrogate)), source);
+			return ReadRoot(new FlightControl.Data.Surrogate.SizeSurrogate(), source);
 		}
 	}
 	internal static object ReadSizeSurrogate(object value, ProtoReader source) {

@@ -34,9 +34,8 @@ using FlightControl.Data.Database;
 							ProtoReader.NoteObject(obj1, source);
 							value = obj1;
 						}
-						// Field 1 holds the wire ordinal of ParkingName, not the enum's own
-						// underlying value. Wire 8, for example, maps to C2 and wire 1 maps to
-						// A2, because the ordinals follow sorted name order.
+						// Field 1 holds the wire ordinal of ParkingName, which is the member's
+						// declared value: wire 8, for example, maps to C2.
 						int val = source.ReadInt32();
 						TaxiParking.ParkingName obj;
 						// This table must stay the exact inverse of the chain in
@@ -461,9 +460,6 @@ using FlightControl.Data.Database;
 										}
 										else
 										{
-											// C2 follows C1 here because the ordinals follow
-											// sorted name order, not numeric order, so C2 is 8
-											// rather than 1.
 											if (obj == TaxiParking.ParkingName.C2)
 											{
 												ProtoWriter.WriteInt32(8, dest);

@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+using FlightControl.Data.Database;
+using Xunit;
+
+namespace FlightControl.Tests
+{
+    public class NavigationTests
+    {
+        /// <summary>Job 4: waypoints, markers, VORs, NDBs, airspaces with their points and weather stations.</summary>
+        [Fact]
+        public void NavaidsAirspacesAndWeatherStationsComeBack()
+        {
+            var node = new DatabaseNode { m_contents = new List<IDatabase>(Samples.Waypoints()) };
+            node.m_contents.AddRange(Samples.Navaids());
+
+            RoundTrip.AssertEqual(node, RoundTrip.Copy(node));
+        }
+    }
+}

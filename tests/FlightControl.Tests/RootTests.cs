@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using FlightControl.Data.Database;
+using Xunit;
+
+namespace FlightControl.Tests
+{
+    public class RootTests
+    {
+        /// <summary>A full sample of every model type that can be a root (knownTypes less the drawing, surrogate and type-relation types).</summary>
+        private static readonly Dictionary<string, Func<object>> Roots = new Dictionary<string, Func<object>>
+        {
+            ["Database"] = () => Samples.Database(),
+            ["DatabaseMain"] = () => Samples.Tree(),
+            ["DatabaseNode"] = () => Samples.Tree().root,
+            ["Airport"] = () => Samples.Airport(),
+            ["Waypoint"] = () => Samples.Waypoints()[0],
+            ["Marker"] = () => Samples.Navaids().OfType<Marker>().First(),
+            ["Vor"] = () => Samples.Navaids().OfType<Vor>().First(),
+            ["Ndb"] = () => Samples.Navaids().OfType<Ndb>().First(),
+            ["Airspace"] = () => Samples.Navaids().OfType<Airspace>().First(),
+            ["WeatherStation"] = () => Samples.Navaids().OfType<WeatherStation>().First(),
+            ["Runway"] = () => Samples.Airport().Runways[0],
+            ["Helipad"] = () => Samples.Airport().Helipads[0],
+            ["Com"] = () => Samples.Airport().Coms[0],
+            ["TaxiPath"] = () => Samples.Airport().TaxiPaths[0],
+            ["TaxiPoint"] = () => Samples.Airport().TaxiPaths[0].TaxiPointStart,
+            ["TaxiName"] = () => Samples.Airport().TaxiNames[0],
+            ["TaxiParking"] = () => Samples.Airport().TaxiParkings[0],
+            ["Apron"] = () => Samples.Airport().Aprons[0],
+            ["ApronPoint"] = () => Samples.Airport().Aprons[0].ApronPoints[0],
+            ["Procedure"] = () => Samples.Airport().Procedures[0],
+            ["Airway"] = () => Samples.Waypoints()[0].Airways[0],
+            ["Tower"] = () => Samples.Airport().Tower,
+            ["TaxiHolding"] = () => Samples.Airport().TaxiHoldings[0],
+            ["SourceFile"] = () => Samples.SourceFiles("root")[0],
+            ["AirspacePoint"] = () => Samples.Navaids().OfType<Airspace>().First().Points[0],
+            ["WeatherTheme"] = () => Samples.WeatherThemes()[0],
+            ["Aircraft"] = () => Samples.Aircrafts()["A320"],
+            ["KeyValuePair<string, Aircraft>"] = () => Samples.Aircrafts().First(),
+            ["KeyValuePair<int, float>"] = () => Samples.Aircrafts()["A320"].FlapPositions.Last(),
+            ["SurfaceType"] = () => SurfaceType.Invalid,
+            ["HelipadType"] = () => Helipad.HelipadType.Rooftop,
+            ["ComType"] = () => Com.ComType.Acknowledge,
+            ["PathType"] = () => TaxiPath.PathType.ArrivalHubCheckIn,
+            ["ParkingName"] = () => TaxiParking.ParkingName.OUTSIDE,
+            ["ParkingType"] = () => TaxiParking.ParkingType.Default,
+            ["ProcedureType"] = () => Procedure.ProcedureType.Transition,
+            ["AirwayType"] = () => Airway.AirwayType.Navigation,
+            ["AltitudeConstraintType"] = () => ProcedureSegment.AltitudeConstraintType.Between,
+            ["SpeedConstraintType"] = () => ProcedureSegment.SpeedConstraintType.Mach,
+            ["SpecialWaypointType"] = () => ProcedureSegment.SpecialWaypointType.Interim,
+            ["HoldingType"] = () => TaxiHolding.HoldingType.LeftRight,
+            ["MarkerType"] = () => Marker.MarkerType.HoldingStop,
+            ["VorType"] = () => Vor.VorType.TACAN,
+            ["NdbType"] = () => Ndb.NdbType.LM,
+            ["AirspaceType"] = () => Airspace.AirspaceType.APR,
+            ["AltitudeType"] = () => Airspace.AltitudeType.GND,
+            ["AirspacePointType"] = () => AirspacePoint.AirspacePointType.CwEnd,
+        };
+
+        public static IEnumerable<object[]> RootNames()
+        {
+            foreach (string name in Roots.Keys)
+                yield return new object[] { name };
+            foreach (ProcedureSegment segment in Samples.Airport().Procedures[0].Segments)
+                yield return new object[] { segment.GetType().Name };
+        }
+
+        /// <summary>Job 8: each root type saved and loaded as its declared type (IDatabase entries through key 43, segments through 61).</summary>
+        [Theory]
+        [MemberData(nameof(RootNames))]
+        public void ModelTypeComesBackAsRoot(string name)
+        {
+            object value = Roots.TryGetValue(name, out Func<object> sample) ? sample() : Samples.Airport().Procedures[0].Segments.Single(s => s.GetType().Name == name);
+
+            RoundTrip.AssertEqual(value, Copy(value));
+        }
+
+        /// <summary>RoundTrip.Copy with the value's own type as the declared type.</summary>
+        internal static object Copy(object value)
+        {
+            using (var stream = new MemoryStream(RoundTrip.Save(value)))
+                return new FlightControlModel().Deserialize(stream, null, value.GetType());
+        }
+    }
+}
