@@ -9,19 +9,16 @@ namespace FlightControl.Tests
 {
     public class RootTests
     {
-        /// <summary>A full sample of every model type that can be a root (knownTypes less the drawing, surrogate and type-relation types).</summary>
+        /// <summary>
+        /// A full sample of every model class that is a root under its own key. The IDatabase entries (key 43), the
+        /// segment kinds (key 61) and the enums are roots in RuleTests; the drawing, surrogate and type-relation
+        /// types in DrawingTests and TypeRelationTests.
+        /// </summary>
         private static readonly Dictionary<string, Func<object>> Roots = new Dictionary<string, Func<object>>
         {
             ["Database"] = () => Samples.Database(),
             ["DatabaseMain"] = () => Samples.Tree(),
             ["DatabaseNode"] = () => Samples.Tree().root,
-            ["Airport"] = () => Samples.Airport(),
-            ["Waypoint"] = () => Samples.Waypoints()[0],
-            ["Marker"] = () => Samples.Navaids().OfType<Marker>().First(),
-            ["Vor"] = () => Samples.Navaids().OfType<Vor>().First(),
-            ["Ndb"] = () => Samples.Navaids().OfType<Ndb>().First(),
-            ["Airspace"] = () => Samples.Navaids().OfType<Airspace>().First(),
-            ["WeatherStation"] = () => Samples.Navaids().OfType<WeatherStation>().First(),
             ["Runway"] = () => Samples.Airport().Runways[0],
             ["Helipad"] = () => Samples.Airport().Helipads[0],
             ["Com"] = () => Samples.Airport().Coms[0],
@@ -41,40 +38,20 @@ namespace FlightControl.Tests
             ["Aircraft"] = () => Samples.Aircrafts()["A320"],
             ["KeyValuePair<string, Aircraft>"] = () => Samples.Aircrafts().First(),
             ["KeyValuePair<int, float>"] = () => Samples.Aircrafts()["A320"].FlapPositions.Last(),
-            ["SurfaceType"] = () => SurfaceType.Invalid,
-            ["HelipadType"] = () => Helipad.HelipadType.Rooftop,
-            ["ComType"] = () => Com.ComType.Acknowledge,
-            ["PathType"] = () => TaxiPath.PathType.ArrivalHubCheckIn,
-            ["ParkingName"] = () => TaxiParking.ParkingName.OUTSIDE,
-            ["ParkingType"] = () => TaxiParking.ParkingType.Default,
-            ["ProcedureType"] = () => Procedure.ProcedureType.Transition,
-            ["AirwayType"] = () => Airway.AirwayType.Navigation,
-            ["AltitudeConstraintType"] = () => ProcedureSegment.AltitudeConstraintType.Between,
-            ["SpeedConstraintType"] = () => ProcedureSegment.SpeedConstraintType.Mach,
-            ["SpecialWaypointType"] = () => ProcedureSegment.SpecialWaypointType.Interim,
-            ["HoldingType"] = () => TaxiHolding.HoldingType.LeftRight,
-            ["MarkerType"] = () => Marker.MarkerType.HoldingStop,
-            ["VorType"] = () => Vor.VorType.TACAN,
-            ["NdbType"] = () => Ndb.NdbType.LM,
-            ["AirspaceType"] = () => Airspace.AirspaceType.APR,
-            ["AltitudeType"] = () => Airspace.AltitudeType.GND,
-            ["AirspacePointType"] = () => AirspacePoint.AirspacePointType.CwEnd,
         };
 
         public static IEnumerable<object[]> RootNames()
         {
             foreach (string name in Roots.Keys)
                 yield return new object[] { name };
-            foreach (ProcedureSegment segment in Samples.Airport().Procedures[0].Segments)
-                yield return new object[] { segment.GetType().Name };
         }
 
-        /// <summary>Job 8: each root type saved and loaded as its declared type (IDatabase entries through key 43, segments through 61).</summary>
+        /// <summary>Job 8: each root type saved and loaded as its declared type.</summary>
         [Theory]
         [MemberData(nameof(RootNames))]
         public void ModelTypeComesBackAsRoot(string name)
         {
-            object value = Roots.TryGetValue(name, out Func<object> sample) ? sample() : Samples.Airport().Procedures[0].Segments.Single(s => s.GetType().Name == name);
+            object value = Roots[name]();
 
             RoundTrip.AssertEqual(value, Copy(value));
         }
