@@ -15,38 +15,38 @@ public sealed partial class FlightControlModel : TypeModel
 	/// writer for this type; a field absent from the stream leaves the property at its default,
 	/// because writers omit zero values.
 	/// </summary>
-	private static global::FlightControl.Data.Database.ProcedureSegmentTf Read(global::FlightControl.Data.Database.ProcedureSegmentTf ae, ProtoReader af)
+	private static global::FlightControl.Data.Database.ProcedureSegmentTf Read(global::FlightControl.Data.Database.ProcedureSegmentTf instance, ProtoReader reader)
 	{
-		SubItemToken ag = ProtoReader.StartSubItem(af);
-		int ah;
+		SubItemToken token = ProtoReader.StartSubItem(reader);
+		int fieldNumber;
 		int num;
 		string text = default(string);
-		while ((ah = af.ReadFieldHeader()) > 0)
+		while ((fieldNumber = reader.ReadFieldHeader()) > 0)
 		{
-			switch (ah)
+			switch (fieldNumber)
 			{
 			case 1:
 				// The instance is created lazily on the first field seen and registered with
 				// NoteObject before any field is assigned, so reference-tracked data later in the
 				// stream that points back to it resolves to this same object.
-				if (ae == null || !(ae is global::FlightControl.Data.Database.ProcedureSegmentTf))
+				if (instance == null || !(instance is global::FlightControl.Data.Database.ProcedureSegmentTf))
 				{
 					global::FlightControl.Data.Database.ProcedureSegmentTf val = new global::FlightControl.Data.Database.ProcedureSegmentTf();
-					ProtoReader.NoteObject(val, af);
-					ae = val;
+					ProtoReader.NoteObject(val, reader);
+					instance = val;
 				}
-				num = af.ReadInt32();
-				ae.TurnDirection = num;
+				num = reader.ReadInt32();
+				instance.TurnDirection = num;
 				break;
 			case 2:
 			{
-				if (ae == null || !(ae is global::FlightControl.Data.Database.ProcedureSegmentTf))
+				if (instance == null || !(instance is global::FlightControl.Data.Database.ProcedureSegmentTf))
 				{
 					global::FlightControl.Data.Database.ProcedureSegmentTf val2 = new global::FlightControl.Data.Database.ProcedureSegmentTf();
-					ProtoReader.NoteObject(val2, af);
-					ae = val2;
+					ProtoReader.NoteObject(val2, reader);
+					instance = val2;
 				}
-				if (af.WireType == WireType.Null)
+				if (reader.WireType == WireType.Null)
 				{
 					text = null;
 				}
@@ -59,7 +59,7 @@ public sealed partial class FlightControlModel : TypeModel
 					object obj = null;
 					num = -1;
 					Type type = typeof(string);
-					NetObjectHelpers.ReadReturnValue readReturnValue = NetObjectHelpers.ReadNetObject_Start(ref obj, af, ref type, options, ref num, true);
+					NetObjectHelpers.ReadReturnValue readReturnValue = NetObjectHelpers.ReadNetObject_Start(ref obj, reader, ref type, options, ref num, true);
 					object value = obj;
 					if (readReturnValue.ShouldRead)
 					{
@@ -68,13 +68,13 @@ public sealed partial class FlightControlModel : TypeModel
 						if (num >= 0)
 						{
 							options = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor;
-							obj = ProtoReader.ReadObject(obj, num, af);
+							obj = ProtoReader.ReadObject(obj, num, reader);
 							text = (string)obj;
 						}
 						else if (readReturnValue.IsDynamic)
 						{
 							TypeCode typeCode = HelpersInternal.GetTypeCode(type);
-							if (af.TryReadBuiltinType(ref obj, typeCode, true))
+							if (reader.TryReadBuiltinType(ref obj, typeCode, true))
 							{
 								options = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;
 								text = (string)obj;
@@ -93,13 +93,13 @@ public sealed partial class FlightControlModel : TypeModel
 							{
 								throw new ProtoException("Late reference can't be deserialized for type String");
 							}
-							text = af.ReadString();
+							text = reader.ReadString();
 							obj = text;
 						}
 					}
 					// ReadNetObject_End must run on every non-null path, including when ShouldRead
 					// is false, so the reference table stays balanced with the writer.
-					NetObjectHelpers.ReadNetObject_End(obj, readReturnValue, af, value, type, options);
+					NetObjectHelpers.ReadNetObject_End(obj, readReturnValue, reader, value, type, options);
 					// When ShouldRead is false the value came from the reference table, so obj
 					// already holds the earlier string.
 					if (!readReturnValue.ShouldRead)
@@ -108,76 +108,76 @@ public sealed partial class FlightControlModel : TypeModel
 					}
 				}
 				string value2 = text;
-				ae.NavaidIdent = value2;
+				instance.NavaidIdent = value2;
 				break;
 			}
 			case 3:
 			{
-				if (ae == null || !(ae is global::FlightControl.Data.Database.ProcedureSegmentTf))
+				if (instance == null || !(instance is global::FlightControl.Data.Database.ProcedureSegmentTf))
 				{
 					global::FlightControl.Data.Database.ProcedureSegmentTf val3 = new global::FlightControl.Data.Database.ProcedureSegmentTf();
-					ProtoReader.NoteObject(val3, af);
-					ae = val3;
+					ProtoReader.NoteObject(val3, reader);
+					instance = val3;
 				}
-				double num3 = af.ReadDouble();
-				ae.WaypointBearing = num3;
+				double num3 = reader.ReadDouble();
+				instance.WaypointBearing = num3;
 				break;
 			}
 			case 4:
 			{
-				if (ae == null || !(ae is global::FlightControl.Data.Database.ProcedureSegmentTf))
+				if (instance == null || !(instance is global::FlightControl.Data.Database.ProcedureSegmentTf))
 				{
 					global::FlightControl.Data.Database.ProcedureSegmentTf val4 = new global::FlightControl.Data.Database.ProcedureSegmentTf();
-					ProtoReader.NoteObject(val4, af);
-					ae = val4;
+					ProtoReader.NoteObject(val4, reader);
+					instance = val4;
 				}
-				double num5 = af.ReadDouble();
-				ae.WaypointDistance = num5;
+				double num5 = reader.ReadDouble();
+				instance.WaypointDistance = num5;
 				break;
 			}
 			case 5:
-				if (ae == null || !(ae is global::FlightControl.Data.Database.ProcedureSegmentTf))
+				if (instance == null || !(instance is global::FlightControl.Data.Database.ProcedureSegmentTf))
 				{
 					global::FlightControl.Data.Database.ProcedureSegmentTf val5 = new global::FlightControl.Data.Database.ProcedureSegmentTf();
-					ProtoReader.NoteObject(val5, af);
-					ae = val5;
+					ProtoReader.NoteObject(val5, reader);
+					instance = val5;
 				}
-				num = af.ReadInt32();
-				ae.MagneticCourse = num;
+				num = reader.ReadInt32();
+				instance.MagneticCourse = num;
 				break;
 			case 6:
-				if (ae == null || !(ae is global::FlightControl.Data.Database.ProcedureSegmentTf))
+				if (instance == null || !(instance is global::FlightControl.Data.Database.ProcedureSegmentTf))
 				{
 					global::FlightControl.Data.Database.ProcedureSegmentTf val6 = new global::FlightControl.Data.Database.ProcedureSegmentTf();
-					ProtoReader.NoteObject(val6, af);
-					ae = val6;
+					ProtoReader.NoteObject(val6, reader);
+					instance = val6;
 				}
-				ae.Distance = af.ReadDouble();
+				instance.Distance = reader.ReadDouble();
 				break;
 			// Unknown field numbers are skipped, so streams written with extra fields still load;
 			// the object is still created so the result is never null.
 			default:
-				if (ae == null)
+				if (instance == null)
 				{
 					global::FlightControl.Data.Database.ProcedureSegmentTf val7 = new global::FlightControl.Data.Database.ProcedureSegmentTf();
-					ProtoReader.NoteObject(val7, af);
-					ae = val7;
+					ProtoReader.NoteObject(val7, reader);
+					instance = val7;
 				}
-				af.SkipField();
+				reader.SkipField();
 				break;
 			}
 		}
 		// An empty sub-item with no fields yields a default-constructed instance, not null.
-		if (ae == null)
+		if (instance == null)
 		{
 			global::FlightControl.Data.Database.ProcedureSegmentTf val8 = new global::FlightControl.Data.Database.ProcedureSegmentTf();
-			ProtoReader.NoteObject(val8, af);
-			ae = val8;
+			ProtoReader.NoteObject(val8, reader);
+			instance = val8;
 		}
 		// EndSubItem must be reached after the loop; returning early would leave the reader
 		// positioned inside this sub-item.
-		ProtoReader.EndSubItem(ag, af);
-		return ae;
+		ProtoReader.EndSubItem(token, reader);
+		return instance;
 	}
 
 	/// <summary>
@@ -185,134 +185,134 @@ public sealed partial class FlightControlModel : TypeModel
 	/// fields equal to zero are not written, and the reader then leaves the property at its default
 	/// of zero, so zero round-trips without costing bytes.
 	/// </summary>
-	private static void Write(global::FlightControl.Data.Database.ProcedureSegmentVd ae, ProtoWriter af)
+	private static void Write(global::FlightControl.Data.Database.ProcedureSegmentVd instance, ProtoWriter writer)
 	{
-		SubItemToken token = ProtoWriter.StartSubItem(ae, true, af);
+		SubItemToken token = ProtoWriter.StartSubItem(instance, true, writer);
 		// Only the exact type is accepted; a derived instance is rejected because this writer
 		// would drop its extra members.
-		if (ae.GetType() != typeof(global::FlightControl.Data.Database.ProcedureSegmentVd))
+		if (instance.GetType() != typeof(global::FlightControl.Data.Database.ProcedureSegmentVd))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(global::FlightControl.Data.Database.ProcedureSegmentVd), ae.GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(global::FlightControl.Data.Database.ProcedureSegmentVd), instance.GetType());
 		}
-		ProtoWriter.WriteFieldHeaderBegin(1, af);
-		int turnDirection = ae.TurnDirection;
+		ProtoWriter.WriteFieldHeaderBegin(1, writer);
+		int turnDirection = instance.TurnDirection;
 		// WriteFieldHeaderBegin only reserves the header; WriteFieldHeaderCancelBegin drops it so
 		// that nothing is written for a zero value.
 		if (turnDirection != 0)
 		{
-			ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, af);
-			ProtoWriter.WriteInt32(turnDirection, af);
+			ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, writer);
+			ProtoWriter.WriteInt32(turnDirection, writer);
 		}
 		else
 		{
-			ProtoWriter.WriteFieldHeaderCancelBegin(af);
+			ProtoWriter.WriteFieldHeaderCancelBegin(writer);
 		}
-		ProtoWriter.WriteFieldHeaderBegin(2, af);
-		string dmeIdent = ae.DmeIdent;
+		ProtoWriter.WriteFieldHeaderBegin(2, writer);
+		string dmeIdent = instance.DmeIdent;
 		bool flag = default(bool);
 		int num = default(int);
 		// A null identifier is written as an explicit Null wire type, which the reader turns back
 		// into null rather than an empty string.
 		if (dmeIdent == null)
 		{
-			ProtoWriter.WriteFieldHeaderComplete(WireType.Null, af);
+			ProtoWriter.WriteFieldHeaderComplete(WireType.Null, writer);
 		}
 		else
 		{
-			SubItemToken token2 = NetObjectHelpers.WriteNetObject_Start(dmeIdent, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out num, out flag);
+			SubItemToken token2 = NetObjectHelpers.WriteNetObject_Start(dmeIdent, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out num, out flag);
 			// flag is set only when this string has not been written before; otherwise
 			// WriteNetObject_Start has already emitted a reference to the earlier copy.
 			if (flag)
 			{
-				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, af);
-				ProtoWriter.WriteString(dmeIdent, af);
+				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, writer);
+				ProtoWriter.WriteString(dmeIdent, writer);
 			}
-			ProtoWriter.EndSubItem(token2, af);
+			ProtoWriter.EndSubItem(token2, writer);
 		}
-		ProtoWriter.WriteFieldHeaderBegin(3, af);
-		double waypointBearing = ae.WaypointBearing;
+		ProtoWriter.WriteFieldHeaderBegin(3, writer);
+		double waypointBearing = instance.WaypointBearing;
 		// A comparison with zero skips both 0.0 and -0.0, so a negative zero is read back as
 		// positive zero; NaN is not equal to zero and is written.
 		if (waypointBearing != 0)
 		{
-			ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64, af);
-			ProtoWriter.WriteDouble(waypointBearing, af);
+			ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64, writer);
+			ProtoWriter.WriteDouble(waypointBearing, writer);
 		}
 		else
 		{
-			ProtoWriter.WriteFieldHeaderCancelBegin(af);
+			ProtoWriter.WriteFieldHeaderCancelBegin(writer);
 		}
-		ProtoWriter.WriteFieldHeaderBegin(4, af);
-		double dmeDistance = ae.DmeDistance;
+		ProtoWriter.WriteFieldHeaderBegin(4, writer);
+		double dmeDistance = instance.DmeDistance;
 		if (dmeDistance != 0)
 		{
-			ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64, af);
-			ProtoWriter.WriteDouble(dmeDistance, af);
+			ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64, writer);
+			ProtoWriter.WriteDouble(dmeDistance, writer);
 		}
 		else
 		{
-			ProtoWriter.WriteFieldHeaderCancelBegin(af);
+			ProtoWriter.WriteFieldHeaderCancelBegin(writer);
 		}
-		ProtoWriter.WriteFieldHeaderBegin(5, af);
-		int heading = ae.Heading;
+		ProtoWriter.WriteFieldHeaderBegin(5, writer);
+		int heading = instance.Heading;
 		if (heading != 0)
 		{
-			ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, af);
-			ProtoWriter.WriteInt32(heading, af);
+			ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, writer);
+			ProtoWriter.WriteInt32(heading, writer);
 		}
 		else
 		{
-			ProtoWriter.WriteFieldHeaderCancelBegin(af);
+			ProtoWriter.WriteFieldHeaderCancelBegin(writer);
 		}
-		ProtoWriter.WriteFieldHeaderBegin(6, af);
-		double distance = ae.Distance;
+		ProtoWriter.WriteFieldHeaderBegin(6, writer);
+		double distance = instance.Distance;
 		if (distance != 0)
 		{
-			ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64, af);
-			ProtoWriter.WriteDouble(distance, af);
+			ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64, writer);
+			ProtoWriter.WriteDouble(distance, writer);
 		}
 		else
 		{
-			ProtoWriter.WriteFieldHeaderCancelBegin(af);
+			ProtoWriter.WriteFieldHeaderCancelBegin(writer);
 		}
-		ProtoWriter.EndSubItem(token, af);
+		ProtoWriter.EndSubItem(token, writer);
 	}
 
 	/// <summary>
 	/// Mirror of the ProcedureSegmentVd writer; the field numbers and wire types must stay in step
 	/// with it.
 	/// </summary>
-	private static global::FlightControl.Data.Database.ProcedureSegmentVd Read(global::FlightControl.Data.Database.ProcedureSegmentVd ae, ProtoReader af)
+	private static global::FlightControl.Data.Database.ProcedureSegmentVd Read(global::FlightControl.Data.Database.ProcedureSegmentVd instance, ProtoReader reader)
 	{
-		SubItemToken ag = ProtoReader.StartSubItem(af);
-		int ah;
+		SubItemToken token = ProtoReader.StartSubItem(reader);
+		int fieldNumber;
 		int num;
 		string text = default(string);
-		while ((ah = af.ReadFieldHeader()) > 0)
+		while ((fieldNumber = reader.ReadFieldHeader()) > 0)
 		{
-			switch (ah)
+			switch (fieldNumber)
 			{
 			case 1:
-				if (ae == null || !(ae is global::FlightControl.Data.Database.ProcedureSegmentVd))
+				if (instance == null || !(instance is global::FlightControl.Data.Database.ProcedureSegmentVd))
 				{
 					global::FlightControl.Data.Database.ProcedureSegmentVd val = new global::FlightControl.Data.Database.ProcedureSegmentVd();
-					ProtoReader.NoteObject(val, af);
-					ae = val;
+					ProtoReader.NoteObject(val, reader);
+					instance = val;
 				}
-				num = af.ReadInt32();
-				ae.TurnDirection = num;
+				num = reader.ReadInt32();
+				instance.TurnDirection = num;
 				break;
 			case 2:
 			{
-				if (ae == null || !(ae is global::FlightControl.Data.Database.ProcedureSegmentVd))
+				if (instance == null || !(instance is global::FlightControl.Data.Database.ProcedureSegmentVd))
 				{
 					global::FlightControl.Data.Database.ProcedureSegmentVd val2 = new global::FlightControl.Data.Database.ProcedureSegmentVd();
-					ProtoReader.NoteObject(val2, af);
-					ae = val2;
+					ProtoReader.NoteObject(val2, reader);
+					instance = val2;
 				}
 				// A Null wire type restores the null that the writer recorded for a missing
 				// identifier.
-				if (af.WireType == WireType.Null)
+				if (reader.WireType == WireType.Null)
 				{
 					text = null;
 				}
@@ -322,20 +322,20 @@ public sealed partial class FlightControlModel : TypeModel
 					object obj = null;
 					num = -1;
 					Type type = typeof(string);
-					NetObjectHelpers.ReadReturnValue readReturnValue = NetObjectHelpers.ReadNetObject_Start(ref obj, af, ref type, options, ref num, true);
+					NetObjectHelpers.ReadReturnValue readReturnValue = NetObjectHelpers.ReadNetObject_Start(ref obj, reader, ref type, options, ref num, true);
 					object value = obj;
 					if (readReturnValue.ShouldRead)
 					{
 						if (num >= 0)
 						{
 							options = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor;
-							obj = ProtoReader.ReadObject(obj, num, af);
+							obj = ProtoReader.ReadObject(obj, num, reader);
 							text = (string)obj;
 						}
 						else if (readReturnValue.IsDynamic)
 						{
 							TypeCode typeCode = HelpersInternal.GetTypeCode(type);
-							if (af.TryReadBuiltinType(ref obj, typeCode, true))
+							if (reader.TryReadBuiltinType(ref obj, typeCode, true))
 							{
 								options = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;
 								text = (string)obj;
@@ -351,86 +351,86 @@ public sealed partial class FlightControlModel : TypeModel
 							{
 								throw new ProtoException("Late reference can't be deserialized for type String");
 							}
-							text = af.ReadString();
+							text = reader.ReadString();
 							obj = text;
 						}
 					}
-					NetObjectHelpers.ReadNetObject_End(obj, readReturnValue, af, value, type, options);
+					NetObjectHelpers.ReadNetObject_End(obj, readReturnValue, reader, value, type, options);
 					if (!readReturnValue.ShouldRead)
 					{
 						text = (string)obj;
 					}
 				}
 				string value2 = text;
-				ae.DmeIdent = value2;
+				instance.DmeIdent = value2;
 				break;
 			}
 			case 3:
 			{
-				if (ae == null || !(ae is global::FlightControl.Data.Database.ProcedureSegmentVd))
+				if (instance == null || !(instance is global::FlightControl.Data.Database.ProcedureSegmentVd))
 				{
 					global::FlightControl.Data.Database.ProcedureSegmentVd val3 = new global::FlightControl.Data.Database.ProcedureSegmentVd();
-					ProtoReader.NoteObject(val3, af);
-					ae = val3;
+					ProtoReader.NoteObject(val3, reader);
+					instance = val3;
 				}
-				double num3 = af.ReadDouble();
-				ae.WaypointBearing = num3;
+				double num3 = reader.ReadDouble();
+				instance.WaypointBearing = num3;
 				break;
 			}
 			case 4:
 			{
-				if (ae == null || !(ae is global::FlightControl.Data.Database.ProcedureSegmentVd))
+				if (instance == null || !(instance is global::FlightControl.Data.Database.ProcedureSegmentVd))
 				{
 					global::FlightControl.Data.Database.ProcedureSegmentVd val4 = new global::FlightControl.Data.Database.ProcedureSegmentVd();
-					ProtoReader.NoteObject(val4, af);
-					ae = val4;
+					ProtoReader.NoteObject(val4, reader);
+					instance = val4;
 				}
-				double num5 = af.ReadDouble();
-				ae.DmeDistance = num5;
+				double num5 = reader.ReadDouble();
+				instance.DmeDistance = num5;
 				break;
 			}
 			case 5:
 			{
-				if (ae == null || !(ae is global::FlightControl.Data.Database.ProcedureSegmentVd))
+				if (instance == null || !(instance is global::FlightControl.Data.Database.ProcedureSegmentVd))
 				{
 					global::FlightControl.Data.Database.ProcedureSegmentVd val5 = new global::FlightControl.Data.Database.ProcedureSegmentVd();
-					ProtoReader.NoteObject(val5, af);
-					ae = val5;
+					ProtoReader.NoteObject(val5, reader);
+					instance = val5;
 				}
-				num = af.ReadInt32();
-				ae.Heading = num;
+				num = reader.ReadInt32();
+				instance.Heading = num;
 				break;
 			}
 			case 6:
-				if (ae == null || !(ae is global::FlightControl.Data.Database.ProcedureSegmentVd))
+				if (instance == null || !(instance is global::FlightControl.Data.Database.ProcedureSegmentVd))
 				{
 					global::FlightControl.Data.Database.ProcedureSegmentVd val6 = new global::FlightControl.Data.Database.ProcedureSegmentVd();
-					ProtoReader.NoteObject(val6, af);
-					ae = val6;
+					ProtoReader.NoteObject(val6, reader);
+					instance = val6;
 				}
-				ae.Distance = af.ReadDouble();
+				instance.Distance = reader.ReadDouble();
 				break;
 			// Unrecognized fields are skipped, but an instance is still created so the caller
 			// always receives an object.
 			default:
-				if (ae == null)
+				if (instance == null)
 				{
 					global::FlightControl.Data.Database.ProcedureSegmentVd val7 = new global::FlightControl.Data.Database.ProcedureSegmentVd();
-					ProtoReader.NoteObject(val7, af);
-					ae = val7;
+					ProtoReader.NoteObject(val7, reader);
+					instance = val7;
 				}
-				af.SkipField();
+				reader.SkipField();
 				break;
 			}
 		}
-		if (ae == null)
+		if (instance == null)
 		{
 			global::FlightControl.Data.Database.ProcedureSegmentVd val8 = new global::FlightControl.Data.Database.ProcedureSegmentVd();
-			ProtoReader.NoteObject(val8, af);
-			ae = val8;
+			ProtoReader.NoteObject(val8, reader);
+			instance = val8;
 		}
-		ProtoReader.EndSubItem(ag, af);
-		return ae;
+		ProtoReader.EndSubItem(token, reader);
+		return instance;
 	}
 
 	/// <summary>
@@ -438,15 +438,15 @@ public sealed partial class FlightControlModel : TypeModel
 	/// fields 1 to 3, coordinates are doubles in fields 4 and 5, and the airway list is a
 	/// reference-tracked collection in field 6.
 	/// </summary>
-	private static void Write(global::FlightControl.Data.Database.Waypoint ae, ProtoWriter af)
+	private static void Write(global::FlightControl.Data.Database.Waypoint instance, ProtoWriter writer)
 	{
-		SubItemToken token = ProtoWriter.StartSubItem(ae, true, af);
-		if (ae.GetType() != typeof(global::FlightControl.Data.Database.Waypoint))
+		SubItemToken token = ProtoWriter.StartSubItem(instance, true, writer);
+		if (instance.GetType() != typeof(global::FlightControl.Data.Database.Waypoint))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(global::FlightControl.Data.Database.Waypoint), ae.GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(global::FlightControl.Data.Database.Waypoint), instance.GetType());
 		}
-		ProtoWriter.WriteFieldHeaderBegin(1, af);
-		string text = ae.Ident;
+		ProtoWriter.WriteFieldHeaderBegin(1, writer);
+		string text = instance.Ident;
 		bool flag = default(bool);
 		// num and flag are shared by all three string fields; each WriteNetObject_Start call
 		// overwrites them before they are read.
@@ -454,98 +454,98 @@ public sealed partial class FlightControlModel : TypeModel
 		SubItemToken val;
 		if (text == null)
 		{
-			ProtoWriter.WriteFieldHeaderComplete(WireType.Null, af);
+			ProtoWriter.WriteFieldHeaderComplete(WireType.Null, writer);
 		}
 		else
 		{
-			val = NetObjectHelpers.WriteNetObject_Start(text, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out num, out flag);
+			val = NetObjectHelpers.WriteNetObject_Start(text, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out num, out flag);
 			if (flag)
 			{
-				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, af);
-				ProtoWriter.WriteString(text, af);
+				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, writer);
+				ProtoWriter.WriteString(text, writer);
 			}
-			ProtoWriter.EndSubItem(val, af);
+			ProtoWriter.EndSubItem(val, writer);
 		}
-		ProtoWriter.WriteFieldHeaderBegin(2, af);
-		text = ae.Icao;
+		ProtoWriter.WriteFieldHeaderBegin(2, writer);
+		text = instance.Icao;
 		if (text == null)
 		{
-			ProtoWriter.WriteFieldHeaderComplete(WireType.Null, af);
+			ProtoWriter.WriteFieldHeaderComplete(WireType.Null, writer);
 		}
 		else
 		{
-			val = NetObjectHelpers.WriteNetObject_Start(text, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out num, out flag);
+			val = NetObjectHelpers.WriteNetObject_Start(text, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out num, out flag);
 			if (flag)
 			{
-				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, af);
-				ProtoWriter.WriteString(text, af);
+				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, writer);
+				ProtoWriter.WriteString(text, writer);
 			}
-			ProtoWriter.EndSubItem(val, af);
+			ProtoWriter.EndSubItem(val, writer);
 		}
-		ProtoWriter.WriteFieldHeaderBegin(3, af);
-		text = ae.Region;
+		ProtoWriter.WriteFieldHeaderBegin(3, writer);
+		text = instance.Region;
 		if (text == null)
 		{
-			ProtoWriter.WriteFieldHeaderComplete(WireType.Null, af);
+			ProtoWriter.WriteFieldHeaderComplete(WireType.Null, writer);
 		}
 		else
 		{
-			val = NetObjectHelpers.WriteNetObject_Start(text, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out num, out flag);
+			val = NetObjectHelpers.WriteNetObject_Start(text, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out num, out flag);
 			if (flag)
 			{
-				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, af);
-				ProtoWriter.WriteString(text, af);
+				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, writer);
+				ProtoWriter.WriteString(text, writer);
 			}
-			ProtoWriter.EndSubItem(val, af);
+			ProtoWriter.EndSubItem(val, writer);
 		}
-		ProtoWriter.WriteFieldHeaderBegin(4, af);
-		double latitude = ae.Latitude;
+		ProtoWriter.WriteFieldHeaderBegin(4, writer);
+		double latitude = instance.Latitude;
 		// A latitude or longitude of exactly zero, on the equator or prime meridian, is omitted
 		// and relies on the reader's default of zero.
 		if (latitude != 0)
 		{
-			ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64, af);
-			ProtoWriter.WriteDouble(latitude, af);
+			ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64, writer);
+			ProtoWriter.WriteDouble(latitude, writer);
 		}
 		else
 		{
-			ProtoWriter.WriteFieldHeaderCancelBegin(af);
+			ProtoWriter.WriteFieldHeaderCancelBegin(writer);
 		}
-		ProtoWriter.WriteFieldHeaderBegin(5, af);
-		double longitude = ae.Longitude;
+		ProtoWriter.WriteFieldHeaderBegin(5, writer);
+		double longitude = instance.Longitude;
 		if (longitude != 0)
 		{
-			ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64, af);
-			ProtoWriter.WriteDouble(longitude, af);
+			ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64, writer);
+			ProtoWriter.WriteDouble(longitude, writer);
 		}
 		else
 		{
-			ProtoWriter.WriteFieldHeaderCancelBegin(af);
+			ProtoWriter.WriteFieldHeaderCancelBegin(writer);
 		}
-		ProtoWriter.WriteFieldHeaderBegin(6, af);
-		global::System.Collections.Generic.List<global::FlightControl.Data.Database.Airway> airways = ae.Airways;
+		ProtoWriter.WriteFieldHeaderBegin(6, writer);
+		global::System.Collections.Generic.List<global::FlightControl.Data.Database.Airway> airways = instance.Airways;
 		// A null list is written as the Null wire type, which keeps it distinct from an empty
 		// list; an empty list is still written as a tracked object with no items.
 		if (airways == null)
 		{
-			ProtoWriter.WriteFieldHeaderComplete(WireType.Null, af);
+			ProtoWriter.WriteFieldHeaderComplete(WireType.Null, writer);
 		}
 		else
 		{
 			// The list itself is reference-tracked, so two waypoints sharing one List instance
 			// write it once and refer back to it afterwards.
-			SubItemToken token2 = NetObjectHelpers.WriteNetObject_Start(airways, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out num, out flag);
+			SubItemToken token2 = NetObjectHelpers.WriteNetObject_Start(airways, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out num, out flag);
 			if (flag)
 			{
-				SubItemToken token3 = ProtoWriter.StartSubItem(null, true, af);
+				SubItemToken token3 = ProtoWriter.StartSubItem(null, true, writer);
 				global::System.Collections.ICollection obj = airways as global::System.Collections.ICollection;
 				// The count goes into field 3 ahead of the items so that a reader can size the
 				// list in advance; it is left out when the list is empty.
 				int num2 = obj != null ? obj.Count : -1;
 				if (num2 > 0)
 				{
-					ProtoWriter.WriteFieldHeader(3, WireType.Variant, af);
-					ProtoWriter.WriteInt32(num2, af);
+					ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+					ProtoWriter.WriteInt32(num2, writer);
 				}
 				global::System.Collections.Generic.IList<global::FlightControl.Data.Database.Airway> list = airways;
 				int count = list.Count;
@@ -560,30 +560,30 @@ public sealed partial class FlightControlModel : TypeModel
 						// same field as a repeated sequence.
 						if (i == 0)
 						{
-							ProtoWriter.WriteFieldHeaderBegin(1, af);
+							ProtoWriter.WriteFieldHeaderBegin(1, writer);
 						}
 						else
 						{
-							ProtoWriter.WriteFieldHeaderBeginIgnored(af);
+							ProtoWriter.WriteFieldHeaderBeginIgnored(writer);
 						}
 						global::FlightControl.Data.Database.Airway airway = list[i];
 						// Each airway is tracked by reference as well, so an airway that appears
 						// in several waypoints is serialized in full only the first time; num3 and
 						// flag2 are reused for each item.
-						SubItemToken token4 = NetObjectHelpers.WriteNetObject_Start(airway, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out num3, out flag2);
+						SubItemToken token4 = NetObjectHelpers.WriteNetObject_Start(airway, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out num3, out flag2);
 						if (flag2)
 						{
-							Write(airway, af);
+							Write(airway, writer);
 						}
-						ProtoWriter.EndSubItem(token4, af);
+						ProtoWriter.EndSubItem(token4, writer);
 					}
 				}
 				// The tokens close in the reverse order they were opened: list contents, then the
 				// list object, then the waypoint. Changing that order breaks the length prefixes.
-				ProtoWriter.EndSubItem(token3, af);
+				ProtoWriter.EndSubItem(token3, writer);
 			}
-			ProtoWriter.EndSubItem(token2, af);
+			ProtoWriter.EndSubItem(token2, writer);
 		}
-		ProtoWriter.EndSubItem(token, af);
+		ProtoWriter.EndSubItem(token, writer);
 	}
 }

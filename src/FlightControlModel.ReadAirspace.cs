@@ -6,11 +6,11 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 
 	/// <summary>
 	/// Reads one Airspace message from the reader and returns the instance that received the
-	/// fields. If ae is null, a new Airspace is created lazily on the first field, or at the end if
+	/// fields. If instance is null, a new Airspace is created lazily on the first field, or at the end if
 	/// no fields arrive, so the result is never null. An empty message yields a default Airspace
 	/// with only its constructor's values.
 	/// </summary>
-	private static global::FlightControl.Data.Database.Airspace Read(global::FlightControl.Data.Database.Airspace ae, global::AqlaSerializer.ProtoReader af)
+	private static global::FlightControl.Data.Database.Airspace Read(global::FlightControl.Data.Database.Airspace instance, global::AqlaSerializer.ProtoReader reader)
 	{
 		// Reference tracking with constructor use is the default for object-valued fields. LateSet
 		// is added on top for the string fields and for values read through the dynamic builtin
@@ -27,11 +27,11 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 		global::FlightControl.Data.Database.Airspace.AltitudeType altitudeTypeMin = default(global::FlightControl.Data.Database.Airspace.AltitudeType);
 		// The whole Airspace is one length-delimited sub-item. EndSubItem at the bottom must match
 		// this token, and any early return would leave the reader misaligned.
-		global::AqlaSerializer.SubItemToken key = global::AqlaSerializer.ProtoReader.StartSubItem(af);
+		global::AqlaSerializer.SubItemToken key = global::AqlaSerializer.ProtoReader.StartSubItem(reader);
 		int fieldNumber;
 		// ReadFieldHeader returns zero at the end of the sub-item, which ends the loop. Fields may
 		// arrive in any order, and a repeated field number overwrites or re-reads that property.
-		while ((fieldNumber = af.ReadFieldHeader()) > 0)
+		while ((fieldNumber = reader.ReadFieldHeader()) > 0)
 		{
 			switch (fieldNumber)
 			{
@@ -39,15 +39,15 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 					// Every case creates the instance before touching it and registers it with
 					// NoteObject first. A back-reference inside a nested field can then resolve to
 					// this same object.
-					if ((object)ae == null)
+					if ((object)instance == null)
 					{
 						global::FlightControl.Data.Database.Airspace newInstance = new global::FlightControl.Data.Database.Airspace();
-						global::AqlaSerializer.ProtoReader.NoteObject(newInstance, af);
-						ae = newInstance;
+						global::AqlaSerializer.ProtoReader.NoteObject(newInstance, reader);
+						instance = newInstance;
 					}
 					// A Null wire type marks an explicit null, and Name is set to null instead of
 					// being left unchanged.
-					if (af.WireType == global::AqlaSerializer.WireType.Null)
+					if (reader.WireType == global::AqlaSerializer.WireType.Null)
 					{
 						name = null;
 					}
@@ -60,7 +60,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 						// ReadNetObject_Start decides whether the string is a back-reference to an
 						// already-read value or an inline value. When it resolves a reference,
 						// ShouldRead is false and arg already holds the shared string.
-						global::AqlaSerializer.NetObjectHelpers.ReadReturnValue readReturnValue = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref arg, af, ref type, options, ref area, true);
+						global::AqlaSerializer.NetObjectHelpers.ReadReturnValue readReturnValue = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref arg, reader, ref type, options, ref area, true);
 						object value = arg;
 						if (readReturnValue.ShouldRead)
 						{
@@ -70,12 +70,12 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 							if (area >= 0)
 							{
 								options = ReferenceOptions;
-								arg = global::AqlaSerializer.ProtoReader.ReadObject(arg, area, af);
+								arg = global::AqlaSerializer.ProtoReader.ReadObject(arg, area, reader);
 								name = (string)arg;
 							}
 							else if (readReturnValue.IsDynamic)
 							{
-								if (af.TryReadBuiltinType(ref arg, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(type), true))
+								if (reader.TryReadBuiltinType(ref arg, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(type), true))
 								{
 									options = ReferenceLateSetOptions;
 									name = (string)arg;
@@ -94,14 +94,14 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 								{
 									throw new global::AqlaSerializer.ProtoException("Late reference can't be deserialized for type String");
 								}
-								name = af.ReadString();
+								name = reader.ReadString();
 								arg = name;
 							}
 						}
 						// ReadNetObject_End must run on every path so the reference table records
 						// this value. It is given both the final arg and the original value, which
 						// lets it map the id to the right object.
-						global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(arg, readReturnValue, af, value, type, options);
+						global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(arg, readReturnValue, reader, value, type, options);
 						// When the value came from the reference table, it is read back from arg
 						// because no inline string was consumed.
 						if (!readReturnValue.ShouldRead)
@@ -109,102 +109,102 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 							name = (string)arg;
 						}
 					}
-					ae.Name = name;
+					instance.Name = name;
 					break;
 				case 2:
-					if ((object)ae == null)
+					if ((object)instance == null)
 					{
 						global::FlightControl.Data.Database.Airspace newInstance2 = new global::FlightControl.Data.Database.Airspace();
-						global::AqlaSerializer.ProtoReader.NoteObject(newInstance2, af);
-						ae = newInstance2;
+						global::AqlaSerializer.ProtoReader.NoteObject(newInstance2, reader);
+						instance = newInstance2;
 					}
 					// Only 0 to 23 and 101 to 104 are accepted. Any other number, for example 50
 					// or 105, goes to ThrowEnumException rather than being cast to an undeclared
 					// enum value.
-					int typeValue = af.ReadInt32();
+					int typeValue = reader.ReadInt32();
 					if ((typeValue >= 0 && typeValue <= 23) || (typeValue >= 101 && typeValue <= 104))
 					{
 						airspaceType = (global::FlightControl.Data.Database.Airspace.AirspaceType)typeValue;
 					}
 					else
 					{
-						af.ThrowEnumException(typeof(global::FlightControl.Data.Database.Airspace.AirspaceType), typeValue);
+						reader.ThrowEnumException(typeof(global::FlightControl.Data.Database.Airspace.AirspaceType), typeValue);
 					}
-					ae.Type = airspaceType;
+					instance.Type = airspaceType;
 					break;
 				case 3:
-					if ((object)ae == null)
+					if ((object)instance == null)
 					{
 						global::FlightControl.Data.Database.Airspace newInstance3 = new global::FlightControl.Data.Database.Airspace();
-						global::AqlaSerializer.ProtoReader.NoteObject(newInstance3, af);
-						ae = newInstance3;
+						global::AqlaSerializer.ProtoReader.NoteObject(newInstance3, reader);
+						instance = newInstance3;
 					}
 					// The coordinates are doubles and are stored as read. Nothing here checks that
 					// the minimum is below the maximum or that values fall within geographic
 					// ranges.
-					double latitudeMin = af.ReadDouble();
-					ae.LatitudeMin = latitudeMin;
+					double latitudeMin = reader.ReadDouble();
+					instance.LatitudeMin = latitudeMin;
 					break;
 				case 4:
-					if ((object)ae == null)
+					if ((object)instance == null)
 					{
 						global::FlightControl.Data.Database.Airspace newInstance4 = new global::FlightControl.Data.Database.Airspace();
-						global::AqlaSerializer.ProtoReader.NoteObject(newInstance4, af);
-						ae = newInstance4;
+						global::AqlaSerializer.ProtoReader.NoteObject(newInstance4, reader);
+						instance = newInstance4;
 					}
-					double latitudeMax = af.ReadDouble();
-					ae.LatitudeMax = latitudeMax;
+					double latitudeMax = reader.ReadDouble();
+					instance.LatitudeMax = latitudeMax;
 					break;
 				case 5:
-					if ((object)ae == null)
+					if ((object)instance == null)
 					{
 						global::FlightControl.Data.Database.Airspace newInstance5 = new global::FlightControl.Data.Database.Airspace();
-						global::AqlaSerializer.ProtoReader.NoteObject(newInstance5, af);
-						ae = newInstance5;
+						global::AqlaSerializer.ProtoReader.NoteObject(newInstance5, reader);
+						instance = newInstance5;
 					}
-					double longitudeMin = af.ReadDouble();
-					ae.LongitudeMin = longitudeMin;
+					double longitudeMin = reader.ReadDouble();
+					instance.LongitudeMin = longitudeMin;
 					break;
 				case 6:
-					if ((object)ae == null)
+					if ((object)instance == null)
 					{
 						global::FlightControl.Data.Database.Airspace newInstance6 = new global::FlightControl.Data.Database.Airspace();
-						global::AqlaSerializer.ProtoReader.NoteObject(newInstance6, af);
-						ae = newInstance6;
+						global::AqlaSerializer.ProtoReader.NoteObject(newInstance6, reader);
+						instance = newInstance6;
 					}
-					double longitudeMax = af.ReadDouble();
-					ae.LongitudeMax = longitudeMax;
+					double longitudeMax = reader.ReadDouble();
+					instance.LongitudeMax = longitudeMax;
 					break;
 				case 7:
-					if ((object)ae == null)
+					if ((object)instance == null)
 					{
 						global::FlightControl.Data.Database.Airspace newInstance7 = new global::FlightControl.Data.Database.Airspace();
-						global::AqlaSerializer.ProtoReader.NoteObject(newInstance7, af);
-						ae = newInstance7;
+						global::AqlaSerializer.ProtoReader.NoteObject(newInstance7, reader);
+						instance = newInstance7;
 					}
 					// The altitude limits are single-precision floats. The wire value must use the
 					// matching fixed32 encoding for ReadSingle.
-					float altitudeMin = af.ReadSingle();
-					ae.AltitudeMin = altitudeMin;
+					float altitudeMin = reader.ReadSingle();
+					instance.AltitudeMin = altitudeMin;
 					break;
 				case 8:
-					if ((object)ae == null)
+					if ((object)instance == null)
 					{
 						global::FlightControl.Data.Database.Airspace newInstance8 = new global::FlightControl.Data.Database.Airspace();
-						global::AqlaSerializer.ProtoReader.NoteObject(newInstance8, af);
-						ae = newInstance8;
+						global::AqlaSerializer.ProtoReader.NoteObject(newInstance8, reader);
+						instance = newInstance8;
 					}
-					float altitudeMax = af.ReadSingle();
-					ae.AltitudeMax = altitudeMax;
+					float altitudeMax = reader.ReadSingle();
+					instance.AltitudeMax = altitudeMax;
 					break;
 				case 9:
-					if ((object)ae == null)
+					if ((object)instance == null)
 					{
 						global::FlightControl.Data.Database.Airspace newInstance9 = new global::FlightControl.Data.Database.Airspace();
-						global::AqlaSerializer.ProtoReader.NoteObject(newInstance9, af);
-						ae = newInstance9;
+						global::AqlaSerializer.ProtoReader.NoteObject(newInstance9, reader);
+						instance = newInstance9;
 					}
-					int minTypeValue = af.ReadInt32();
+					int minTypeValue = reader.ReadInt32();
 					// AltitudeType accepts only 0 to 4, and a value such as 5 throws through
 					// ThrowEnumException. The minimum and maximum fields apply the same check
 					// independently.
@@ -214,43 +214,43 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 					}
 					else
 					{
-						af.ThrowEnumException(typeof(global::FlightControl.Data.Database.Airspace.AltitudeType), minTypeValue);
+						reader.ThrowEnumException(typeof(global::FlightControl.Data.Database.Airspace.AltitudeType), minTypeValue);
 					}
-					ae.AltitudeTypeMin = altitudeTypeMin;
+					instance.AltitudeTypeMin = altitudeTypeMin;
 					break;
 				case 10:
-					if ((object)ae == null)
+					if ((object)instance == null)
 					{
 						global::FlightControl.Data.Database.Airspace newInstance10 = new global::FlightControl.Data.Database.Airspace();
-						global::AqlaSerializer.ProtoReader.NoteObject(newInstance10, af);
-						ae = newInstance10;
+						global::AqlaSerializer.ProtoReader.NoteObject(newInstance10, reader);
+						instance = newInstance10;
 					}
-					int maxTypeValue = af.ReadInt32();
+					int maxTypeValue = reader.ReadInt32();
 					if (maxTypeValue >= 0 && maxTypeValue <= 4)
 					{
 						altitudeTypeMax = (global::FlightControl.Data.Database.Airspace.AltitudeType)maxTypeValue;
 					}
 					else
 					{
-						af.ThrowEnumException(typeof(global::FlightControl.Data.Database.Airspace.AltitudeType), maxTypeValue);
+						reader.ThrowEnumException(typeof(global::FlightControl.Data.Database.Airspace.AltitudeType), maxTypeValue);
 					}
-					ae.AltitudeTypeMax = altitudeTypeMax;
+					instance.AltitudeTypeMax = altitudeTypeMax;
 					break;
 				case 11:
-					if ((object)ae == null)
+					if ((object)instance == null)
 					{
 						global::FlightControl.Data.Database.Airspace newInstance11 = new global::FlightControl.Data.Database.Airspace();
-						global::AqlaSerializer.ProtoReader.NoteObject(newInstance11, af);
-						ae = newInstance11;
+						global::AqlaSerializer.ProtoReader.NoteObject(newInstance11, reader);
+						instance = newInstance11;
 					}
 					// The existing list is kept in points so the property setter runs only when a
 					// different list instance results. A list that is reused and filled in place
 					// never goes through the setter.
 					List<global::FlightControl.Data.Database.AirspacePoint> points;
-					List<global::FlightControl.Data.Database.AirspacePoint> pointList = points = ae.Points;
+					List<global::FlightControl.Data.Database.AirspacePoint> pointList = points = instance.Points;
 					// A Null wire type clears the property. Because pointList then differs from
 					// the old list, Points is set to null.
-					if (af.WireType == global::AqlaSerializer.WireType.Null)
+					if (reader.WireType == global::AqlaSerializer.WireType.Null)
 					{
 						pointList = null;
 					}
@@ -260,18 +260,18 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 						object listValue = pointList;
 						int listKey = -1;
 						Type listType = typeof(List<global::FlightControl.Data.Database.AirspacePoint>);
-						global::AqlaSerializer.NetObjectHelpers.ReadReturnValue listResult = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref listValue, af, ref listType, listOptions, ref listKey, true);
+						global::AqlaSerializer.NetObjectHelpers.ReadReturnValue listResult = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref listValue, reader, ref listType, listOptions, ref listKey, true);
 						object listOriginal = listValue;
 						if (listResult.ShouldRead)
 						{
 							if (listKey >= 0)
 							{
-								listValue = global::AqlaSerializer.ProtoReader.ReadObject(listValue, listKey, af);
+								listValue = global::AqlaSerializer.ProtoReader.ReadObject(listValue, listKey, reader);
 								pointList = (List<global::FlightControl.Data.Database.AirspacePoint>)listValue;
 							}
 							else if (listResult.IsDynamic)
 							{
-								if (af.TryReadBuiltinType(ref listValue, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(listType), true))
+								if (reader.TryReadBuiltinType(ref listValue, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(listType), true))
 								{
 									listOptions = ReferenceLateSetOptions;
 									pointList = (List<global::FlightControl.Data.Database.AirspacePoint>)listValue;
@@ -291,8 +291,8 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 								// The String wire type here means the items are length-prefixed
 								// together in one block. In that case, later items are iterated
 								// with HasSubValue instead of new field headers.
-								bool packed = af.WireType == global::AqlaSerializer.WireType.String;
-								global::AqlaSerializer.SubItemToken listToken = global::AqlaSerializer.ProtoReader.StartSubItem(af);
+								bool packed = reader.WireType == global::AqlaSerializer.WireType.String;
+								global::AqlaSerializer.SubItemToken listToken = global::AqlaSerializer.ProtoReader.StartSubItem(reader);
 								bool skipped;
 								// Skips any unknown fields inside the list wrapper until the first
 								// item header, field 1, appears, or until the wrapper ends with
@@ -300,13 +300,13 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 								do
 								{
 									skipped = false;
-									if (!af.TryReadFieldHeader(1))
+									if (!reader.TryReadFieldHeader(1))
 									{
-										if (af.ReadFieldHeader() == 0)
+										if (reader.ReadFieldHeader() == 0)
 										{
 											break;
 										}
-										af.SkipField();
+										reader.SkipField();
 										skipped = true;
 									}
 								}
@@ -317,30 +317,30 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 								if (pointList == null)
 								{
 									List<global::FlightControl.Data.Database.AirspacePoint> newList = new List<global::FlightControl.Data.Database.AirspacePoint>();
-									global::AqlaSerializer.ProtoReader.NoteObject(newList, af);
+									global::AqlaSerializer.ProtoReader.NoteObject(newList, reader);
 									pointList = newList;
-									global::AqlaSerializer.ProtoReader.NoteObject(pointList, af);
+									global::AqlaSerializer.ProtoReader.NoteObject(pointList, reader);
 								}
 								else if (!appendToCollection)
 								{
-									global::AqlaSerializer.ProtoReader.NoteObject(pointList, af);
+									global::AqlaSerializer.ProtoReader.NoteObject(pointList, reader);
 									pointList.Clear();
 								}
 								// The items are read only if the skip loop stopped on field 1. A
 								// wrapper with no items still produces an empty, non-null list.
-								if (af.FieldNumber == 1)
+								if (reader.FieldNumber == 1)
 								{
 									global::FlightControl.Data.Database.AirspacePoint point;
 									if (packed)
 									{
-										global::AqlaSerializer.WireType packedWireType = af.WireType;
+										global::AqlaSerializer.WireType packedWireType = reader.WireType;
 										do
 										{
 											// Every item starts as null, so a Null wire type adds
 											// a null entry to the list and keeps positions aligned
 											// with the stream.
 											point = null;
-											if (af.WireType == global::AqlaSerializer.WireType.Null)
+											if (reader.WireType == global::AqlaSerializer.WireType.Null)
 											{
 												point = null;
 											}
@@ -354,7 +354,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 												// Read overload.
 												int itemKey = 76;
 												Type itemType = typeof(global::FlightControl.Data.Database.AirspacePoint);
-												global::AqlaSerializer.NetObjectHelpers.ReadReturnValue itemResult = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref itemValue, af, ref itemType, itemOptions, ref itemKey, true);
+												global::AqlaSerializer.NetObjectHelpers.ReadReturnValue itemResult = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref itemValue, reader, ref itemType, itemOptions, ref itemKey, true);
 												object itemOriginal = itemValue;
 												if (itemResult.ShouldRead)
 												{
@@ -373,47 +373,47 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 																// a varint. Both are read so the stream stays
 																// aligned, even though the id value itself is
 																// discarded.
-																if (af.WireType != global::AqlaSerializer.WireType.String)
+																if (reader.WireType != global::AqlaSerializer.WireType.String)
 																{
-																	af.ReadInt32();
+																	reader.ReadInt32();
 																	if ((object)point != null)
 																	{
-																		global::AqlaSerializer.ProtoReader.NoteObject(point, af);
-																		global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, af);
+																		global::AqlaSerializer.ProtoReader.NoteObject(point, reader);
+																		global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, reader);
 																	}
 																	else
 																	{
 																		global::FlightControl.Data.Database.AirspacePoint newPoint = new global::FlightControl.Data.Database.AirspacePoint();
-																		global::AqlaSerializer.ProtoReader.NoteObject(newPoint, af);
+																		global::AqlaSerializer.ProtoReader.NoteObject(newPoint, reader);
 																		point = newPoint;
-																		global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, af);
+																		global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, reader);
 																	}
 																}
 																else
 																{
-																	global::AqlaSerializer.SubItemToken lateToken = global::AqlaSerializer.ProtoReader.StartSubItem(af);
+																	global::AqlaSerializer.SubItemToken lateToken = global::AqlaSerializer.ProtoReader.StartSubItem(reader);
 																	// The block may be empty. EndSubItem is required in
 																	// both branches to consume the wrapper.
-																	if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, af))
+																	if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, reader))
 																	{
-																		global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, af);
+																		global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, reader);
 																	}
 																	else
 																	{
-																		af.ReadInt32();
-																		global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, af);
+																		reader.ReadInt32();
+																		global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, reader);
 																	}
 																	if ((object)point != null)
 																	{
-																		global::AqlaSerializer.ProtoReader.NoteObject(point, af);
-																		global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, af);
+																		global::AqlaSerializer.ProtoReader.NoteObject(point, reader);
+																		global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, reader);
 																	}
 																	else
 																	{
 																		global::FlightControl.Data.Database.AirspacePoint newPoint = new global::FlightControl.Data.Database.AirspacePoint();
-																		global::AqlaSerializer.ProtoReader.NoteObject(newPoint, af);
+																		global::AqlaSerializer.ProtoReader.NoteObject(newPoint, reader);
 																		point = newPoint;
-																		global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, af);
+																		global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, reader);
 																	}
 																}
 																itemValue = point;
@@ -423,7 +423,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 																// This is the inline case. The AirspacePoint
 																// overload of Read fills the item and returns it,
 																// creating a new one when point is null.
-																point = Read(point, af);
+																point = Read(point, reader);
 																itemValue = point;
 															}
 														}
@@ -433,13 +433,13 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 															// registered type was signalled. That value is
 															// handed to the model's generic ReadObject and cast
 															// back to AirspacePoint.
-															itemValue = global::AqlaSerializer.ProtoReader.ReadObject(itemValue, itemKey, af);
+															itemValue = global::AqlaSerializer.ProtoReader.ReadObject(itemValue, itemKey, reader);
 															point = (global::FlightControl.Data.Database.AirspacePoint)itemValue;
 														}
 													}
 													else if (itemResult.IsDynamic)
 													{
-														if (af.TryReadBuiltinType(ref itemValue, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(itemType), true))
+														if (reader.TryReadBuiltinType(ref itemValue, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(itemType), true))
 														{
 															itemOptions = ReferenceLateSetOptions;
 															point = (global::FlightControl.Data.Database.AirspacePoint)itemValue;
@@ -451,45 +451,45 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 													}
 													else if (itemResult.IsLateReference)
 													{
-														if (af.WireType != global::AqlaSerializer.WireType.String)
+														if (reader.WireType != global::AqlaSerializer.WireType.String)
 														{
-															af.ReadInt32();
+															reader.ReadInt32();
 															if ((object)point != null)
 															{
-																global::AqlaSerializer.ProtoReader.NoteObject(point, af);
-																global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, af);
+																global::AqlaSerializer.ProtoReader.NoteObject(point, reader);
+																global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, reader);
 															}
 															else
 															{
 																global::FlightControl.Data.Database.AirspacePoint newPoint = new global::FlightControl.Data.Database.AirspacePoint();
-																global::AqlaSerializer.ProtoReader.NoteObject(newPoint, af);
+																global::AqlaSerializer.ProtoReader.NoteObject(newPoint, reader);
 																point = newPoint;
-																global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, af);
+																global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, reader);
 															}
 														}
 														else
 														{
-															global::AqlaSerializer.SubItemToken lateToken = global::AqlaSerializer.ProtoReader.StartSubItem(af);
-															if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, af))
+															global::AqlaSerializer.SubItemToken lateToken = global::AqlaSerializer.ProtoReader.StartSubItem(reader);
+															if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, reader))
 															{
-																global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, af);
+																global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, reader);
 															}
 															else
 															{
-																af.ReadInt32();
-																global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, af);
+																reader.ReadInt32();
+																global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, reader);
 															}
 															if ((object)point != null)
 															{
-																global::AqlaSerializer.ProtoReader.NoteObject(point, af);
-																global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, af);
+																global::AqlaSerializer.ProtoReader.NoteObject(point, reader);
+																global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, reader);
 															}
 															else
 															{
 																global::FlightControl.Data.Database.AirspacePoint newPoint = new global::FlightControl.Data.Database.AirspacePoint();
-																global::AqlaSerializer.ProtoReader.NoteObject(newPoint, af);
+																global::AqlaSerializer.ProtoReader.NoteObject(newPoint, reader);
 																point = newPoint;
-																global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, af);
+																global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, reader);
 															}
 														}
 														itemValue = point;
@@ -503,7 +503,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 														throw new global::AqlaSerializer.ProtoException("Dynamic type expected but no type info was read");
 													}
 												}
-												global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(itemValue, itemResult, af, itemOriginal, itemType, itemOptions);
+												global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(itemValue, itemResult, reader, itemOriginal, itemType, itemOptions);
 												if (!itemResult.ShouldRead)
 												{
 													point = (global::FlightControl.Data.Database.AirspacePoint)itemValue;
@@ -514,7 +514,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 											// instance more than once.
 											pointList.Add(point);
 										}
-										while (global::AqlaSerializer.ProtoReader.HasSubValue(packedWireType, af));
+										while (global::AqlaSerializer.ProtoReader.HasSubValue(packedWireType, reader));
 									}
 									else
 									{
@@ -524,7 +524,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 										do
 										{
 											point = null;
-											if (af.WireType == global::AqlaSerializer.WireType.Null)
+											if (reader.WireType == global::AqlaSerializer.WireType.Null)
 											{
 												point = null;
 											}
@@ -534,7 +534,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 												object itemValue = point;
 												int itemKey = 76;
 												Type itemType = typeof(global::FlightControl.Data.Database.AirspacePoint);
-												global::AqlaSerializer.NetObjectHelpers.ReadReturnValue itemResult = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref itemValue, af, ref itemType, itemOptions, ref itemKey, true);
+												global::AqlaSerializer.NetObjectHelpers.ReadReturnValue itemResult = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref itemValue, reader, ref itemType, itemOptions, ref itemKey, true);
 												object itemOriginal = itemValue;
 												if (itemResult.ShouldRead)
 												{
@@ -544,64 +544,64 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 														{
 															if (itemResult.IsLateReference)
 															{
-																if (af.WireType != global::AqlaSerializer.WireType.String)
+																if (reader.WireType != global::AqlaSerializer.WireType.String)
 																{
-																	af.ReadInt32();
+																	reader.ReadInt32();
 																	if ((object)point != null)
 																	{
-																		global::AqlaSerializer.ProtoReader.NoteObject(point, af);
-																		global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, af);
+																		global::AqlaSerializer.ProtoReader.NoteObject(point, reader);
+																		global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, reader);
 																	}
 																	else
 																	{
 																		global::FlightControl.Data.Database.AirspacePoint newPoint = new global::FlightControl.Data.Database.AirspacePoint();
-																		global::AqlaSerializer.ProtoReader.NoteObject(newPoint, af);
+																		global::AqlaSerializer.ProtoReader.NoteObject(newPoint, reader);
 																		point = newPoint;
-																		global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, af);
+																		global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, reader);
 																	}
 																}
 																else
 																{
-																	global::AqlaSerializer.SubItemToken lateToken = global::AqlaSerializer.ProtoReader.StartSubItem(af);
-																	if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, af))
+																	global::AqlaSerializer.SubItemToken lateToken = global::AqlaSerializer.ProtoReader.StartSubItem(reader);
+																	if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, reader))
 																	{
-																		global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, af);
+																		global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, reader);
 																	}
 																	else
 																	{
-																		af.ReadInt32();
-																		global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, af);
+																		reader.ReadInt32();
+																		global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, reader);
 																	}
 																	if ((object)point != null)
 																	{
-																		global::AqlaSerializer.ProtoReader.NoteObject(point, af);
-																		global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, af);
+																		global::AqlaSerializer.ProtoReader.NoteObject(point, reader);
+																		global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, reader);
 																	}
 																	else
 																	{
 																		global::FlightControl.Data.Database.AirspacePoint newPoint = new global::FlightControl.Data.Database.AirspacePoint();
-																		global::AqlaSerializer.ProtoReader.NoteObject(newPoint, af);
+																		global::AqlaSerializer.ProtoReader.NoteObject(newPoint, reader);
 																		point = newPoint;
-																		global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, af);
+																		global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, reader);
 																	}
 																}
 																itemValue = point;
 															}
 															else
 															{
-																point = Read(point, af);
+																point = Read(point, reader);
 																itemValue = point;
 															}
 														}
 														else
 														{
-															itemValue = global::AqlaSerializer.ProtoReader.ReadObject(itemValue, itemKey, af);
+															itemValue = global::AqlaSerializer.ProtoReader.ReadObject(itemValue, itemKey, reader);
 															point = (global::FlightControl.Data.Database.AirspacePoint)itemValue;
 														}
 													}
 													else if (itemResult.IsDynamic)
 													{
-														if (af.TryReadBuiltinType(ref itemValue, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(itemType), true))
+														if (reader.TryReadBuiltinType(ref itemValue, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(itemType), true))
 														{
 															itemOptions = ReferenceLateSetOptions;
 															point = (global::FlightControl.Data.Database.AirspacePoint)itemValue;
@@ -613,45 +613,45 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 													}
 													else if (itemResult.IsLateReference)
 													{
-														if (af.WireType != global::AqlaSerializer.WireType.String)
+														if (reader.WireType != global::AqlaSerializer.WireType.String)
 														{
-															af.ReadInt32();
+															reader.ReadInt32();
 															if ((object)point != null)
 															{
-																global::AqlaSerializer.ProtoReader.NoteObject(point, af);
-																global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, af);
+																global::AqlaSerializer.ProtoReader.NoteObject(point, reader);
+																global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, reader);
 															}
 															else
 															{
 																global::FlightControl.Data.Database.AirspacePoint newPoint = new global::FlightControl.Data.Database.AirspacePoint();
-																global::AqlaSerializer.ProtoReader.NoteObject(newPoint, af);
+																global::AqlaSerializer.ProtoReader.NoteObject(newPoint, reader);
 																point = newPoint;
-																global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, af);
+																global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, reader);
 															}
 														}
 														else
 														{
-															global::AqlaSerializer.SubItemToken lateToken = global::AqlaSerializer.ProtoReader.StartSubItem(af);
-															if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, af))
+															global::AqlaSerializer.SubItemToken lateToken = global::AqlaSerializer.ProtoReader.StartSubItem(reader);
+															if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, reader))
 															{
-																global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, af);
+																global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, reader);
 															}
 															else
 															{
-																af.ReadInt32();
-																global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, af);
+																reader.ReadInt32();
+																global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, reader);
 															}
 															if ((object)point != null)
 															{
-																global::AqlaSerializer.ProtoReader.NoteObject(point, af);
-																global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, af);
+																global::AqlaSerializer.ProtoReader.NoteObject(point, reader);
+																global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, reader);
 															}
 															else
 															{
 																global::FlightControl.Data.Database.AirspacePoint newPoint = new global::FlightControl.Data.Database.AirspacePoint();
-																global::AqlaSerializer.ProtoReader.NoteObject(newPoint, af);
+																global::AqlaSerializer.ProtoReader.NoteObject(newPoint, reader);
 																point = newPoint;
-																global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, af);
+																global::AqlaSerializer.ProtoReader.NoteLateReference(76, point, reader);
 															}
 														}
 														itemValue = point;
@@ -661,7 +661,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 														throw new global::AqlaSerializer.ProtoException("Dynamic type expected but no type info was read");
 													}
 												}
-												global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(itemValue, itemResult, af, itemOriginal, itemType, itemOptions);
+												global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(itemValue, itemResult, reader, itemOriginal, itemType, itemOptions);
 												if (!itemResult.ShouldRead)
 												{
 													point = (global::FlightControl.Data.Database.AirspacePoint)itemValue;
@@ -669,16 +669,16 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 											}
 											pointList.Add(point);
 										}
-										while (af.TryReadFieldHeader(1));
+										while (reader.TryReadFieldHeader(1));
 									}
 								}
 								// Closes the list wrapper. Any trailing unknown fields after the
 								// items are consumed by EndSubItem.
-								global::AqlaSerializer.ProtoReader.EndSubItem(listToken, af);
+								global::AqlaSerializer.ProtoReader.EndSubItem(listToken, reader);
 								listValue = pointList;
 							}
 						}
-						global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(listValue, listResult, af, listOriginal, listType, listOptions);
+						global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(listValue, listResult, reader, listOriginal, listType, listOptions);
 						if (!listResult.ShouldRead)
 						{
 							pointList = (List<global::FlightControl.Data.Database.AirspacePoint>)listValue;
@@ -688,22 +688,22 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 					// was reused in place is left alone so the setter does not run needlessly.
 					if (!object.ReferenceEquals(points, pointList))
 					{
-						ae.Points = pointList;
+						instance.Points = pointList;
 					}
 					break;
 				case 12:
-					if ((object)ae == null)
+					if ((object)instance == null)
 					{
 						global::FlightControl.Data.Database.Airspace newInstance12 = new global::FlightControl.Data.Database.Airspace();
-						global::AqlaSerializer.ProtoReader.NoteObject(newInstance12, af);
-						ae = newInstance12;
+						global::AqlaSerializer.ProtoReader.NoteObject(newInstance12, reader);
+						instance = newInstance12;
 					}
 					global::FlightControl.Data.Database.Com com;
 					// Com follows the same pattern as the point items, but it is a single value
 					// with model key 48. The existing instance is passed in, so an inline read
 					// updates it rather than replacing it.
-					global::FlightControl.Data.Database.Com comValue = com = ae.Com;
-					if (af.WireType == global::AqlaSerializer.WireType.Null)
+					global::FlightControl.Data.Database.Com comValue = com = instance.Com;
+					if (reader.WireType == global::AqlaSerializer.WireType.Null)
 					{
 						comValue = null;
 					}
@@ -713,7 +713,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 						object comArg = comValue;
 						int comKey = 48;
 						Type comType = typeof(global::FlightControl.Data.Database.Com);
-						global::AqlaSerializer.NetObjectHelpers.ReadReturnValue comResult = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref comArg, af, ref comType, comOptions, ref comKey, true);
+						global::AqlaSerializer.NetObjectHelpers.ReadReturnValue comResult = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref comArg, reader, ref comType, comOptions, ref comKey, true);
 						object comOriginal = comArg;
 						if (comResult.ShouldRead)
 						{
@@ -725,45 +725,45 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 								{
 									if (comResult.IsLateReference)
 									{
-										if (af.WireType != global::AqlaSerializer.WireType.String)
+										if (reader.WireType != global::AqlaSerializer.WireType.String)
 										{
-											af.ReadInt32();
+											reader.ReadInt32();
 											if ((object)comValue != null)
 											{
-												global::AqlaSerializer.ProtoReader.NoteObject(comValue, af);
-												global::AqlaSerializer.ProtoReader.NoteLateReference(48, comValue, af);
+												global::AqlaSerializer.ProtoReader.NoteObject(comValue, reader);
+												global::AqlaSerializer.ProtoReader.NoteLateReference(48, comValue, reader);
 											}
 											else
 											{
 												global::FlightControl.Data.Database.Com newCom = new global::FlightControl.Data.Database.Com();
-												global::AqlaSerializer.ProtoReader.NoteObject(newCom, af);
+												global::AqlaSerializer.ProtoReader.NoteObject(newCom, reader);
 												comValue = newCom;
-												global::AqlaSerializer.ProtoReader.NoteLateReference(48, comValue, af);
+												global::AqlaSerializer.ProtoReader.NoteLateReference(48, comValue, reader);
 											}
 										}
 										else
 										{
-											global::AqlaSerializer.SubItemToken lateToken = global::AqlaSerializer.ProtoReader.StartSubItem(af);
-											if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, af))
+											global::AqlaSerializer.SubItemToken lateToken = global::AqlaSerializer.ProtoReader.StartSubItem(reader);
+											if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, reader))
 											{
-												global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, af);
+												global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, reader);
 											}
 											else
 											{
-												af.ReadInt32();
-												global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, af);
+												reader.ReadInt32();
+												global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, reader);
 											}
 											if ((object)comValue != null)
 											{
-												global::AqlaSerializer.ProtoReader.NoteObject(comValue, af);
-												global::AqlaSerializer.ProtoReader.NoteLateReference(48, comValue, af);
+												global::AqlaSerializer.ProtoReader.NoteObject(comValue, reader);
+												global::AqlaSerializer.ProtoReader.NoteLateReference(48, comValue, reader);
 											}
 											else
 											{
 												global::FlightControl.Data.Database.Com newCom = new global::FlightControl.Data.Database.Com();
-												global::AqlaSerializer.ProtoReader.NoteObject(newCom, af);
+												global::AqlaSerializer.ProtoReader.NoteObject(newCom, reader);
 												comValue = newCom;
-												global::AqlaSerializer.ProtoReader.NoteLateReference(48, comValue, af);
+												global::AqlaSerializer.ProtoReader.NoteLateReference(48, comValue, reader);
 											}
 										}
 										comArg = comValue;
@@ -773,19 +773,19 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 										// Passing comValue in lets Read fill an existing Com. The
 										// setter then runs only if a different instance is
 										// returned.
-										comValue = Read(comValue, af);
+										comValue = Read(comValue, reader);
 										comArg = comValue;
 									}
 								}
 								else
 								{
-									comArg = global::AqlaSerializer.ProtoReader.ReadObject(comArg, comKey, af);
+									comArg = global::AqlaSerializer.ProtoReader.ReadObject(comArg, comKey, reader);
 									comValue = (global::FlightControl.Data.Database.Com)comArg;
 								}
 							}
 							else if (comResult.IsDynamic)
 							{
-								if (af.TryReadBuiltinType(ref comArg, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(comType), true))
+								if (reader.TryReadBuiltinType(ref comArg, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(comType), true))
 								{
 									comOptions = ReferenceLateSetOptions;
 									comValue = (global::FlightControl.Data.Database.Com)comArg;
@@ -797,45 +797,45 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 							}
 							else if (comResult.IsLateReference)
 							{
-								if (af.WireType != global::AqlaSerializer.WireType.String)
+								if (reader.WireType != global::AqlaSerializer.WireType.String)
 								{
-									af.ReadInt32();
+									reader.ReadInt32();
 									if ((object)comValue != null)
 									{
-										global::AqlaSerializer.ProtoReader.NoteObject(comValue, af);
-										global::AqlaSerializer.ProtoReader.NoteLateReference(48, comValue, af);
+										global::AqlaSerializer.ProtoReader.NoteObject(comValue, reader);
+										global::AqlaSerializer.ProtoReader.NoteLateReference(48, comValue, reader);
 									}
 									else
 									{
 										global::FlightControl.Data.Database.Com newCom = new global::FlightControl.Data.Database.Com();
-										global::AqlaSerializer.ProtoReader.NoteObject(newCom, af);
+										global::AqlaSerializer.ProtoReader.NoteObject(newCom, reader);
 										comValue = newCom;
-										global::AqlaSerializer.ProtoReader.NoteLateReference(48, comValue, af);
+										global::AqlaSerializer.ProtoReader.NoteLateReference(48, comValue, reader);
 									}
 								}
 								else
 								{
-									global::AqlaSerializer.SubItemToken lateToken = global::AqlaSerializer.ProtoReader.StartSubItem(af);
-									if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, af))
+									global::AqlaSerializer.SubItemToken lateToken = global::AqlaSerializer.ProtoReader.StartSubItem(reader);
+									if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, reader))
 									{
-										global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, af);
+										global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, reader);
 									}
 									else
 									{
-										af.ReadInt32();
-										global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, af);
+										reader.ReadInt32();
+										global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, reader);
 									}
 									if ((object)comValue != null)
 									{
-										global::AqlaSerializer.ProtoReader.NoteObject(comValue, af);
-										global::AqlaSerializer.ProtoReader.NoteLateReference(48, comValue, af);
+										global::AqlaSerializer.ProtoReader.NoteObject(comValue, reader);
+										global::AqlaSerializer.ProtoReader.NoteLateReference(48, comValue, reader);
 									}
 									else
 									{
 										global::FlightControl.Data.Database.Com newCom = new global::FlightControl.Data.Database.Com();
-										global::AqlaSerializer.ProtoReader.NoteObject(newCom, af);
+										global::AqlaSerializer.ProtoReader.NoteObject(newCom, reader);
 										comValue = newCom;
-										global::AqlaSerializer.ProtoReader.NoteLateReference(48, comValue, af);
+										global::AqlaSerializer.ProtoReader.NoteLateReference(48, comValue, reader);
 									}
 								}
 								comArg = comValue;
@@ -845,7 +845,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 								throw new global::AqlaSerializer.ProtoException("Dynamic type expected but no type info was read");
 							}
 						}
-						global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(comArg, comResult, af, comOriginal, comType, comOptions);
+						global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(comArg, comResult, reader, comOriginal, comType, comOptions);
 						if (!comResult.ShouldRead)
 						{
 							comValue = (global::FlightControl.Data.Database.Com)comArg;
@@ -855,20 +855,20 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 					// change to null.
 					if (!object.ReferenceEquals(com, comValue))
 					{
-						ae.Com = comValue;
+						instance.Com = comValue;
 					}
 					break;
 				case 101:
-					if ((object)ae == null)
+					if ((object)instance == null)
 					{
 						global::FlightControl.Data.Database.Airspace newInstance13 = new global::FlightControl.Data.Database.Airspace();
-						global::AqlaSerializer.ProtoReader.NoteObject(newInstance13, af);
-						ae = newInstance13;
+						global::AqlaSerializer.ProtoReader.NoteObject(newInstance13, reader);
+						instance = newInstance13;
 					}
 					// Field 101 carries a single source file name and is read with the same string
 					// logic as Name. It is separate from the SourceFiles list in field 102, and
 					// both can be present.
-					if (af.WireType == global::AqlaSerializer.WireType.Null)
+					if (reader.WireType == global::AqlaSerializer.WireType.Null)
 					{
 						sourceFile = null;
 					}
@@ -878,19 +878,19 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 						object fileArg = null;
 						int fileKey = -1;
 						Type fileType = typeof(string);
-						global::AqlaSerializer.NetObjectHelpers.ReadReturnValue fileResult = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref fileArg, af, ref fileType, fileOptions, ref fileKey, true);
+						global::AqlaSerializer.NetObjectHelpers.ReadReturnValue fileResult = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref fileArg, reader, ref fileType, fileOptions, ref fileKey, true);
 						object fileOriginal = fileArg;
 						if (fileResult.ShouldRead)
 						{
 							if (fileKey >= 0)
 							{
 								fileOptions = ReferenceOptions;
-								fileArg = global::AqlaSerializer.ProtoReader.ReadObject(fileArg, fileKey, af);
+								fileArg = global::AqlaSerializer.ProtoReader.ReadObject(fileArg, fileKey, reader);
 								sourceFile = (string)fileArg;
 							}
 							else if (fileResult.IsDynamic)
 							{
-								if (af.TryReadBuiltinType(ref fileArg, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(fileType), true))
+								if (reader.TryReadBuiltinType(ref fileArg, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(fileType), true))
 								{
 									fileOptions = ReferenceLateSetOptions;
 									sourceFile = (string)fileArg;
@@ -906,30 +906,30 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 								{
 									throw new global::AqlaSerializer.ProtoException("Late reference can't be deserialized for type String");
 								}
-								sourceFile = af.ReadString();
+								sourceFile = reader.ReadString();
 								fileArg = sourceFile;
 							}
 						}
-						global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(fileArg, fileResult, af, fileOriginal, fileType, fileOptions);
+						global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(fileArg, fileResult, reader, fileOriginal, fileType, fileOptions);
 						if (!fileResult.ShouldRead)
 						{
 							sourceFile = (string)fileArg;
 						}
 					}
-					ae.SourceFile = sourceFile;
+					instance.SourceFile = sourceFile;
 					break;
 				case 102:
-					if ((object)ae == null)
+					if ((object)instance == null)
 					{
 						global::FlightControl.Data.Database.Airspace newInstance14 = new global::FlightControl.Data.Database.Airspace();
-						global::AqlaSerializer.ProtoReader.NoteObject(newInstance14, af);
-						ae = newInstance14;
+						global::AqlaSerializer.ProtoReader.NoteObject(newInstance14, reader);
+						instance = newInstance14;
 					}
 					List<global::FlightControl.Data.Database.SourceFile> sourceFiles;
 					// The SourceFiles list uses the same wrapper, packing, clearing and reference
 					// rules as Points. Its item key is 70 for SourceFile.
-					List<global::FlightControl.Data.Database.SourceFile> sourceFileList = sourceFiles = ae.SourceFiles;
-					if (af.WireType == global::AqlaSerializer.WireType.Null)
+					List<global::FlightControl.Data.Database.SourceFile> sourceFileList = sourceFiles = instance.SourceFiles;
+					if (reader.WireType == global::AqlaSerializer.WireType.Null)
 					{
 						sourceFileList = null;
 					}
@@ -939,18 +939,18 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 						object filesValue = sourceFileList;
 						int filesKey = -1;
 						Type filesType = typeof(List<global::FlightControl.Data.Database.SourceFile>);
-						global::AqlaSerializer.NetObjectHelpers.ReadReturnValue filesResult = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref filesValue, af, ref filesType, filesOptions, ref filesKey, true);
+						global::AqlaSerializer.NetObjectHelpers.ReadReturnValue filesResult = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref filesValue, reader, ref filesType, filesOptions, ref filesKey, true);
 						object filesOriginal = filesValue;
 						if (filesResult.ShouldRead)
 						{
 							if (filesKey >= 0)
 							{
-								filesValue = global::AqlaSerializer.ProtoReader.ReadObject(filesValue, filesKey, af);
+								filesValue = global::AqlaSerializer.ProtoReader.ReadObject(filesValue, filesKey, reader);
 								sourceFileList = (List<global::FlightControl.Data.Database.SourceFile>)filesValue;
 							}
 							else if (filesResult.IsDynamic)
 							{
-								if (af.TryReadBuiltinType(ref filesValue, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(filesType), true))
+								if (reader.TryReadBuiltinType(ref filesValue, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(filesType), true))
 								{
 									filesOptions = ReferenceLateSetOptions;
 									sourceFileList = (List<global::FlightControl.Data.Database.SourceFile>)filesValue;
@@ -967,19 +967,19 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 									throw new global::AqlaSerializer.ProtoException("Late reference can't be deserialized for type List`1");
 								}
 								bool appendFiles = false;
-								bool packedFiles = af.WireType == global::AqlaSerializer.WireType.String;
-								global::AqlaSerializer.SubItemToken filesToken = global::AqlaSerializer.ProtoReader.StartSubItem(af);
+								bool packedFiles = reader.WireType == global::AqlaSerializer.WireType.String;
+								global::AqlaSerializer.SubItemToken filesToken = global::AqlaSerializer.ProtoReader.StartSubItem(reader);
 								bool skippedField;
 								do
 								{
 									skippedField = false;
-									if (!af.TryReadFieldHeader(1))
+									if (!reader.TryReadFieldHeader(1))
 									{
-										if (af.ReadFieldHeader() == 0)
+										if (reader.ReadFieldHeader() == 0)
 										{
 											break;
 										}
-										af.SkipField();
+										reader.SkipField();
 										skippedField = true;
 									}
 								}
@@ -987,25 +987,25 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 								if (sourceFileList == null)
 								{
 									List<global::FlightControl.Data.Database.SourceFile> newFileList = new List<global::FlightControl.Data.Database.SourceFile>();
-									global::AqlaSerializer.ProtoReader.NoteObject(newFileList, af);
+									global::AqlaSerializer.ProtoReader.NoteObject(newFileList, reader);
 									sourceFileList = newFileList;
-									global::AqlaSerializer.ProtoReader.NoteObject(sourceFileList, af);
+									global::AqlaSerializer.ProtoReader.NoteObject(sourceFileList, reader);
 								}
 								else if (!appendFiles)
 								{
-									global::AqlaSerializer.ProtoReader.NoteObject(sourceFileList, af);
+									global::AqlaSerializer.ProtoReader.NoteObject(sourceFileList, reader);
 									sourceFileList.Clear();
 								}
-								if (af.FieldNumber == 1)
+								if (reader.FieldNumber == 1)
 								{
 									global::FlightControl.Data.Database.SourceFile file;
 									if (packedFiles)
 									{
-										global::AqlaSerializer.WireType packedFileWireType = af.WireType;
+										global::AqlaSerializer.WireType packedFileWireType = reader.WireType;
 										do
 										{
 											file = null;
-											if (af.WireType == global::AqlaSerializer.WireType.Null)
+											if (reader.WireType == global::AqlaSerializer.WireType.Null)
 											{
 												file = null;
 											}
@@ -1015,7 +1015,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 												object itemValue = file;
 												int itemKey = 70;
 												Type itemType = typeof(global::FlightControl.Data.Database.SourceFile);
-												global::AqlaSerializer.NetObjectHelpers.ReadReturnValue itemResult = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref itemValue, af, ref itemType, itemOptions, ref itemKey, true);
+												global::AqlaSerializer.NetObjectHelpers.ReadReturnValue itemResult = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref itemValue, reader, ref itemType, itemOptions, ref itemKey, true);
 												object itemOriginal = itemValue;
 												if (itemResult.ShouldRead)
 												{
@@ -1025,64 +1025,64 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 														{
 															if (itemResult.IsLateReference)
 															{
-																if (af.WireType != global::AqlaSerializer.WireType.String)
+																if (reader.WireType != global::AqlaSerializer.WireType.String)
 																{
-																	af.ReadInt32();
+																	reader.ReadInt32();
 																	if ((object)file != null)
 																	{
-																		global::AqlaSerializer.ProtoReader.NoteObject(file, af);
-																		global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, af);
+																		global::AqlaSerializer.ProtoReader.NoteObject(file, reader);
+																		global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, reader);
 																	}
 																	else
 																	{
 																		global::FlightControl.Data.Database.SourceFile newFile = new global::FlightControl.Data.Database.SourceFile();
-																		global::AqlaSerializer.ProtoReader.NoteObject(newFile, af);
+																		global::AqlaSerializer.ProtoReader.NoteObject(newFile, reader);
 																		file = newFile;
-																		global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, af);
+																		global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, reader);
 																	}
 																}
 																else
 																{
-																	global::AqlaSerializer.SubItemToken lateToken = global::AqlaSerializer.ProtoReader.StartSubItem(af);
-																	if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, af))
+																	global::AqlaSerializer.SubItemToken lateToken = global::AqlaSerializer.ProtoReader.StartSubItem(reader);
+																	if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, reader))
 																	{
-																		global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, af);
+																		global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, reader);
 																	}
 																	else
 																	{
-																		af.ReadInt32();
-																		global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, af);
+																		reader.ReadInt32();
+																		global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, reader);
 																	}
 																	if ((object)file != null)
 																	{
-																		global::AqlaSerializer.ProtoReader.NoteObject(file, af);
-																		global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, af);
+																		global::AqlaSerializer.ProtoReader.NoteObject(file, reader);
+																		global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, reader);
 																	}
 																	else
 																	{
 																		global::FlightControl.Data.Database.SourceFile newFile = new global::FlightControl.Data.Database.SourceFile();
-																		global::AqlaSerializer.ProtoReader.NoteObject(newFile, af);
+																		global::AqlaSerializer.ProtoReader.NoteObject(newFile, reader);
 																		file = newFile;
-																		global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, af);
+																		global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, reader);
 																	}
 																}
 																itemValue = file;
 															}
 															else
 															{
-																file = Read(file, af);
+																file = Read(file, reader);
 																itemValue = file;
 															}
 														}
 														else
 														{
-															itemValue = global::AqlaSerializer.ProtoReader.ReadObject(itemValue, itemKey, af);
+															itemValue = global::AqlaSerializer.ProtoReader.ReadObject(itemValue, itemKey, reader);
 															file = (global::FlightControl.Data.Database.SourceFile)itemValue;
 														}
 													}
 													else if (itemResult.IsDynamic)
 													{
-														if (af.TryReadBuiltinType(ref itemValue, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(itemType), true))
+														if (reader.TryReadBuiltinType(ref itemValue, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(itemType), true))
 														{
 															itemOptions = ReferenceLateSetOptions;
 															file = (global::FlightControl.Data.Database.SourceFile)itemValue;
@@ -1094,45 +1094,45 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 													}
 													else if (itemResult.IsLateReference)
 													{
-														if (af.WireType != global::AqlaSerializer.WireType.String)
+														if (reader.WireType != global::AqlaSerializer.WireType.String)
 														{
-															af.ReadInt32();
+															reader.ReadInt32();
 															if ((object)file != null)
 															{
-																global::AqlaSerializer.ProtoReader.NoteObject(file, af);
-																global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, af);
+																global::AqlaSerializer.ProtoReader.NoteObject(file, reader);
+																global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, reader);
 															}
 															else
 															{
 																global::FlightControl.Data.Database.SourceFile newFile = new global::FlightControl.Data.Database.SourceFile();
-																global::AqlaSerializer.ProtoReader.NoteObject(newFile, af);
+																global::AqlaSerializer.ProtoReader.NoteObject(newFile, reader);
 																file = newFile;
-																global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, af);
+																global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, reader);
 															}
 														}
 														else
 														{
-															global::AqlaSerializer.SubItemToken lateToken = global::AqlaSerializer.ProtoReader.StartSubItem(af);
-															if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, af))
+															global::AqlaSerializer.SubItemToken lateToken = global::AqlaSerializer.ProtoReader.StartSubItem(reader);
+															if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, reader))
 															{
-																global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, af);
+																global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, reader);
 															}
 															else
 															{
-																af.ReadInt32();
-																global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, af);
+																reader.ReadInt32();
+																global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, reader);
 															}
 															if ((object)file != null)
 															{
-																global::AqlaSerializer.ProtoReader.NoteObject(file, af);
-																global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, af);
+																global::AqlaSerializer.ProtoReader.NoteObject(file, reader);
+																global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, reader);
 															}
 															else
 															{
 																global::FlightControl.Data.Database.SourceFile newFile = new global::FlightControl.Data.Database.SourceFile();
-																global::AqlaSerializer.ProtoReader.NoteObject(newFile, af);
+																global::AqlaSerializer.ProtoReader.NoteObject(newFile, reader);
 																file = newFile;
-																global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, af);
+																global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, reader);
 															}
 														}
 														itemValue = file;
@@ -1142,7 +1142,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 														throw new global::AqlaSerializer.ProtoException("Dynamic type expected but no type info was read");
 													}
 												}
-												global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(itemValue, itemResult, af, itemOriginal, itemType, itemOptions);
+												global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(itemValue, itemResult, reader, itemOriginal, itemType, itemOptions);
 												if (!itemResult.ShouldRead)
 												{
 													file = (global::FlightControl.Data.Database.SourceFile)itemValue;
@@ -1150,14 +1150,14 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 											}
 											sourceFileList.Add(file);
 										}
-										while (global::AqlaSerializer.ProtoReader.HasSubValue(packedFileWireType, af));
+										while (global::AqlaSerializer.ProtoReader.HasSubValue(packedFileWireType, reader));
 									}
 									else
 									{
 										do
 										{
 											file = null;
-											if (af.WireType == global::AqlaSerializer.WireType.Null)
+											if (reader.WireType == global::AqlaSerializer.WireType.Null)
 											{
 												file = null;
 											}
@@ -1167,7 +1167,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 												object itemValue = file;
 												int itemKey = 70;
 												Type itemType = typeof(global::FlightControl.Data.Database.SourceFile);
-												global::AqlaSerializer.NetObjectHelpers.ReadReturnValue itemResult = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref itemValue, af, ref itemType, itemOptions, ref itemKey, true);
+												global::AqlaSerializer.NetObjectHelpers.ReadReturnValue itemResult = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref itemValue, reader, ref itemType, itemOptions, ref itemKey, true);
 												object itemOriginal = itemValue;
 												if (itemResult.ShouldRead)
 												{
@@ -1177,64 +1177,64 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 														{
 															if (itemResult.IsLateReference)
 															{
-																if (af.WireType != global::AqlaSerializer.WireType.String)
+																if (reader.WireType != global::AqlaSerializer.WireType.String)
 																{
-																	af.ReadInt32();
+																	reader.ReadInt32();
 																	if ((object)file != null)
 																	{
-																		global::AqlaSerializer.ProtoReader.NoteObject(file, af);
-																		global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, af);
+																		global::AqlaSerializer.ProtoReader.NoteObject(file, reader);
+																		global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, reader);
 																	}
 																	else
 																	{
 																		global::FlightControl.Data.Database.SourceFile newFile = new global::FlightControl.Data.Database.SourceFile();
-																		global::AqlaSerializer.ProtoReader.NoteObject(newFile, af);
+																		global::AqlaSerializer.ProtoReader.NoteObject(newFile, reader);
 																		file = newFile;
-																		global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, af);
+																		global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, reader);
 																	}
 																}
 																else
 																{
-																	global::AqlaSerializer.SubItemToken lateToken = global::AqlaSerializer.ProtoReader.StartSubItem(af);
-																	if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, af))
+																	global::AqlaSerializer.SubItemToken lateToken = global::AqlaSerializer.ProtoReader.StartSubItem(reader);
+																	if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, reader))
 																	{
-																		global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, af);
+																		global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, reader);
 																	}
 																	else
 																	{
-																		af.ReadInt32();
-																		global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, af);
+																		reader.ReadInt32();
+																		global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, reader);
 																	}
 																	if ((object)file != null)
 																	{
-																		global::AqlaSerializer.ProtoReader.NoteObject(file, af);
-																		global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, af);
+																		global::AqlaSerializer.ProtoReader.NoteObject(file, reader);
+																		global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, reader);
 																	}
 																	else
 																	{
 																		global::FlightControl.Data.Database.SourceFile newFile = new global::FlightControl.Data.Database.SourceFile();
-																		global::AqlaSerializer.ProtoReader.NoteObject(newFile, af);
+																		global::AqlaSerializer.ProtoReader.NoteObject(newFile, reader);
 																		file = newFile;
-																		global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, af);
+																		global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, reader);
 																	}
 																}
 																itemValue = file;
 															}
 															else
 															{
-																file = Read(file, af);
+																file = Read(file, reader);
 																itemValue = file;
 															}
 														}
 														else
 														{
-															itemValue = global::AqlaSerializer.ProtoReader.ReadObject(itemValue, itemKey, af);
+															itemValue = global::AqlaSerializer.ProtoReader.ReadObject(itemValue, itemKey, reader);
 															file = (global::FlightControl.Data.Database.SourceFile)itemValue;
 														}
 													}
 													else if (itemResult.IsDynamic)
 													{
-														if (af.TryReadBuiltinType(ref itemValue, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(itemType), true))
+														if (reader.TryReadBuiltinType(ref itemValue, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(itemType), true))
 														{
 															itemOptions = ReferenceLateSetOptions;
 															file = (global::FlightControl.Data.Database.SourceFile)itemValue;
@@ -1246,45 +1246,45 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 													}
 													else if (itemResult.IsLateReference)
 													{
-														if (af.WireType != global::AqlaSerializer.WireType.String)
+														if (reader.WireType != global::AqlaSerializer.WireType.String)
 														{
-															af.ReadInt32();
+															reader.ReadInt32();
 															if ((object)file != null)
 															{
-																global::AqlaSerializer.ProtoReader.NoteObject(file, af);
-																global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, af);
+																global::AqlaSerializer.ProtoReader.NoteObject(file, reader);
+																global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, reader);
 															}
 															else
 															{
 																global::FlightControl.Data.Database.SourceFile newFile = new global::FlightControl.Data.Database.SourceFile();
-																global::AqlaSerializer.ProtoReader.NoteObject(newFile, af);
+																global::AqlaSerializer.ProtoReader.NoteObject(newFile, reader);
 																file = newFile;
-																global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, af);
+																global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, reader);
 															}
 														}
 														else
 														{
-															global::AqlaSerializer.SubItemToken lateToken = global::AqlaSerializer.ProtoReader.StartSubItem(af);
-															if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, af))
+															global::AqlaSerializer.SubItemToken lateToken = global::AqlaSerializer.ProtoReader.StartSubItem(reader);
+															if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, reader))
 															{
-																global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, af);
+																global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, reader);
 															}
 															else
 															{
-																af.ReadInt32();
-																global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, af);
+																reader.ReadInt32();
+																global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, reader);
 															}
 															if ((object)file != null)
 															{
-																global::AqlaSerializer.ProtoReader.NoteObject(file, af);
-																global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, af);
+																global::AqlaSerializer.ProtoReader.NoteObject(file, reader);
+																global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, reader);
 															}
 															else
 															{
 																global::FlightControl.Data.Database.SourceFile newFile = new global::FlightControl.Data.Database.SourceFile();
-																global::AqlaSerializer.ProtoReader.NoteObject(newFile, af);
+																global::AqlaSerializer.ProtoReader.NoteObject(newFile, reader);
 																file = newFile;
-																global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, af);
+																global::AqlaSerializer.ProtoReader.NoteLateReference(70, file, reader);
 															}
 														}
 														itemValue = file;
@@ -1294,7 +1294,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 														throw new global::AqlaSerializer.ProtoException("Dynamic type expected but no type info was read");
 													}
 												}
-												global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(itemValue, itemResult, af, itemOriginal, itemType, itemOptions);
+												global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(itemValue, itemResult, reader, itemOriginal, itemType, itemOptions);
 												if (!itemResult.ShouldRead)
 												{
 													file = (global::FlightControl.Data.Database.SourceFile)itemValue;
@@ -1302,14 +1302,14 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 											}
 											sourceFileList.Add(file);
 										}
-										while (af.TryReadFieldHeader(1));
+										while (reader.TryReadFieldHeader(1));
 									}
 								}
-								global::AqlaSerializer.ProtoReader.EndSubItem(filesToken, af);
+								global::AqlaSerializer.ProtoReader.EndSubItem(filesToken, reader);
 								filesValue = sourceFileList;
 							}
 						}
-						global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(filesValue, filesResult, af, filesOriginal, filesType, filesOptions);
+						global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(filesValue, filesResult, reader, filesOriginal, filesType, filesOptions);
 						if (!filesResult.ShouldRead)
 						{
 							sourceFileList = (List<global::FlightControl.Data.Database.SourceFile>)filesValue;
@@ -1317,32 +1317,32 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 					}
 					if (!object.ReferenceEquals(sourceFiles, sourceFileList))
 					{
-						ae.SourceFiles = sourceFileList;
+						instance.SourceFiles = sourceFileList;
 					}
 					break;
 				// Unknown field numbers are skipped so records written with newer fields still
 				// load. The instance is still created first, so the result is never null even if
 				// only unknown fields appear.
 				default:
-					if ((object)ae == null)
+					if ((object)instance == null)
 					{
 						global::FlightControl.Data.Database.Airspace newInstance15 = new global::FlightControl.Data.Database.Airspace();
-						global::AqlaSerializer.ProtoReader.NoteObject(newInstance15, af);
-						ae = newInstance15;
+						global::AqlaSerializer.ProtoReader.NoteObject(newInstance15, reader);
+						instance = newInstance15;
 					}
-					af.SkipField();
+					reader.SkipField();
 					break;
 			}
 		}
 		// This covers a message with no fields at all. The instance is created and noted here so
 		// callers always receive an object.
-		if ((object)ae == null)
+		if ((object)instance == null)
 		{
 			global::FlightControl.Data.Database.Airspace newInstance16 = new global::FlightControl.Data.Database.Airspace();
-			global::AqlaSerializer.ProtoReader.NoteObject(newInstance16, af);
-			ae = newInstance16;
+			global::AqlaSerializer.ProtoReader.NoteObject(newInstance16, reader);
+			instance = newInstance16;
 		}
-		global::AqlaSerializer.ProtoReader.EndSubItem(key, af);
-		return ae;
+		global::AqlaSerializer.ProtoReader.EndSubItem(key, reader);
+		return instance;
 	}
 }
