@@ -10,112 +10,112 @@ public sealed partial class FlightControlModel : TypeModel
     /// Writes a message kind as a varint. The wire numbers 0 to 15 follow the order of the checks
     /// below and must stay in step with the Read method for ComType.
     /// </summary>
-    private static void Write(ComType ae, ProtoWriter af)
+    private static void Write(ComType value, ProtoWriter dest)
     {
         // The header is completed as Variant before the value. The field number itself was begun
         // by the caller.
-        ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, af);
-        if (ae == ComType.Atc)
+        ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, dest);
+        if (value == ComType.Atc)
         {
             // For example, Atc goes out as the single byte 0, and Unknown goes out as 15.
-            ProtoWriter.WriteInt32(0, af);
+            ProtoWriter.WriteInt32(0, dest);
         }
         else
         {
-            if (ae == ComType.Pilot)
+            if (value == ComType.Pilot)
             {
-                ProtoWriter.WriteInt32(1, af);
+                ProtoWriter.WriteInt32(1, dest);
             }
             else
             {
-                if (ae == ComType.WindInfo)
+                if (value == ComType.WindInfo)
                 {
-                    ProtoWriter.WriteInt32(2, af);
+                    ProtoWriter.WriteInt32(2, dest);
                 }
                 else
                 {
-                    if (ae == ComType.Position)
+                    if (value == ComType.Position)
                     {
-                        ProtoWriter.WriteInt32(3, af);
+                        ProtoWriter.WriteInt32(3, dest);
                     }
                     else
                     {
-                        if (ae == ComType.LogOn)
+                        if (value == ComType.LogOn)
                         {
-                            ProtoWriter.WriteInt32(4, af);
+                            ProtoWriter.WriteInt32(4, dest);
                         }
                         else
                         {
-                            if (ae == ComType.LogOff)
+                            if (value == ComType.LogOff)
                             {
-                                ProtoWriter.WriteInt32(5, af);
+                                ProtoWriter.WriteInt32(5, dest);
                             }
                             else
                             {
-                                if (ae == ComType.Next)
+                                if (value == ComType.Next)
                                 {
-                                    ProtoWriter.WriteInt32(6, af);
+                                    ProtoWriter.WriteInt32(6, dest);
                                 }
                                 else
                                 {
-                                    if (ae == ComType.NextOk)
+                                    if (value == ComType.NextOk)
                                     {
-                                        ProtoWriter.WriteInt32(7, af);
+                                        ProtoWriter.WriteInt32(7, dest);
                                     }
                                     else
                                     {
-                                        if (ae == ComType.Node)
+                                        if (value == ComType.Node)
                                         {
-                                            ProtoWriter.WriteInt32(8, af);
+                                            ProtoWriter.WriteInt32(8, dest);
                                         }
                                         else
                                         {
-                                            if (ae == ComType.Ok)
+                                            if (value == ComType.Ok)
                                             {
-                                                ProtoWriter.WriteInt32(9, af);
+                                                ProtoWriter.WriteInt32(9, dest);
                                             }
                                             else
                                             {
-                                                if (ae == ComType.Time)
+                                                if (value == ComType.Time)
                                                 {
-                                                    ProtoWriter.WriteInt32(10, af);
+                                                    ProtoWriter.WriteInt32(10, dest);
                                                 }
                                                 else
                                                 {
-                                                    if (ae == ComType.Airport)
+                                                    if (value == ComType.Airport)
                                                     {
-                                                        ProtoWriter.WriteInt32(11, af);
+                                                        ProtoWriter.WriteInt32(11, dest);
                                                     }
                                                     else
                                                     {
-                                                        if (ae == ComType.Coordination)
+                                                        if (value == ComType.Coordination)
                                                         {
-                                                            ProtoWriter.WriteInt32(12, af);
+                                                            ProtoWriter.WriteInt32(12, dest);
                                                         }
                                                         else
                                                         {
-                                                            if (ae == ComType.Handover)
+                                                            if (value == ComType.Handover)
                                                             {
-                                                                ProtoWriter.WriteInt32(13, af);
+                                                                ProtoWriter.WriteInt32(13, dest);
                                                             }
                                                             else
                                                             {
-                                                                if (ae == ComType.Acknowledge)
+                                                                if (value == ComType.Acknowledge)
                                                                 {
-                                                                    ProtoWriter.WriteInt32(14, af);
+                                                                    ProtoWriter.WriteInt32(14, dest);
                                                                 }
                                                                 else
                                                                 {
-                                                                    if (ae == ComType.Unknown)
+                                                                    if (value == ComType.Unknown)
                                                                     {
-                                                                        ProtoWriter.WriteInt32(15, af);
+                                                                        ProtoWriter.WriteInt32(15, dest);
                                                                     }
                                                                     else
                                                                     {
                                                                         // A ComType value outside the sixteen mapped members
                                                                         // stops the write with an exception, so nothing
                                                                         // unreadable is emitted.
-                                                                        ProtoWriter.ThrowEnumException(af, ae);
+                                                                        ProtoWriter.ThrowEnumException(dest, value);
                                                                     }
                                                                 }
                                                             }
@@ -135,111 +135,111 @@ public sealed partial class FlightControlModel : TypeModel
     }
 
     /// <summary>
-    /// Turns a varint wire number back into a message kind. The ae argument is not used, and the
+    /// Turns a varint wire number back into a message kind. The value argument is not used, and the
     /// result depends only on the number that is read.
     /// </summary>
-    private static ComType Read(ComType ae, ProtoReader af)
+    private static ComType Read(ComType value, ProtoReader source)
     {
         // Starts at the default value. The result is assigned on every path that does not throw.
-        ComType ag = default (ComType);
+        ComType newValue = default (ComType);
         // Reads the raw number. It is mapped here, not cast, so the number on the wire stays
         // independent of the enum's own values.
-        int ah = af.ReadInt32();
-        if (ah == 0)
+        int wireValue = source.ReadInt32();
+        if (wireValue == 0)
         {
-            ag = ComType.Atc;
+            newValue = ComType.Atc;
         }
         else
         {
-            if (ah == 1)
+            if (wireValue == 1)
             {
-                ag = ComType.Pilot;
+                newValue = ComType.Pilot;
             }
             else
             {
-                if (ah == 2)
+                if (wireValue == 2)
                 {
-                    ag = ComType.WindInfo;
+                    newValue = ComType.WindInfo;
                 }
                 else
                 {
-                    if (ah == 3)
+                    if (wireValue == 3)
                     {
-                        ag = ComType.Position;
+                        newValue = ComType.Position;
                     }
                     else
                     {
-                        if (ah == 4)
+                        if (wireValue == 4)
                         {
-                            ag = ComType.LogOn;
+                            newValue = ComType.LogOn;
                         }
                         else
                         {
-                            if (ah == 5)
+                            if (wireValue == 5)
                             {
-                                ag = ComType.LogOff;
+                                newValue = ComType.LogOff;
                             }
                             else
                             {
-                                if (ah == 6)
+                                if (wireValue == 6)
                                 {
-                                    ag = ComType.Next;
+                                    newValue = ComType.Next;
                                 }
                                 else
                                 {
-                                    if (ah == 7)
+                                    if (wireValue == 7)
                                     {
-                                        ag = ComType.NextOk;
+                                        newValue = ComType.NextOk;
                                     }
                                     else
                                     {
-                                        if (ah == 8)
+                                        if (wireValue == 8)
                                         {
-                                            ag = ComType.Node;
+                                            newValue = ComType.Node;
                                         }
                                         else
                                         {
-                                            if (ah == 9)
+                                            if (wireValue == 9)
                                             {
-                                                ag = ComType.Ok;
+                                                newValue = ComType.Ok;
                                             }
                                             else
                                             {
-                                                if (ah == 10)
+                                                if (wireValue == 10)
                                                 {
-                                                    ag = ComType.Time;
+                                                    newValue = ComType.Time;
                                                 }
                                                 else
                                                 {
-                                                    if (ah == 11)
+                                                    if (wireValue == 11)
                                                     {
-                                                        ag = ComType.Airport;
+                                                        newValue = ComType.Airport;
                                                     }
                                                     else
                                                     {
-                                                        if (ah == 12)
+                                                        if (wireValue == 12)
                                                         {
-                                                            ag = ComType.Coordination;
+                                                            newValue = ComType.Coordination;
                                                         }
                                                         else
                                                         {
-                                                            if (ah == 13)
+                                                            if (wireValue == 13)
                                                             {
-                                                                ag = ComType.Handover;
+                                                                newValue = ComType.Handover;
                                                             }
                                                             else
                                                             {
-                                                                if (ah == 14)
+                                                                if (wireValue == 14)
                                                                 {
-                                                                    ag = ComType.Acknowledge;
+                                                                    newValue = ComType.Acknowledge;
                                                                 }
                                                                 else
                                                                 {
-                                                                    if (ah == 15)
+                                                                    if (wireValue == 15)
                                                                     {
                                                                         // Unknown is a real wire value (15). It is not what
                                                                         // unmapped numbers fall back to.
-                                                                        ag = ComType.Unknown;
+                                                                        newValue = ComType.Unknown;
                                                                     }
                                                                     else
                                                                     {
@@ -247,7 +247,7 @@ public sealed partial class FlightControlModel : TypeModel
                                                                         // so a stream from a newer writer with extra kinds
                                                                         // fails here instead of producing an undefined
                                                                         // value.
-                                                                        af.ThrowEnumException(typeof (ComType), ah);
+                                                                        source.ThrowEnumException(typeof (ComType), wireValue);
                                                                     }
                                                                 }
                                                             }
@@ -265,7 +265,7 @@ public sealed partial class FlightControlModel : TypeModel
             }
         }
         // The value is returned only after a valid match, because all other paths throw above.
-        return ag;
+        return newValue;
     }
 
     /// <summary>
@@ -273,111 +273,111 @@ public sealed partial class FlightControlModel : TypeModel
     /// (3), path kind (4) and taxiway name (5). Fields 3 and 4 are left out when they hold their
     /// default value.
     /// </summary>
-    private static void Write(TaxiPath ae, ProtoWriter af)
+    private static void Write(TaxiPath value, ProtoWriter dest)
     {
-        // ai and aj are shared by all three reference fields below, and the helper sets them anew
-        // on each call. ai tells whether the object still has to be written in full.
-        bool ai = default (bool);
-        int aj = default (int);
+        // shouldWrite and key are shared by all three reference fields below, and the helper sets them anew
+        // on each call. shouldWrite tells whether the object still has to be written in full.
+        bool shouldWrite = default (bool);
+        int key = default (int);
         // Opens the record for this path. Every field below is nested inside it until the
         // EndSubItem call at the end, so the start and end calls must stay paired.
-        SubItemToken ag = ProtoWriter.StartSubItem(ae, true, af);
+        SubItemToken token = ProtoWriter.StartSubItem(value, true, dest);
         // Only the exact TaxiPath type is accepted. A derived instance fails here instead of
         // losing its extra data without notice.
-        if (ae.GetType() != typeof (TaxiPath))
+        if (value.GetType() != typeof (TaxiPath))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof (TaxiPath), ae.GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof (TaxiPath), value.GetType());
         }
         // Field 1 is begun before the null check, because both branches need the header in place
         // to complete it.
-        ProtoWriter.WriteFieldHeaderBegin(1, af);
-        TaxiPoint ah = ae.TaxiPointStart;
-        SubItemToken ak;
-        if (ah == null)
+        ProtoWriter.WriteFieldHeaderBegin(1, dest);
+        TaxiPoint taxiPoint = value.TaxiPointStart;
+        SubItemToken netObjectToken;
+        if (taxiPoint == null)
         {
             // A missing start point is marked with the Null wire type, so the reader can tell null
             // apart from an absent field.
-            ProtoWriter.WriteFieldHeaderComplete(WireType.Null, af);
+            ProtoWriter.WriteFieldHeaderComplete(WireType.Null, dest);
         }
         else
         {
             // Endpoints are written by reference. A point already seen earlier in this stream is
-            // stored as a back-reference only, and ai comes back false, so shared points are
+            // stored as a back-reference only, and shouldWrite comes back false, so shared points are
             // written once.
-            ak = NetObjectHelpers.WriteNetObject_Start(ah, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out aj, out ai);
+            netObjectToken = NetObjectHelpers.WriteNetObject_Start(taxiPoint, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out key, out shouldWrite);
             // The body is written only the first time a point appears. On later appearances the
             // reference alone is enough for the reader to resolve the same instance.
-            if (ai)
+            if (shouldWrite)
             {
-                Write(ah, af);
+                Write(taxiPoint, dest);
             }
             // Closes the sub-item opened by WriteNetObject_Start. This must happen whether or not
             // the body was written, or the nesting gets out of step.
-            ProtoWriter.EndSubItem(ak, af);
+            ProtoWriter.EndSubItem(netObjectToken, dest);
         }
         // Field 2 holds the end point and is written the same way as field 1.
-        ProtoWriter.WriteFieldHeaderBegin(2, af);
-        // The ah variable is reused for the end point. The start point is fully written by now, so
+        ProtoWriter.WriteFieldHeaderBegin(2, dest);
+        // The taxiPoint variable is reused for the end point. The start point is fully written by now, so
         // reusing it is harmless.
-        ah = ae.TaxiPointEnd;
-        if (ah == null)
+        taxiPoint = value.TaxiPointEnd;
+        if (taxiPoint == null)
         {
             // A null end point is marked the same way as a null start point.
-            ProtoWriter.WriteFieldHeaderComplete(WireType.Null, af);
+            ProtoWriter.WriteFieldHeaderComplete(WireType.Null, dest);
         }
         else
         {
             // Uses the same reference handling as the start point. A path whose start and end are
             // the same object writes the point once and a back-reference for the second.
-            ak = NetObjectHelpers.WriteNetObject_Start(ah, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out aj, out ai);
-            if (ai)
+            netObjectToken = NetObjectHelpers.WriteNetObject_Start(taxiPoint, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out key, out shouldWrite);
+            if (shouldWrite)
             {
-                Write(ah, af);
+                Write(taxiPoint, dest);
             }
-            ProtoWriter.EndSubItem(ak, af);
+            ProtoWriter.EndSubItem(netObjectToken, dest);
         }
         // Field 3 is begun here. Whether it is completed or cancelled depends on the surface
         // value.
-        ProtoWriter.WriteFieldHeaderBegin(3, af);
-        SurfaceType ao = ae.Surface;
-        SurfaceType al;
+        ProtoWriter.WriteFieldHeaderBegin(3, dest);
+        SurfaceType surface = value.Surface;
+        SurfaceType surfaceValue;
         // Tarmac is the default surface, so it is not written at all. A reader that finds no
         // field 3 has to fall back to Tarmac, so the default must stay the same on both sides.
-        if (ao != SurfaceType.Tarmac)
+        if (surface != SurfaceType.Tarmac)
         {
             // Surface values are written as varints. For example, Ramp goes out as 1 and ParkLotLane
             // as 16.
-            ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, af);
-            al = ao;
+            ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, dest);
+            surfaceValue = surface;
             // This branch can never be true, because Tarmac was filtered out above. It stays so
             // the list matches the full enum mapping; removing it has no effect on the output.
-            if (al == SurfaceType.Tarmac)
+            if (surfaceValue == SurfaceType.Tarmac)
             {
-                ProtoWriter.WriteInt32(0, af);
+                ProtoWriter.WriteInt32(0, dest);
             }
             else
             {
-                if (al == SurfaceType.Ramp)
+                if (surfaceValue == SurfaceType.Ramp)
                 {
-                    ProtoWriter.WriteInt32(1, af);
+                    ProtoWriter.WriteInt32(1, dest);
                 }
                 else
                 {
-                    if (al == SurfaceType.Cinder)
+                    if (surfaceValue == SurfaceType.Cinder)
                     {
-                        ProtoWriter.WriteInt32(2, af);
+                        ProtoWriter.WriteInt32(2, dest);
                     }
                     else
                     {
-                        if (al == SurfaceType.Dock)
+                        if (surfaceValue == SurfaceType.Dock)
                         {
-                            ProtoWriter.WriteInt32(3, af);
+                            ProtoWriter.WriteInt32(3, dest);
                         }
                         else
                         {
-                            if (al == SurfaceType.Runway)
+                            if (surfaceValue == SurfaceType.Runway)
                             {
-                                ProtoWriter.WriteInt32(4, af);
+                                ProtoWriter.WriteInt32(4, dest);
                             }
                             else
                             {
@@ -385,93 +385,93 @@ public sealed partial class FlightControlModel : TypeModel
                                 // below. The numbers are part of the stored format, so new surface
                                 // members must not reuse them without a matching change in every
                                 // reader.
-                                if (al == SurfaceType.Taxiway)
+                                if (surfaceValue == SurfaceType.Taxiway)
                                 {
-                                    ProtoWriter.WriteInt32(7, af);
+                                    ProtoWriter.WriteInt32(7, dest);
                                 }
                                 else
                                 {
-                                    if (al == SurfaceType.ILS)
+                                    if (surfaceValue == SurfaceType.ILS)
                                     {
-                                        ProtoWriter.WriteInt32(8, af);
+                                        ProtoWriter.WriteInt32(8, dest);
                                     }
                                     else
                                     {
-                                        if (al == SurfaceType.VOR)
+                                        if (surfaceValue == SurfaceType.VOR)
                                         {
-                                            ProtoWriter.WriteInt32(9, af);
+                                            ProtoWriter.WriteInt32(9, dest);
                                         }
                                         else
                                         {
-                                            if (al == SurfaceType.FarkParklot)
+                                            if (surfaceValue == SurfaceType.FarkParklot)
                                             {
-                                                ProtoWriter.WriteInt32(12, af);
+                                                ProtoWriter.WriteInt32(12, dest);
                                             }
                                             else
                                             {
-                                                if (al == SurfaceType.RescueService)
+                                                if (surfaceValue == SurfaceType.RescueService)
                                                 {
-                                                    ProtoWriter.WriteInt32(13, af);
+                                                    ProtoWriter.WriteInt32(13, dest);
                                                 }
                                                 else
                                                 {
-                                                    if (al == SurfaceType.OutsideImport)
+                                                    if (surfaceValue == SurfaceType.OutsideImport)
                                                     {
-                                                        ProtoWriter.WriteInt32(14, af);
+                                                        ProtoWriter.WriteInt32(14, dest);
                                                     }
                                                     else
                                                     {
-                                                        if (al == SurfaceType.Fenceline)
+                                                        if (surfaceValue == SurfaceType.Fenceline)
                                                         {
-                                                            ProtoWriter.WriteInt32(15, af);
+                                                            ProtoWriter.WriteInt32(15, dest);
                                                         }
                                                         else
                                                         {
-                                                            if (al == SurfaceType.ParkLotLane)
+                                                            if (surfaceValue == SurfaceType.ParkLotLane)
                                                             {
-                                                                ProtoWriter.WriteInt32(16, af);
+                                                                ProtoWriter.WriteInt32(16, dest);
                                                             }
                                                             else
                                                             {
-                                                                if (al == SurfaceType.TreeLine)
+                                                                if (surfaceValue == SurfaceType.TreeLine)
                                                                 {
-                                                                    ProtoWriter.WriteInt32(17, af);
+                                                                    ProtoWriter.WriteInt32(17, dest);
                                                                 }
                                                                 else
                                                                 {
-                                                                    if (al == SurfaceType.Guildline)
+                                                                    if (surfaceValue == SurfaceType.Guildline)
                                                                     {
-                                                                        ProtoWriter.WriteInt32(18, af);
+                                                                        ProtoWriter.WriteInt32(18, dest);
                                                                     }
                                                                     else
                                                                     {
-                                                                        if (al == SurfaceType.LightingPole)
+                                                                        if (surfaceValue == SurfaceType.LightingPole)
                                                                         {
-                                                                            ProtoWriter.WriteInt32(19, af);
+                                                                            ProtoWriter.WriteInt32(19, dest);
                                                                         }
                                                                         else
                                                                         {
-                                                                            if (al == SurfaceType.TurnLane)
+                                                                            if (surfaceValue == SurfaceType.TurnLane)
                                                                             {
-                                                                                ProtoWriter.WriteInt32(20, af);
+                                                                                ProtoWriter.WriteInt32(20, dest);
                                                                             }
                                                                             else
                                                                             {
-                                                                                if (al == SurfaceType.Pavement)
+                                                                                if (surfaceValue == SurfaceType.Pavement)
                                                                                 {
-                                                                                    ProtoWriter.WriteInt32(21, af);
+                                                                                    ProtoWriter.WriteInt32(21, dest);
                                                                                 }
                                                                                 else
                                                                                 {
-                                                                                    if (al == SurfaceType.AirControlTower)
+                                                                                    if (surfaceValue == SurfaceType.AirControlTower)
                                                                                     {
-                                                                                        ProtoWriter.WriteInt32(22, af);
+                                                                                        ProtoWriter.WriteInt32(22, dest);
                                                                                     }
                                                                                     else
                                                                                     {
-                                                                                        if (al == SurfaceType.AirBuilding)
+                                                                                        if (surfaceValue == SurfaceType.AirBuilding)
                                                                                         {
-                                                                                            ProtoWriter.WriteInt32(23, af);
+                                                                                            ProtoWriter.WriteInt32(23, dest);
                                                                                         }
                                                                                         else
                                                                                         {
@@ -479,22 +479,22 @@ public sealed partial class FlightControlModel : TypeModel
                                                                                             // not by a named member. Values stored as 254 or 255
                                                                                             // still round-trip even though no named member is
                                                                                             // used for them here.
-                                                                                            if ((int) al == 254)
+                                                                                            if ((int) surfaceValue == 254)
                                                                                             {
-                                                                                                ProtoWriter.WriteInt32(254, af);
+                                                                                                ProtoWriter.WriteInt32(254, dest);
                                                                                             }
                                                                                             else
                                                                                             {
-                                                                                                if ((int) al == 255)
+                                                                                                if ((int) surfaceValue == 255)
                                                                                                 {
-                                                                                                    ProtoWriter.WriteInt32(255, af);
+                                                                                                    ProtoWriter.WriteInt32(255, dest);
                                                                                                 }
                                                                                                 else
                                                                                                 {
                                                                                                     // Any surface value that is not in the list stops
                                                                                                     // the whole write with an exception, rather than
                                                                                                     // storing an unknown number.
-                                                                                                    ProtoWriter.ThrowEnumException(af, al);
+                                                                                                    ProtoWriter.ThrowEnumException(dest, surfaceValue);
                                                                                                 }
                                                                                             }
                                                                                         }
@@ -522,68 +522,68 @@ public sealed partial class FlightControlModel : TypeModel
         {
             // Cancels the field header begun above, so nothing for field 3 goes out. A record with
             // a Tarmac surface carries no surface bytes.
-            ProtoWriter.WriteFieldHeaderCancelBegin(af);
+            ProtoWriter.WriteFieldHeaderCancelBegin(dest);
         }
         // Field 4 follows the same begin-then-cancel pattern as the surface.
-        ProtoWriter.WriteFieldHeaderBegin(4, af);
-        TaxiPath.PathType ap = ae.Type;
-        TaxiPath.PathType am;
+        ProtoWriter.WriteFieldHeaderBegin(4, dest);
+        TaxiPath.PathType pathType = value.Type;
+        TaxiPath.PathType pathTypeValue;
         // Departure is the default path kind and is skipped the same way as the Tarmac surface. A
         // missing field 4 must be read back as Departure.
-        if (ap != TaxiPath.PathType.Departure)
+        if (pathType != TaxiPath.PathType.Departure)
         {
             // Path kinds are written as varints from 1 (DepartureArrival) to 6 (ArrivalHubCheckIn), since 0 is
             // never emitted.
-            ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, af);
-            am = ap;
+            ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, dest);
+            pathTypeValue = pathType;
             // This branch cannot be reached, because Departure was filtered out above. It keeps the
             // mapping complete.
-            if (am == TaxiPath.PathType.Departure)
+            if (pathTypeValue == TaxiPath.PathType.Departure)
             {
-                ProtoWriter.WriteInt32(0, af);
+                ProtoWriter.WriteInt32(0, dest);
             }
             else
             {
-                if (am == TaxiPath.PathType.DepartureArrival)
+                if (pathTypeValue == TaxiPath.PathType.DepartureArrival)
                 {
-                    ProtoWriter.WriteInt32(1, af);
+                    ProtoWriter.WriteInt32(1, dest);
                 }
                 else
                 {
-                    if (am == TaxiPath.PathType.EntExitBus)
+                    if (pathTypeValue == TaxiPath.PathType.EntExitBus)
                     {
-                        ProtoWriter.WriteInt32(2, af);
+                        ProtoWriter.WriteInt32(2, dest);
                     }
                     else
                     {
-                        if (am == TaxiPath.PathType.IceStack)
+                        if (pathTypeValue == TaxiPath.PathType.IceStack)
                         {
-                            ProtoWriter.WriteInt32(3, af);
+                            ProtoWriter.WriteInt32(3, dest);
                         }
                         else
                         {
-                            if (am == TaxiPath.PathType.IceStackToGate)
+                            if (pathTypeValue == TaxiPath.PathType.IceStackToGate)
                             {
-                                ProtoWriter.WriteInt32(4, af);
+                                ProtoWriter.WriteInt32(4, dest);
                             }
                             else
                             {
-                                if (am == TaxiPath.PathType.MainRouteChekInGate)
+                                if (pathTypeValue == TaxiPath.PathType.MainRouteChekInGate)
                                 {
-                                    ProtoWriter.WriteInt32(5, af);
+                                    ProtoWriter.WriteInt32(5, dest);
                                 }
                                 else
                                 {
-                                    if (am == TaxiPath.PathType.ArrivalHubCheckIn)
+                                    if (pathTypeValue == TaxiPath.PathType.ArrivalHubCheckIn)
                                     {
-                                        ProtoWriter.WriteInt32(6, af);
+                                        ProtoWriter.WriteInt32(6, dest);
                                     }
                                     else
                                     {
                                         // A path kind that is not mapped stops the write with an
                                         // exception, so new PathType members need a wire number
                                         // added here and in the reader.
-                                        ProtoWriter.ThrowEnumException(af, am);
+                                        ProtoWriter.ThrowEnumException(dest, pathTypeValue);
                                     }
                                 }
                             }
@@ -596,63 +596,63 @@ public sealed partial class FlightControlModel : TypeModel
         {
             // Field 4 is dropped for Departure paths, so the stream holds no path-kind bytes for
             // them.
-            ProtoWriter.WriteFieldHeaderCancelBegin(af);
+            ProtoWriter.WriteFieldHeaderCancelBegin(dest);
         }
         // Field 5 holds the taxiway name and is always written, as either a reference or an
         // explicit null.
-        ProtoWriter.WriteFieldHeaderBegin(5, af);
-        TaxiName an = ae.TaxiName;
-        if (an == null)
+        ProtoWriter.WriteFieldHeaderBegin(5, dest);
+        TaxiName taxiName = value.TaxiName;
+        if (taxiName == null)
         {
             // A null name is written explicitly as Null and is not omitted.
-            ProtoWriter.WriteFieldHeaderComplete(WireType.Null, af);
+            ProtoWriter.WriteFieldHeaderComplete(WireType.Null, dest);
         }
         else
         {
             // The taxiway name is also stored by reference. Paths in the same stream that share
             // one TaxiName instance write its body only once.
-            ak = NetObjectHelpers.WriteNetObject_Start(an, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out aj, out ai);
-            if (ai)
+            netObjectToken = NetObjectHelpers.WriteNetObject_Start(taxiName, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out key, out shouldWrite);
+            if (shouldWrite)
             {
-                Write(an, af);
+                Write(taxiName, dest);
             }
-            ProtoWriter.EndSubItem(ak, af);
+            ProtoWriter.EndSubItem(netObjectToken, dest);
         }
         // Closes the outer record opened at the top. It must come after every field.
-        ProtoWriter.EndSubItem(ag, af);
+        ProtoWriter.EndSubItem(token, dest);
     }
 
     /// <summary>
     /// Reads what Write(TaxiPath) writes; the body of ReadRoot(TaxiPath) without the root frame. The
     /// path is created and noted on the first field, so the points read after it can refer back.
     /// </summary>
-    private static TaxiPath Read(TaxiPath ae, ProtoReader af)
+    private static TaxiPath Read(TaxiPath value, ProtoReader source)
     {
-        SubItemToken ag = ProtoReader.StartSubItem(af);
+        SubItemToken token = ProtoReader.StartSubItem(source);
         int fieldNumber;
-        while ((fieldNumber = af.ReadFieldHeader()) > 0)
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            if (ae == null)
+            if (value == null)
             {
-                ae = new TaxiPath();
-                ProtoReader.NoteObject(ae, af);
+                value = new TaxiPath();
+                ProtoReader.NoteObject(value, source);
             }
             switch (fieldNumber)
             {
-                case 1: ae.TaxiPointStart = ReadNetItem(ae.TaxiPointStart, af, 51, Read); break;
-                case 2: ae.TaxiPointEnd = ReadNetItem(ae.TaxiPointEnd, af, 51, Read); break;
-                case 3: ae.Surface = Read(ae.Surface, af); break;
-                case 4: ae.Type = Read(ae.Type, af); break;
-                case 5: ae.TaxiName = ReadNetItem(ae.TaxiName, af, 53, Read); break;
-                default: af.SkipField(); break;
+                case 1: value.TaxiPointStart = ReadNetItem(value.TaxiPointStart, source, 51, Read); break;
+                case 2: value.TaxiPointEnd = ReadNetItem(value.TaxiPointEnd, source, 51, Read); break;
+                case 3: value.Surface = Read(value.Surface, source); break;
+                case 4: value.Type = Read(value.Type, source); break;
+                case 5: value.TaxiName = ReadNetItem(value.TaxiName, source, 53, Read); break;
+                default: source.SkipField(); break;
             }
         }
-        if (ae == null)
+        if (value == null)
         {
-            ae = new TaxiPath();
-            ProtoReader.NoteObject(ae, af);
+            value = new TaxiPath();
+            ProtoReader.NoteObject(value, source);
         }
-        ProtoReader.EndSubItem(ag, af);
-        return ae;
+        ProtoReader.EndSubItem(token, source);
+        return value;
     }
 }
