@@ -4,507 +4,507 @@ using AqlaSerializer.Meta;
 
     public sealed partial class FlightControlModel : TypeModel
     {
-        private static void Write(global::FlightControl.Data.Database.Airway ae, ProtoWriter af)
+        private static void Write(global::FlightControl.Data.Database.Airway value, ProtoWriter writer)
         {
-            global::AqlaSerializer.SubItemToken ag = global::AqlaSerializer.ProtoWriter.StartSubItem(ae, true, af);
+            global::AqlaSerializer.SubItemToken token = global::AqlaSerializer.ProtoWriter.StartSubItem(value, true, writer);
             // Only exact Airway instances are written; a subclass instance throws because this
             // model has no subtype fields to record the extra type.
-            if (ae.GetType() != typeof(global::FlightControl.Data.Database.Airway))
-                global::AqlaSerializer.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::FlightControl.Data.Database.Airway), ae.GetType());
-            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(1, af);
-            System.String ah = ae.Name;
+            if (value.GetType() != typeof(global::FlightControl.Data.Database.Airway))
+                global::AqlaSerializer.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::FlightControl.Data.Database.Airway), value.GetType());
+            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(1, writer);
+            System.String name = value.Name;
             // A null Name is written as an explicit Null wire type rather than omitted, so reading
             // sets Name back to null over any constructor value.
-            if (ah == null)
-                global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(global::AqlaSerializer.WireType.Null, af);
+            if (name == null)
+                global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(global::AqlaSerializer.WireType.Null, writer);
             else
             {
-                int ai = 0;
-                bool aj;
-                global::AqlaSerializer.SubItemToken ak =
-                    global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(ah, af, global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet,
-                        out ai, out aj);
+                int typeKey = 0;
+                bool shouldWrite;
+                global::AqlaSerializer.SubItemToken objectToken =
+                    global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(name, writer, global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet,
+                        out typeKey, out shouldWrite);
                 // Strings are also tracked as references with LateSet; when the same string was
-                // already written, aj is false and only the reference goes out, so the text body
+                // already written, shouldWrite is false and only the reference goes out, so the text body
                 // is written once per stream.
-                if (aj)
+                if (shouldWrite)
                 {
-                    global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(global::AqlaSerializer.WireType.String, af);
-                    global::AqlaSerializer.ProtoWriter.WriteString(ah, af);
+                    global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(global::AqlaSerializer.WireType.String, writer);
+                    global::AqlaSerializer.ProtoWriter.WriteString(name, writer);
                 }
-                global::AqlaSerializer.ProtoWriter.EndSubItem(ak, af);
+                global::AqlaSerializer.ProtoWriter.EndSubItem(objectToken, writer);
             }
-            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(2, af);
-            global::FlightControl.Data.Database.Airway.AirwayType ap = ae.Type;
+            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(2, writer);
+            global::FlightControl.Data.Database.Airway.AirwayType airwayType = value.Type;
             // A default Type is not written at all, so a reader leaves the property at whatever
             // the Airway constructor sets; that constructor value must equal the enum default for
             // round-trips to hold.
-            if (ap != default(global::FlightControl.Data.Database.Airway.AirwayType))
+            if (airwayType != default(global::FlightControl.Data.Database.Airway.AirwayType))
             {
-                global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(global::AqlaSerializer.WireType.Variant, af);
+                global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(global::AqlaSerializer.WireType.Variant, writer);
                 // Wire numbers are fixed per member (Hi 0, Lo 1, LoHi 2, Navigation 3) and are
                 // independent of the enum's numeric values; reordering the enum does not change
                 // the format, but these cases and the readers must stay in step.
-                switch (ap)
+                switch (airwayType)
                 {
                     case global::FlightControl.Data.Database.Airway.AirwayType.Hi:
-                        global::AqlaSerializer.ProtoWriter.WriteInt32(0, af);
+                        global::AqlaSerializer.ProtoWriter.WriteInt32(0, writer);
                         break;
                     case global::FlightControl.Data.Database.Airway.AirwayType.Lo:
-                        global::AqlaSerializer.ProtoWriter.WriteInt32(1, af);
+                        global::AqlaSerializer.ProtoWriter.WriteInt32(1, writer);
                         break;
                     case global::FlightControl.Data.Database.Airway.AirwayType.LoHi:
-                        global::AqlaSerializer.ProtoWriter.WriteInt32(2, af);
+                        global::AqlaSerializer.ProtoWriter.WriteInt32(2, writer);
                         break;
                     case global::FlightControl.Data.Database.Airway.AirwayType.Navigation:
-                        global::AqlaSerializer.ProtoWriter.WriteInt32(3, af);
+                        global::AqlaSerializer.ProtoWriter.WriteInt32(3, writer);
                         break;
                     default:
                         // A value outside the four named members, for example a cast integer,
                         // throws rather than writing an unknown number.
-                        global::AqlaSerializer.ProtoWriter.ThrowEnumException(af, ap);
+                        global::AqlaSerializer.ProtoWriter.ThrowEnumException(writer, airwayType);
                         break;
                 }
             }
             else
-                global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCancelBegin(af);
-            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(3, af);
-            float aq = ae.AltitudeMin;
+                global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCancelBegin(writer);
+            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(3, writer);
+            float altitudeMin = value.AltitudeMin;
             // Zero altitudes are omitted; an absent field leaves the reader's value at the
             // constructor default, so 0 survives a round-trip only if the constructor leaves it at
             // 0. NaN is not equal to 0 and is always written.
-            if (aq != 0f)
+            if (altitudeMin != 0f)
             {
-                global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(global::AqlaSerializer.WireType.Fixed32, af);
-                global::AqlaSerializer.ProtoWriter.WriteSingle(aq, af);
+                global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(global::AqlaSerializer.WireType.Fixed32, writer);
+                global::AqlaSerializer.ProtoWriter.WriteSingle(altitudeMin, writer);
             }
             else
-                global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCancelBegin(af);
-            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(4, af);
-            float ar = ae.AltitudeMax;
-            if (ar != 0f)
+                global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCancelBegin(writer);
+            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(4, writer);
+            float altitudeMax = value.AltitudeMax;
+            if (altitudeMax != 0f)
             {
-                global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(global::AqlaSerializer.WireType.Fixed32, af);
-                global::AqlaSerializer.ProtoWriter.WriteSingle(ar, af);
+                global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(global::AqlaSerializer.WireType.Fixed32, writer);
+                global::AqlaSerializer.ProtoWriter.WriteSingle(altitudeMax, writer);
             }
             else
-                global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCancelBegin(af);
-            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(5, af);
-            global::FlightControl.Data.Database.Waypoint am = ae.PreviousWaypoint;
+                global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCancelBegin(writer);
+            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(5, writer);
+            global::FlightControl.Data.Database.Waypoint waypoint = value.PreviousWaypoint;
             // A null waypoint is written as an explicit Null so the reader clears the property
             // instead of keeping a prior value.
-            if (am == null)
-                global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(global::AqlaSerializer.WireType.Null, af);
+            if (waypoint == null)
+                global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(global::AqlaSerializer.WireType.Null, writer);
             else
             {
-                int ai = 0;
-                global::AqlaSerializer.BclHelpers.NetObjectOptions an;
+                int typeKey = 0;
+                global::AqlaSerializer.BclHelpers.NetObjectOptions options;
                 // Near half the recursion depth limit, the waypoint is written as a late reference
                 // instead of inline, so deep chains of waypoints linking to further waypoints do
                 // not overflow the writer's depth limit; the body is emitted later through the
                 // late-reference queue.
-                if (!global::AqlaSerializer.ProtoWriter.CheckIsOnHalfToRecursionDepthLimit(af))
-                    an = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor;
+                if (!global::AqlaSerializer.ProtoWriter.CheckIsOnHalfToRecursionDepthLimit(writer))
+                    options = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor;
                 else
-                    an = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.WriteAsLateReference;
-                bool ao;
-                global::AqlaSerializer.SubItemToken ak =
-                    global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(am, af, an, out ai, out ao);
+                    options = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.WriteAsLateReference;
+                bool shouldWrite;
+                global::AqlaSerializer.SubItemToken objectToken =
+                    global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(waypoint, writer, options, out typeKey, out shouldWrite);
                 // WriteNetObject_Start reports false when the waypoint was already written in this
                 // stream, so only a back-reference is emitted and shared waypoints come back as
                 // one shared instance.
-                if (ao)
+                if (shouldWrite)
                 {
                     // The options are compared by exact value, so this test and the assignment
                     // above must use the same flag set; adding a flag to one and not the other
                     // would send every waypoint down the inline branch.
-                    if (an == (global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.WriteAsLateReference))
+                    if (options == (global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.WriteAsLateReference))
                     {
                         // A late reference writes only a zero Variant placeholder here and
                         // registers the object under key 43; the reader matches this shape in its
                         // IsLateReference branches and must stay in step with it.
-                        global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(global::AqlaSerializer.WireType.Variant, af);
-                        global::AqlaSerializer.ProtoWriter.WriteInt32(0, af);
-                        global::AqlaSerializer.ProtoWriter.NoteLateReference(43, am, af);
+                        global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(global::AqlaSerializer.WireType.Variant, writer);
+                        global::AqlaSerializer.ProtoWriter.WriteInt32(0, writer);
+                        global::AqlaSerializer.ProtoWriter.NoteLateReference(43, waypoint, writer);
                     }
                     else
-                        Write((global::FlightControl.Data.Database.IDatabase) am, af);
+                        Write((global::FlightControl.Data.Database.IDatabase) waypoint, writer);
                 }
-                global::AqlaSerializer.ProtoWriter.EndSubItem(ak, af);
+                global::AqlaSerializer.ProtoWriter.EndSubItem(objectToken, writer);
             }
-            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(6, af);
-            am = ae.NextWaypoint;
-            if (am == null)
-                global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(global::AqlaSerializer.WireType.Null, af);
+            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(6, writer);
+            waypoint = value.NextWaypoint;
+            if (waypoint == null)
+                global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(global::AqlaSerializer.WireType.Null, writer);
             else
             {
-                int ai = 0;
-                global::AqlaSerializer.BclHelpers.NetObjectOptions an;
-                if (!global::AqlaSerializer.ProtoWriter.CheckIsOnHalfToRecursionDepthLimit(af))
-                    an = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor;
+                int typeKey = 0;
+                global::AqlaSerializer.BclHelpers.NetObjectOptions options;
+                if (!global::AqlaSerializer.ProtoWriter.CheckIsOnHalfToRecursionDepthLimit(writer))
+                    options = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor;
                 else
-                    an = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.WriteAsLateReference;
-                bool ao;
-                global::AqlaSerializer.SubItemToken ak =
-                    global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(am, af, an, out ai, out ao);
-                if (ao)
+                    options = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.WriteAsLateReference;
+                bool shouldWrite;
+                global::AqlaSerializer.SubItemToken objectToken =
+                    global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(waypoint, writer, options, out typeKey, out shouldWrite);
+                if (shouldWrite)
                 {
-                    if (an == (global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.WriteAsLateReference))
+                    if (options == (global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.WriteAsLateReference))
                     {
-                        global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(global::AqlaSerializer.WireType.Variant, af);
-                        global::AqlaSerializer.ProtoWriter.WriteInt32(0, af);
-                        global::AqlaSerializer.ProtoWriter.NoteLateReference(43, am, af);
+                        global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(global::AqlaSerializer.WireType.Variant, writer);
+                        global::AqlaSerializer.ProtoWriter.WriteInt32(0, writer);
+                        global::AqlaSerializer.ProtoWriter.NoteLateReference(43, waypoint, writer);
                     }
                     else
-                        Write((global::FlightControl.Data.Database.IDatabase) am, af);
+                        Write((global::FlightControl.Data.Database.IDatabase) waypoint, writer);
                 }
-                global::AqlaSerializer.ProtoWriter.EndSubItem(ak, af);
+                global::AqlaSerializer.ProtoWriter.EndSubItem(objectToken, writer);
             }
             // Closing the outer sub-item fixes the length of the whole airway record; every field
             // must be written before this call.
-            global::AqlaSerializer.ProtoWriter.EndSubItem(ag, af);
+            global::AqlaSerializer.ProtoWriter.EndSubItem(token, writer);
         }
 
-        private static global::FlightControl.Data.Database.Airway Read(global::FlightControl.Data.Database.Airway ae, ProtoReader af)
+        private static global::FlightControl.Data.Database.Airway Read(global::FlightControl.Data.Database.Airway value, ProtoReader reader)
         {
-            global::AqlaSerializer.SubItemToken ag = global::AqlaSerializer.ProtoReader.StartSubItem(af);
-            int ah;
+            global::AqlaSerializer.SubItemToken token = global::AqlaSerializer.ProtoReader.StartSubItem(reader);
+            int field;
             // Fields may arrive in any order and may repeat; a repeated field overwrites the
             // earlier value.
-            while ((ah = af.ReadFieldHeader()) > 0)
+            while ((field = reader.ReadFieldHeader()) > 0)
             {
-                switch (ah)
+                switch (field)
                 {
                     default:
                     {
                         // An unknown field still creates the Airway so the object exists and is
                         // noted for references even when every field is skipped.
-                        if (ae == null)
+                        if (value == null)
                         {
-                            ae = new global::FlightControl.Data.Database.Airway();
+                            value = new global::FlightControl.Data.Database.Airway();
                             // NoteObject must follow creation immediately so later back-references
                             // inside this record resolve to this instance.
-                            global::AqlaSerializer.ProtoReader.NoteObject(ae, af);
+                            global::AqlaSerializer.ProtoReader.NoteObject(value, reader);
                         }
-                        af.SkipField();
+                        reader.SkipField();
                     }
                     break;
                     case 1:
                     {
                         // The Airway is created lazily on the first field; an instance passed in
                         // by the caller is filled in place.
-                        if (ae == null || !(ae is global::FlightControl.Data.Database.Airway))
+                        if (value == null || !(value is global::FlightControl.Data.Database.Airway))
                         {
-                            ae = new global::FlightControl.Data.Database.Airway();
-                            global::AqlaSerializer.ProtoReader.NoteObject(ae, af);
+                            value = new global::FlightControl.Data.Database.Airway();
+                            global::AqlaSerializer.ProtoReader.NoteObject(value, reader);
                         }
-                        System.String ai = null;
+                        System.String name = null;
                         // A Null wire type stands for a null Name written by Write.
-                        if (af.WireType == global::AqlaSerializer.WireType.Null)
-                            ai = null;
+                        if (reader.WireType == global::AqlaSerializer.WireType.Null)
+                            name = null;
                         else
                         {
-                            global::AqlaSerializer.BclHelpers.NetObjectOptions aj = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
-                            object ak = default(object);
-                            int am = -1;
-                            Type an = typeof(System.String);
-                            global::AqlaSerializer.NetObjectHelpers.ReadReturnValue ao = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref ak, af, ref an,
-                                aj, ref am, true);
-                            object ap = ak;
-                            if (ao.ShouldRead)
+                            global::AqlaSerializer.BclHelpers.NetObjectOptions options = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
+                            object obj = default(object);
+                            int typeKey = -1;
+                            Type type = typeof(System.String);
+                            global::AqlaSerializer.NetObjectHelpers.ReadReturnValue readResult = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref obj, reader, ref type,
+                                options, ref typeKey, true);
+                            object oldValue = obj;
+                            if (readResult.ShouldRead)
                             {
                                 // A non-negative key means the value was stored as a model type,
                                 // and it is read through the general lookup.
-                                if (am >= 0)
+                                if (typeKey >= 0)
                                 {
-                                    aj = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.
+                                    options = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.
                                         UseConstructor;
-                                    ak = global::AqlaSerializer.ProtoReader.ReadObject(ak, am, af);
-                                    ai = (System.String) ak;
+                                    obj = global::AqlaSerializer.ProtoReader.ReadObject(obj, typeKey, reader);
+                                    name = (System.String) obj;
                                 }
-                                else if (ao.IsDynamic)
+                                else if (readResult.IsDynamic)
                                 {
                                     // After the type is resolved dynamically only built-in types
                                     // are accepted; others throw.
-                                    if (af.TryReadBuiltinType(ref ak, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(an), true))
+                                    if (reader.TryReadBuiltinType(ref obj, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(type), true))
                                     {
-                                        aj = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.
+                                        options = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.
                                             UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
-                                        ai = (System.String) ak;
+                                        name = (System.String) obj;
                                     }
                                     else
-                                        throw new global::AqlaSerializer.ProtoException("Dynamic type is not a contract-type: " + an.Name);
+                                        throw new global::AqlaSerializer.ProtoException("Dynamic type is not a contract-type: " + type.Name);
                                 }
-                                else if (ao.IsLateReference)
+                                else if (readResult.IsLateReference)
                                     throw new global::AqlaSerializer.ProtoException("Late reference can't be deserialized for type String");
                                 else
                                 {
-                                    ai = af.ReadString();
-                                    ak = ai;
+                                    name = reader.ReadString();
+                                    obj = name;
                                 }
                             }
                             // Always called for a non-null Name so the string's reference entry is
                             // completed, including back-references.
-                            global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(ak, ao, af, ap, an, aj);
-                            if (!ao.ShouldRead)
-                                ai = (System.String) ak;
+                            global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(obj, readResult, reader, oldValue, type, options);
+                            if (!readResult.ShouldRead)
+                                name = (System.String) obj;
                         }
-                        System.String Name = ai;
-                        ae.Name = Name;
+                        System.String Name = name;
+                        value.Name = Name;
                     }
                     break;
                     case 2:
                     {
-                        if (ae == null || !(ae is global::FlightControl.Data.Database.Airway))
+                        if (value == null || !(value is global::FlightControl.Data.Database.Airway))
                         {
-                            ae = new global::FlightControl.Data.Database.Airway();
-                            global::AqlaSerializer.ProtoReader.NoteObject(ae, af);
+                            value = new global::FlightControl.Data.Database.Airway();
+                            global::AqlaSerializer.ProtoReader.NoteObject(value, reader);
                         }
-                        global::FlightControl.Data.Database.Airway.AirwayType aq;
+                        global::FlightControl.Data.Database.Airway.AirwayType airwayType;
                         // Reading follows the same fixed wire numbers as Write; an unknown number
                         // throws, so data written with a newer enum member fails here.
-                        int ai = af.ReadInt32();
-                        switch (ai)
+                        int wireNumber = reader.ReadInt32();
+                        switch (wireNumber)
                         {
                             case 0:
-                                aq = global::FlightControl.Data.Database.Airway.AirwayType.Hi;
+                                airwayType = global::FlightControl.Data.Database.Airway.AirwayType.Hi;
                                 break;
                             case 1:
-                                aq = global::FlightControl.Data.Database.Airway.AirwayType.Lo;
+                                airwayType = global::FlightControl.Data.Database.Airway.AirwayType.Lo;
                                 break;
                             case 2:
-                                aq = global::FlightControl.Data.Database.Airway.AirwayType.LoHi;
+                                airwayType = global::FlightControl.Data.Database.Airway.AirwayType.LoHi;
                                 break;
                             case 3:
-                                aq = global::FlightControl.Data.Database.Airway.AirwayType.Navigation;
+                                airwayType = global::FlightControl.Data.Database.Airway.AirwayType.Navigation;
                                 break;
                             default:
-                                af.ThrowEnumException(typeof(global::FlightControl.Data.Database.Airway.AirwayType), ai);
+                                reader.ThrowEnumException(typeof(global::FlightControl.Data.Database.Airway.AirwayType), wireNumber);
                                 // Only reached if ThrowEnumException returns; it keeps the
                                 // variable assigned.
-                                aq = default(global::FlightControl.Data.Database.Airway.AirwayType);
+                                airwayType = default(global::FlightControl.Data.Database.Airway.AirwayType);
                                 break;
                         }
-                        global::FlightControl.Data.Database.Airway.AirwayType ar = aq;
-                        ae.Type = ar;
+                        global::FlightControl.Data.Database.Airway.AirwayType newType = airwayType;
+                        value.Type = newType;
                     }
                     break;
                     case 3:
                     {
-                        if (ae == null || !(ae is global::FlightControl.Data.Database.Airway))
+                        if (value == null || !(value is global::FlightControl.Data.Database.Airway))
                         {
-                            ae = new global::FlightControl.Data.Database.Airway();
-                            global::AqlaSerializer.ProtoReader.NoteObject(ae, af);
+                            value = new global::FlightControl.Data.Database.Airway();
+                            global::AqlaSerializer.ProtoReader.NoteObject(value, reader);
                         }
-                        System.Single aq;
+                        System.Single altitudeMin;
                         // Fixed32 floats are read as written; when the field is absent the
                         // constructor value stays.
-                        aq = af.ReadSingle();
-                        System.Single AltitudeMin = aq;
-                        ae.AltitudeMin = AltitudeMin;
+                        altitudeMin = reader.ReadSingle();
+                        System.Single AltitudeMin = altitudeMin;
+                        value.AltitudeMin = AltitudeMin;
                     }
                     break;
                     case 4:
                     {
-                        if (ae == null || !(ae is global::FlightControl.Data.Database.Airway))
+                        if (value == null || !(value is global::FlightControl.Data.Database.Airway))
                         {
-                            ae = new global::FlightControl.Data.Database.Airway();
-                            global::AqlaSerializer.ProtoReader.NoteObject(ae, af);
+                            value = new global::FlightControl.Data.Database.Airway();
+                            global::AqlaSerializer.ProtoReader.NoteObject(value, reader);
                         }
-                        System.Single aq;
-                        aq = af.ReadSingle();
-                        System.Single AltitudeMax = aq;
-                        ae.AltitudeMax = AltitudeMax;
+                        System.Single altitudeMax;
+                        altitudeMax = reader.ReadSingle();
+                        System.Single AltitudeMax = altitudeMax;
+                        value.AltitudeMax = AltitudeMax;
                     }
                     break;
                     case 5:
                     {
-                        if (ae == null || !(ae is global::FlightControl.Data.Database.Airway))
+                        if (value == null || !(value is global::FlightControl.Data.Database.Airway))
                         {
-                            ae = new global::FlightControl.Data.Database.Airway();
-                            global::AqlaSerializer.ProtoReader.NoteObject(ae, af);
+                            value = new global::FlightControl.Data.Database.Airway();
+                            global::AqlaSerializer.ProtoReader.NoteObject(value, reader);
                         }
-                        global::FlightControl.Data.Database.Waypoint aq;
-                        aq = ae.PreviousWaypoint;
-                        global::FlightControl.Data.Database.Waypoint ai = aq;
-                        global::FlightControl.Data.Database.Waypoint aj = ai;
+                        global::FlightControl.Data.Database.Waypoint existingWaypoint;
+                        existingWaypoint = value.PreviousWaypoint;
+                        global::FlightControl.Data.Database.Waypoint oldWaypoint = existingWaypoint;
+                        global::FlightControl.Data.Database.Waypoint waypoint = oldWaypoint;
                         // An explicit Null clears PreviousWaypoint even when the Airway already
                         // held one.
-                        if (af.WireType == global::AqlaSerializer.WireType.Null)
-                            aj = null;
+                        if (reader.WireType == global::AqlaSerializer.WireType.Null)
+                            waypoint = null;
                         else
                         {
                             // The read options must match the flags the writer may use for key 43,
                             // including WriteAsLateReference, or late-written waypoints would not
                             // be recognised.
-                            global::AqlaSerializer.BclHelpers.NetObjectOptions ak = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.WriteAsLateReference;
-                            object al = aj;
-                            int an = 43;
-                            Type ao = typeof(global::FlightControl.Data.Database.Waypoint);
-                            global::AqlaSerializer.NetObjectHelpers.ReadReturnValue ap = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref al, af, ref ao,
-                                ak, ref an, true);
-                            object aq2 = al;
-                            if (ap.ShouldRead)
+                            global::AqlaSerializer.BclHelpers.NetObjectOptions options = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.WriteAsLateReference;
+                            object obj = waypoint;
+                            int typeKey = 43;
+                            Type type = typeof(global::FlightControl.Data.Database.Waypoint);
+                            global::AqlaSerializer.NetObjectHelpers.ReadReturnValue readResult = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref obj, reader, ref type,
+                                options, ref typeKey, true);
+                            object oldValue = obj;
+                            if (readResult.ShouldRead)
                             {
-                                if (an >= 0)
+                                if (typeKey >= 0)
                                 {
-                                    if (an == 43)
+                                    if (typeKey == 43)
                                     {
                                         // A late reference carries no waypoint body at this point;
                                         // an object is created or reused and noted under key 43 so
                                         // the body read later fills this same instance.
-                                        if (ap.IsLateReference)
+                                        if (readResult.IsLateReference)
                                         {
                                             // Two encodings of the late-reference marker are
                                             // accepted: a bare integer, or a length-delimited
                                             // sub-item that may or may not hold an integer.
-                                            if (af.WireType != global::AqlaSerializer.WireType.String)
+                                            if (reader.WireType != global::AqlaSerializer.WireType.String)
                                             {
-                                                // The marker integer is read only to consume it; ar
+                                                // The marker integer is read only to consume it; lateReferenceKey
                                                 // is never used afterwards.
-                                                int ar = af.ReadInt32() - 1;
+                                                int lateReferenceKey = reader.ReadInt32() - 1;
                                                 // An existing PreviousWaypoint is reused so the
                                                 // object graph keeps its identity; only when the
                                                 // field was null is a new Waypoint created.
-                                                if (aj != null)
+                                                if (waypoint != null)
                                                 {
-                                                    global::AqlaSerializer.ProtoReader.NoteObject(aj, af);
-                                                    global::AqlaSerializer.ProtoReader.NoteLateReference(43, aj, af);
+                                                    global::AqlaSerializer.ProtoReader.NoteObject(waypoint, reader);
+                                                    global::AqlaSerializer.ProtoReader.NoteLateReference(43, waypoint, reader);
                                                 }
                                                 else
                                                 {
-                                                    aj = new global::FlightControl.Data.Database.Waypoint();
-                                                    global::AqlaSerializer.ProtoReader.NoteObject(aj, af);
-                                                    global::AqlaSerializer.ProtoReader.NoteLateReference(43, aj, af);
+                                                    waypoint = new global::FlightControl.Data.Database.Waypoint();
+                                                    global::AqlaSerializer.ProtoReader.NoteObject(waypoint, reader);
+                                                    global::AqlaSerializer.ProtoReader.NoteLateReference(43, waypoint, reader);
                                                 }
                                             }
                                             else
                                             {
-                                                global::AqlaSerializer.SubItemToken as_ = global::AqlaSerializer.ProtoReader.StartSubItem(af);
+                                                global::AqlaSerializer.SubItemToken lateToken = global::AqlaSerializer.ProtoReader.StartSubItem(reader);
                                                 // An empty sub-item still counts as a late
                                                 // reference; EndSubItem must run before the object
                                                 // is noted so the reader is positioned past the
                                                 // marker.
-                                                if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, af))
+                                                if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, reader))
                                                 {
-                                                    global::AqlaSerializer.ProtoReader.EndSubItem(as_, af);
-                                                    if (aj != null)
+                                                    global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, reader);
+                                                    if (waypoint != null)
                                                     {
-                                                        global::AqlaSerializer.ProtoReader.NoteObject(aj, af);
-                                                        global::AqlaSerializer.ProtoReader.NoteLateReference(43, aj, af);
+                                                        global::AqlaSerializer.ProtoReader.NoteObject(waypoint, reader);
+                                                        global::AqlaSerializer.ProtoReader.NoteLateReference(43, waypoint, reader);
                                                     }
                                                     else
                                                     {
-                                                        aj = new global::FlightControl.Data.Database.Waypoint();
-                                                        global::AqlaSerializer.ProtoReader.NoteObject(aj, af);
-                                                        global::AqlaSerializer.ProtoReader.NoteLateReference(43, aj, af);
+                                                        waypoint = new global::FlightControl.Data.Database.Waypoint();
+                                                        global::AqlaSerializer.ProtoReader.NoteObject(waypoint, reader);
+                                                        global::AqlaSerializer.ProtoReader.NoteLateReference(43, waypoint, reader);
                                                     }
                                                 }
                                                 else
                                                 {
                                                     // The integer must be consumed before EndSubItem,
                                                     // otherwise the sub-item would end with unread data.
-                                                    int ar = af.ReadInt32() - 1;
-                                                    global::AqlaSerializer.ProtoReader.EndSubItem(as_, af);
-                                                    if (aj != null)
+                                                    int lateReferenceKey = reader.ReadInt32() - 1;
+                                                    global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, reader);
+                                                    if (waypoint != null)
                                                     {
-                                                        global::AqlaSerializer.ProtoReader.NoteObject(aj, af);
-                                                        global::AqlaSerializer.ProtoReader.NoteLateReference(43, aj, af);
+                                                        global::AqlaSerializer.ProtoReader.NoteObject(waypoint, reader);
+                                                        global::AqlaSerializer.ProtoReader.NoteLateReference(43, waypoint, reader);
                                                     }
                                                     else
                                                     {
-                                                        aj = new global::FlightControl.Data.Database.Waypoint();
-                                                        global::AqlaSerializer.ProtoReader.NoteObject(aj, af);
-                                                        global::AqlaSerializer.ProtoReader.NoteLateReference(43, aj, af);
+                                                        waypoint = new global::FlightControl.Data.Database.Waypoint();
+                                                        global::AqlaSerializer.ProtoReader.NoteObject(waypoint, reader);
+                                                        global::AqlaSerializer.ProtoReader.NoteLateReference(43, waypoint, reader);
                                                     }
                                                 }
                                             }
-                                            al = aj;
+                                            obj = waypoint;
                                         }
                                         else
                                         {
                                             // Key 43 outside a late reference is read inline
                                             // through the IDatabase reader, passing the current
                                             // waypoint so it is updated in place when present.
-                                            aj = (global::FlightControl.Data.Database.Waypoint) Read((global::FlightControl.Data.Database.IDatabase) aj, af);
-                                            al = aj;
+                                            waypoint = (global::FlightControl.Data.Database.Waypoint) Read((global::FlightControl.Data.Database.IDatabase) waypoint, reader);
+                                            obj = waypoint;
                                         }
                                     }
                                     else
                                     {
                                         // Any other key resolves through the general model lookup;
                                         // the cast throws if the stored object is not a Waypoint.
-                                        al = global::AqlaSerializer.ProtoReader.ReadObject(al, an, af);
-                                        aj = (global::FlightControl.Data.Database.Waypoint) al;
+                                        obj = global::AqlaSerializer.ProtoReader.ReadObject(obj, typeKey, reader);
+                                        waypoint = (global::FlightControl.Data.Database.Waypoint) obj;
                                     }
                                 }
-                                else if (ap.IsDynamic)
+                                else if (readResult.IsDynamic)
                                 {
                                     // A dynamic type is only accepted when it maps to a built-in
                                     // type; anything else is treated as malformed input and
                                     // throws.
-                                    if (af.TryReadBuiltinType(ref al, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(ao), true))
+                                    if (reader.TryReadBuiltinType(ref obj, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(type), true))
                                     {
-                                        ak = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.
+                                        options = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.
                                             LateSet | global::AqlaSerializer.BclHelpers.NetObjectOptions.WriteAsLateReference;
-                                        aj = (global::FlightControl.Data.Database.Waypoint) al;
+                                        waypoint = (global::FlightControl.Data.Database.Waypoint) obj;
                                     }
                                     else
-                                        throw new global::AqlaSerializer.ProtoException("Dynamic type is not a contract-type: " + ao.Name);
+                                        throw new global::AqlaSerializer.ProtoException("Dynamic type is not a contract-type: " + type.Name);
                                 }
-                                else if (ap.IsLateReference)
+                                else if (readResult.IsLateReference)
                                 {
-                                    if (af.WireType != global::AqlaSerializer.WireType.String)
+                                    if (reader.WireType != global::AqlaSerializer.WireType.String)
                                     {
-                                        int ar = af.ReadInt32() - 1;
-                                        if (aj != null)
+                                        int lateReferenceKey = reader.ReadInt32() - 1;
+                                        if (waypoint != null)
                                         {
-                                            global::AqlaSerializer.ProtoReader.NoteObject(aj, af);
-                                            global::AqlaSerializer.ProtoReader.NoteLateReference(43, aj, af);
+                                            global::AqlaSerializer.ProtoReader.NoteObject(waypoint, reader);
+                                            global::AqlaSerializer.ProtoReader.NoteLateReference(43, waypoint, reader);
                                         }
                                         else
                                         {
-                                            aj = new global::FlightControl.Data.Database.Waypoint();
-                                            global::AqlaSerializer.ProtoReader.NoteObject(aj, af);
-                                            global::AqlaSerializer.ProtoReader.NoteLateReference(43, aj, af);
+                                            waypoint = new global::FlightControl.Data.Database.Waypoint();
+                                            global::AqlaSerializer.ProtoReader.NoteObject(waypoint, reader);
+                                            global::AqlaSerializer.ProtoReader.NoteLateReference(43, waypoint, reader);
                                         }
                                     }
                                     else
                                     {
-                                        global::AqlaSerializer.SubItemToken as_ = global::AqlaSerializer.ProtoReader.StartSubItem(af);
-                                        if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, af))
+                                        global::AqlaSerializer.SubItemToken lateToken = global::AqlaSerializer.ProtoReader.StartSubItem(reader);
+                                        if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, reader))
                                         {
-                                            global::AqlaSerializer.ProtoReader.EndSubItem(as_, af);
-                                            if (aj != null)
+                                            global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, reader);
+                                            if (waypoint != null)
                                             {
-                                                global::AqlaSerializer.ProtoReader.NoteObject(aj, af);
-                                                global::AqlaSerializer.ProtoReader.NoteLateReference(43, aj, af);
+                                                global::AqlaSerializer.ProtoReader.NoteObject(waypoint, reader);
+                                                global::AqlaSerializer.ProtoReader.NoteLateReference(43, waypoint, reader);
                                             }
                                             else
                                             {
-                                                aj = new global::FlightControl.Data.Database.Waypoint();
-                                                global::AqlaSerializer.ProtoReader.NoteObject(aj, af);
-                                                global::AqlaSerializer.ProtoReader.NoteLateReference(43, aj, af);
+                                                waypoint = new global::FlightControl.Data.Database.Waypoint();
+                                                global::AqlaSerializer.ProtoReader.NoteObject(waypoint, reader);
+                                                global::AqlaSerializer.ProtoReader.NoteLateReference(43, waypoint, reader);
                                             }
                                         }
                                         else
                                         {
-                                            int ar = af.ReadInt32() - 1;
-                                            global::AqlaSerializer.ProtoReader.EndSubItem(as_, af);
-                                            if (aj != null)
+                                            int lateReferenceKey = reader.ReadInt32() - 1;
+                                            global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, reader);
+                                            if (waypoint != null)
                                             {
-                                                global::AqlaSerializer.ProtoReader.NoteObject(aj, af);
-                                                global::AqlaSerializer.ProtoReader.NoteLateReference(43, aj, af);
+                                                global::AqlaSerializer.ProtoReader.NoteObject(waypoint, reader);
+                                                global::AqlaSerializer.ProtoReader.NoteLateReference(43, waypoint, reader);
                                             }
                                             else
                                             {
-                                                aj = new global::FlightControl.Data.Database.Waypoint();
-                                                global::AqlaSerializer.ProtoReader.NoteObject(aj, af);
-                                                global::AqlaSerializer.ProtoReader.NoteLateReference(43, aj, af);
+                                                waypoint = new global::FlightControl.Data.Database.Waypoint();
+                                                global::AqlaSerializer.ProtoReader.NoteObject(waypoint, reader);
+                                                global::AqlaSerializer.ProtoReader.NoteLateReference(43, waypoint, reader);
                                             }
                                         }
                                     }
-                                    al = aj;
+                                    obj = waypoint;
                                 }
                                 else
                                     throw new global::AqlaSerializer.ProtoException("Dynamic type expected but no type info was read");
@@ -512,236 +512,236 @@ using AqlaSerializer.Meta;
                             // ReadNetObject_End must run on every non-null path so the reference
                             // table stays consistent, including when ShouldRead is false and the
                             // object came from an earlier back-reference.
-                            global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(al, ap, af, aq2, ao, ak);
+                            global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(obj, readResult, reader, oldValue, type, options);
                             // When ShouldRead is false the waypoint is an already-seen object
                             // supplied by the reference table, not something read here.
-                            if (!ap.ShouldRead)
-                                aj = (global::FlightControl.Data.Database.Waypoint) al;
+                            if (!readResult.ShouldRead)
+                                waypoint = (global::FlightControl.Data.Database.Waypoint) obj;
                         }
-                        global::FlightControl.Data.Database.Waypoint PreviousWaypoint = aj;
+                        global::FlightControl.Data.Database.Waypoint PreviousWaypoint = waypoint;
                         // The setter runs only when the reference changed, so a waypoint filled in
                         // place does not trigger a redundant assignment.
-                        if (!object.ReferenceEquals(ai, PreviousWaypoint))
-                            ae.PreviousWaypoint = PreviousWaypoint;
+                        if (!object.ReferenceEquals(oldWaypoint, PreviousWaypoint))
+                            value.PreviousWaypoint = PreviousWaypoint;
                     }
                     break;
                     case 6:
                     {
-                        if (ae == null || !(ae is global::FlightControl.Data.Database.Airway))
+                        if (value == null || !(value is global::FlightControl.Data.Database.Airway))
                         {
-                            ae = new global::FlightControl.Data.Database.Airway();
-                            global::AqlaSerializer.ProtoReader.NoteObject(ae, af);
+                            value = new global::FlightControl.Data.Database.Airway();
+                            global::AqlaSerializer.ProtoReader.NoteObject(value, reader);
                         }
-                        global::FlightControl.Data.Database.Waypoint aq;
-                        aq = ae.NextWaypoint;
-                        global::FlightControl.Data.Database.Waypoint ai = aq, aj = ai;
-                        global::FlightControl.Data.Database.Waypoint ak = aj;
-                        if (af.WireType == global::AqlaSerializer.WireType.Null)
-                            ak = null;
+                        global::FlightControl.Data.Database.Waypoint existingWaypoint;
+                        existingWaypoint = value.NextWaypoint;
+                        global::FlightControl.Data.Database.Waypoint originalWaypoint = existingWaypoint, oldWaypoint = originalWaypoint;
+                        global::FlightControl.Data.Database.Waypoint waypoint = oldWaypoint;
+                        if (reader.WireType == global::AqlaSerializer.WireType.Null)
+                            waypoint = null;
                         else
                         {
                             // Same decoding as field 5, applied to NextWaypoint; both fields share
                             // key 43 and the late-reference handling, so a change to one must be
                             // mirrored in the other.
-                            global::AqlaSerializer.BclHelpers.NetObjectOptions al = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.WriteAsLateReference;
-                            object am = ak;
-                            int ao = 43;
-                            Type ap = typeof(global::FlightControl.Data.Database.Waypoint);
-                            global::AqlaSerializer.NetObjectHelpers.ReadReturnValue aq2 = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref am, af, ref ap,
-                                al, ref ao, true);
-                            object ar = am;
-                            if (aq2.ShouldRead)
+                            global::AqlaSerializer.BclHelpers.NetObjectOptions options = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.WriteAsLateReference;
+                            object obj = waypoint;
+                            int typeKey = 43;
+                            Type type = typeof(global::FlightControl.Data.Database.Waypoint);
+                            global::AqlaSerializer.NetObjectHelpers.ReadReturnValue readResult = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref obj, reader, ref type,
+                                options, ref typeKey, true);
+                            object oldValue = obj;
+                            if (readResult.ShouldRead)
                             {
-                                if (ao >= 0)
+                                if (typeKey >= 0)
                                 {
-                                    if (ao == 43)
+                                    if (typeKey == 43)
                                     {
-                                        if (aq2.IsLateReference)
+                                        if (readResult.IsLateReference)
                                         {
-                                            if (af.WireType != global::AqlaSerializer.WireType.String)
+                                            if (reader.WireType != global::AqlaSerializer.WireType.String)
                                             {
                                                 // The value is read only to advance past the marker;
-                                                // as_ is not used.
-                                                int as_ = af.ReadInt32() - 1;
-                                                if (ak != null)
+                                                // lateReferenceKey is not used.
+                                                int lateReferenceKey = reader.ReadInt32() - 1;
+                                                if (waypoint != null)
                                                 {
-                                                    global::AqlaSerializer.ProtoReader.NoteObject(ak, af);
-                                                    global::AqlaSerializer.ProtoReader.NoteLateReference(43, ak, af);
+                                                    global::AqlaSerializer.ProtoReader.NoteObject(waypoint, reader);
+                                                    global::AqlaSerializer.ProtoReader.NoteLateReference(43, waypoint, reader);
                                                 }
                                                 else
                                                 {
-                                                    ak = new global::FlightControl.Data.Database.Waypoint();
-                                                    global::AqlaSerializer.ProtoReader.NoteObject(ak, af);
-                                                    global::AqlaSerializer.ProtoReader.NoteLateReference(43, ak, af);
+                                                    waypoint = new global::FlightControl.Data.Database.Waypoint();
+                                                    global::AqlaSerializer.ProtoReader.NoteObject(waypoint, reader);
+                                                    global::AqlaSerializer.ProtoReader.NoteLateReference(43, waypoint, reader);
                                                 }
                                             }
                                             else
                                             {
-                                                global::AqlaSerializer.SubItemToken at = global::AqlaSerializer.ProtoReader.StartSubItem(af);
-                                                if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, af))
+                                                global::AqlaSerializer.SubItemToken lateToken = global::AqlaSerializer.ProtoReader.StartSubItem(reader);
+                                                if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, reader))
                                                 {
-                                                    global::AqlaSerializer.ProtoReader.EndSubItem(at, af);
-                                                    if (ak != null)
+                                                    global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, reader);
+                                                    if (waypoint != null)
                                                     {
-                                                        global::AqlaSerializer.ProtoReader.NoteObject(ak, af);
-                                                        global::AqlaSerializer.ProtoReader.NoteLateReference(43, ak, af);
+                                                        global::AqlaSerializer.ProtoReader.NoteObject(waypoint, reader);
+                                                        global::AqlaSerializer.ProtoReader.NoteLateReference(43, waypoint, reader);
                                                     }
                                                     else
                                                     {
-                                                        ak = new global::FlightControl.Data.Database.Waypoint();
-                                                        global::AqlaSerializer.ProtoReader.NoteObject(ak, af);
-                                                        global::AqlaSerializer.ProtoReader.NoteLateReference(43, ak, af);
+                                                        waypoint = new global::FlightControl.Data.Database.Waypoint();
+                                                        global::AqlaSerializer.ProtoReader.NoteObject(waypoint, reader);
+                                                        global::AqlaSerializer.ProtoReader.NoteLateReference(43, waypoint, reader);
                                                     }
                                                 }
                                                 else
                                                 {
-                                                    int as_ = af.ReadInt32() - 1;
-                                                    global::AqlaSerializer.ProtoReader.EndSubItem(at, af);
-                                                    if (ak != null)
+                                                    int lateReferenceKey = reader.ReadInt32() - 1;
+                                                    global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, reader);
+                                                    if (waypoint != null)
                                                     {
-                                                        global::AqlaSerializer.ProtoReader.NoteObject(ak, af);
-                                                        global::AqlaSerializer.ProtoReader.NoteLateReference(43, ak, af);
+                                                        global::AqlaSerializer.ProtoReader.NoteObject(waypoint, reader);
+                                                        global::AqlaSerializer.ProtoReader.NoteLateReference(43, waypoint, reader);
                                                     }
                                                     else
                                                     {
-                                                        ak = new global::FlightControl.Data.Database.Waypoint();
-                                                        global::AqlaSerializer.ProtoReader.NoteObject(ak, af);
-                                                        global::AqlaSerializer.ProtoReader.NoteLateReference(43, ak, af);
+                                                        waypoint = new global::FlightControl.Data.Database.Waypoint();
+                                                        global::AqlaSerializer.ProtoReader.NoteObject(waypoint, reader);
+                                                        global::AqlaSerializer.ProtoReader.NoteLateReference(43, waypoint, reader);
                                                     }
                                                 }
                                             }
-                                            am = ak;
+                                            obj = waypoint;
                                         }
                                         else
                                         {
                                             // The existing NextWaypoint is passed in so a present
                                             // instance is filled in place rather than replaced.
-                                            ak = (global::FlightControl.Data.Database.Waypoint) Read((global::FlightControl.Data.Database.IDatabase) ak, af);
-                                            am = ak;
+                                            waypoint = (global::FlightControl.Data.Database.Waypoint) Read((global::FlightControl.Data.Database.IDatabase) waypoint, reader);
+                                            obj = waypoint;
                                         }
                                     }
                                     else
                                     {
-                                        am = global::AqlaSerializer.ProtoReader.ReadObject(am, ao, af);
-                                        ak = (global::FlightControl.Data.Database.Waypoint) am;
+                                        obj = global::AqlaSerializer.ProtoReader.ReadObject(obj, typeKey, reader);
+                                        waypoint = (global::FlightControl.Data.Database.Waypoint) obj;
                                     }
                                 }
-                                else if (aq2.IsDynamic)
+                                else if (readResult.IsDynamic)
                                 {
-                                    if (af.TryReadBuiltinType(ref am, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(ap), true))
+                                    if (reader.TryReadBuiltinType(ref obj, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(type), true))
                                     {
-                                        al = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.
+                                        options = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.
                                             LateSet | global::AqlaSerializer.BclHelpers.NetObjectOptions.WriteAsLateReference;
-                                        ak = (global::FlightControl.Data.Database.Waypoint) am;
+                                        waypoint = (global::FlightControl.Data.Database.Waypoint) obj;
                                     }
                                     else
-                                        throw new global::AqlaSerializer.ProtoException("Dynamic type is not a contract-type: " + ap.Name);
+                                        throw new global::AqlaSerializer.ProtoException("Dynamic type is not a contract-type: " + type.Name);
                                 }
-                                else if (aq2.IsLateReference)
+                                else if (readResult.IsLateReference)
                                 {
-                                    if (af.WireType != global::AqlaSerializer.WireType.String)
+                                    if (reader.WireType != global::AqlaSerializer.WireType.String)
                                     {
-                                        int as_ = af.ReadInt32() - 1;
-                                        if (ak != null)
+                                        int lateReferenceKey = reader.ReadInt32() - 1;
+                                        if (waypoint != null)
                                         {
-                                            global::AqlaSerializer.ProtoReader.NoteObject(ak, af);
-                                            global::AqlaSerializer.ProtoReader.NoteLateReference(43, ak, af);
+                                            global::AqlaSerializer.ProtoReader.NoteObject(waypoint, reader);
+                                            global::AqlaSerializer.ProtoReader.NoteLateReference(43, waypoint, reader);
                                         }
                                         else
                                         {
-                                            ak = new global::FlightControl.Data.Database.Waypoint();
-                                            global::AqlaSerializer.ProtoReader.NoteObject(ak, af);
-                                            global::AqlaSerializer.ProtoReader.NoteLateReference(43, ak, af);
+                                            waypoint = new global::FlightControl.Data.Database.Waypoint();
+                                            global::AqlaSerializer.ProtoReader.NoteObject(waypoint, reader);
+                                            global::AqlaSerializer.ProtoReader.NoteLateReference(43, waypoint, reader);
                                         }
                                     }
                                     else
                                     {
-                                        global::AqlaSerializer.SubItemToken at = global::AqlaSerializer.ProtoReader.StartSubItem(af);
-                                        if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, af))
+                                        global::AqlaSerializer.SubItemToken lateToken = global::AqlaSerializer.ProtoReader.StartSubItem(reader);
+                                        if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, reader))
                                         {
-                                            global::AqlaSerializer.ProtoReader.EndSubItem(at, af);
-                                            if (ak != null)
+                                            global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, reader);
+                                            if (waypoint != null)
                                             {
-                                                global::AqlaSerializer.ProtoReader.NoteObject(ak, af);
-                                                global::AqlaSerializer.ProtoReader.NoteLateReference(43, ak, af);
+                                                global::AqlaSerializer.ProtoReader.NoteObject(waypoint, reader);
+                                                global::AqlaSerializer.ProtoReader.NoteLateReference(43, waypoint, reader);
                                             }
                                             else
                                             {
-                                                ak = new global::FlightControl.Data.Database.Waypoint();
-                                                global::AqlaSerializer.ProtoReader.NoteObject(ak, af);
-                                                global::AqlaSerializer.ProtoReader.NoteLateReference(43, ak, af);
+                                                waypoint = new global::FlightControl.Data.Database.Waypoint();
+                                                global::AqlaSerializer.ProtoReader.NoteObject(waypoint, reader);
+                                                global::AqlaSerializer.ProtoReader.NoteLateReference(43, waypoint, reader);
                                             }
                                         }
                                         else
                                         {
-                                            int as_ = af.ReadInt32() - 1;
-                                            global::AqlaSerializer.ProtoReader.EndSubItem(at, af);
-                                            if (ak != null)
+                                            int lateReferenceKey = reader.ReadInt32() - 1;
+                                            global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, reader);
+                                            if (waypoint != null)
                                             {
-                                                global::AqlaSerializer.ProtoReader.NoteObject(ak, af);
-                                                global::AqlaSerializer.ProtoReader.NoteLateReference(43, ak, af);
+                                                global::AqlaSerializer.ProtoReader.NoteObject(waypoint, reader);
+                                                global::AqlaSerializer.ProtoReader.NoteLateReference(43, waypoint, reader);
                                             }
                                             else
                                             {
-                                                ak = new global::FlightControl.Data.Database.Waypoint();
-                                                global::AqlaSerializer.ProtoReader.NoteObject(ak, af);
-                                                global::AqlaSerializer.ProtoReader.NoteLateReference(43, ak, af);
+                                                waypoint = new global::FlightControl.Data.Database.Waypoint();
+                                                global::AqlaSerializer.ProtoReader.NoteObject(waypoint, reader);
+                                                global::AqlaSerializer.ProtoReader.NoteLateReference(43, waypoint, reader);
                                             }
                                         }
                                     }
-                                    am = ak;
+                                    obj = waypoint;
                                 }
                                 else
                                     throw new global::AqlaSerializer.ProtoException("Dynamic type expected but no type info was read");
                             }
-                            global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(am, aq2, af, ar, ap, al);
-                            if (!aq2.ShouldRead)
-                                ak = (global::FlightControl.Data.Database.Waypoint) am;
+                            global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(obj, readResult, reader, oldValue, type, options);
+                            if (!readResult.ShouldRead)
+                                waypoint = (global::FlightControl.Data.Database.Waypoint) obj;
                         }
-                        global::FlightControl.Data.Database.Waypoint NextWaypoint = ak;
+                        global::FlightControl.Data.Database.Waypoint NextWaypoint = waypoint;
                         // The setter runs only when the instance differs from the one held before
                         // reading.
-                        if (!object.ReferenceEquals(aj, NextWaypoint))
-                            ae.NextWaypoint = NextWaypoint;
+                        if (!object.ReferenceEquals(oldWaypoint, NextWaypoint))
+                            value.NextWaypoint = NextWaypoint;
                     }
                     break;
                 }
             }
             // An empty record still yields a noted Airway, so a zero-field message returns a
             // default instance rather than null.
-            if (ae == null)
+            if (value == null)
             {
-                ae = new global::FlightControl.Data.Database.Airway();
-                global::AqlaSerializer.ProtoReader.NoteObject(ae, af);
+                value = new global::FlightControl.Data.Database.Airway();
+                global::AqlaSerializer.ProtoReader.NoteObject(value, reader);
             }
             // EndSubItem checks that the reader ended exactly at the record boundary.
-            global::AqlaSerializer.ProtoReader.EndSubItem(ag, af);
-            return ae;
+            global::AqlaSerializer.ProtoReader.EndSubItem(token, reader);
+            return value;
         }
 
         /// <summary>
         /// Standalone enum writer used when an AirwayType is serialized by itself; it always writes
         /// the value, unlike the Airway field, which skips the default.
         /// </summary>
-        private static void Write(global::FlightControl.Data.Database.Airway.AirwayType ae, ProtoWriter af)
+        private static void Write(global::FlightControl.Data.Database.Airway.AirwayType value, ProtoWriter writer)
         {
-            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(global::AqlaSerializer.WireType.Variant, af);
-            switch (ae)
+            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(global::AqlaSerializer.WireType.Variant, writer);
+            switch (value)
             {
                 case global::FlightControl.Data.Database.Airway.AirwayType.Hi:
-                    global::AqlaSerializer.ProtoWriter.WriteInt32(0, af);
+                    global::AqlaSerializer.ProtoWriter.WriteInt32(0, writer);
                     break;
                 case global::FlightControl.Data.Database.Airway.AirwayType.Lo:
-                    global::AqlaSerializer.ProtoWriter.WriteInt32(1, af);
+                    global::AqlaSerializer.ProtoWriter.WriteInt32(1, writer);
                     break;
                 case global::FlightControl.Data.Database.Airway.AirwayType.LoHi:
-                    global::AqlaSerializer.ProtoWriter.WriteInt32(2, af);
+                    global::AqlaSerializer.ProtoWriter.WriteInt32(2, writer);
                     break;
                 case global::FlightControl.Data.Database.Airway.AirwayType.Navigation:
-                    global::AqlaSerializer.ProtoWriter.WriteInt32(3, af);
+                    global::AqlaSerializer.ProtoWriter.WriteInt32(3, writer);
                     break;
                 default:
-                    global::AqlaSerializer.ProtoWriter.ThrowEnumException(af, ae);
+                    global::AqlaSerializer.ProtoWriter.ThrowEnumException(writer, value);
                     break;
             }
         }
@@ -750,30 +750,30 @@ using AqlaSerializer.Meta;
         /// Standalone enum reader; the incoming value is ignored and the result comes only from the
         /// wire number.
         /// </summary>
-        private static global::FlightControl.Data.Database.Airway.AirwayType Read(global::FlightControl.Data.Database.Airway.AirwayType ae, ProtoReader af)
+        private static global::FlightControl.Data.Database.Airway.AirwayType Read(global::FlightControl.Data.Database.Airway.AirwayType value, ProtoReader reader)
         {
-            global::FlightControl.Data.Database.Airway.AirwayType ag;
-            int ah = af.ReadInt32();
-            switch (ah)
+            global::FlightControl.Data.Database.Airway.AirwayType airwayType;
+            int wireNumber = reader.ReadInt32();
+            switch (wireNumber)
             {
                 case 0:
-                    ag = global::FlightControl.Data.Database.Airway.AirwayType.Hi;
+                    airwayType = global::FlightControl.Data.Database.Airway.AirwayType.Hi;
                     break;
                 case 1:
-                    ag = global::FlightControl.Data.Database.Airway.AirwayType.Lo;
+                    airwayType = global::FlightControl.Data.Database.Airway.AirwayType.Lo;
                     break;
                 case 2:
-                    ag = global::FlightControl.Data.Database.Airway.AirwayType.LoHi;
+                    airwayType = global::FlightControl.Data.Database.Airway.AirwayType.LoHi;
                     break;
                 case 3:
-                    ag = global::FlightControl.Data.Database.Airway.AirwayType.Navigation;
+                    airwayType = global::FlightControl.Data.Database.Airway.AirwayType.Navigation;
                     break;
                 default:
-                    af.ThrowEnumException(typeof(global::FlightControl.Data.Database.Airway.AirwayType), ah);
+                    reader.ThrowEnumException(typeof(global::FlightControl.Data.Database.Airway.AirwayType), wireNumber);
                     // Returns the default only in case the throw call returns; the caller never
                     // sees an unknown number mapped to a member.
                     return default(global::FlightControl.Data.Database.Airway.AirwayType);
             }
-            return ag;
+            return airwayType;
         }
     }
