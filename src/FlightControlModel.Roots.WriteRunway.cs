@@ -6,386 +6,386 @@ using AqlaSerializer.Meta;
 using AqlaSerializer.Serializers;
 
 public sealed partial class FlightControlModel : TypeModel {
-    private static void WriteRoot(FlightControl.Data.Database.Runway ae, ProtoWriter af)
+    private static void WriteRoot(FlightControl.Data.Database.Runway value, ProtoWriter writer)
     {
-        bool ah = default;
-        int ai = default;
-        bool an = default;
-        int ao = default;
-        ProtoWriter.ExpectRoot(af);
-        SubItemToken ag = ProtoWriter.StartSubItem(default(object), false, af);
-        RootHelpers.WriteOwnHeader(af);
-        SubItemToken aj = NetObjectHelpers.WriteNetObject_Start(ae, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out ai, out ah);
-        if ((ah) == (true))
+        bool shouldWrite = default;
+        int objectKey = default;
+        bool shouldWriteText = default;
+        int textKey = default;
+        ProtoWriter.ExpectRoot(writer);
+        SubItemToken rootToken = ProtoWriter.StartSubItem(default(object), false, writer);
+        RootHelpers.WriteOwnHeader(writer);
+        SubItemToken objectToken = NetObjectHelpers.WriteNetObject_Start(value, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out objectKey, out shouldWrite);
+        if ((shouldWrite) == (true))
         {
-            SubItemToken ak = ProtoWriter.StartSubItem(ae, true, af);
-            if (((object)(ae.GetType())) != (typeof(FlightControl.Data.Database.Runway)))
+            SubItemToken fieldToken = ProtoWriter.StartSubItem(value, true, writer);
+            if (((object)(value.GetType())) != (typeof(FlightControl.Data.Database.Runway)))
             {
-                TypeModel.ThrowUnexpectedSubtype(typeof(FlightControl.Data.Database.Runway), ae.GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(FlightControl.Data.Database.Runway), value.GetType());
             }
             
-            ProtoWriter.WriteFieldHeaderBegin(1,af);
-            double aq = ae.Latitude;
-            if ((aq) != (0.000000000000000D))
+            ProtoWriter.WriteFieldHeaderBegin(1,writer);
+            double latitude = value.Latitude;
+            if ((latitude) != (0.000000000000000D))
             {
-                ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64,af);
-                ProtoWriter.WriteDouble(aq,af);
+                ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64,writer);
+                ProtoWriter.WriteDouble(latitude,writer);
             }
             else
             {
-                ProtoWriter.WriteFieldHeaderCancelBegin(af);
+                ProtoWriter.WriteFieldHeaderCancelBegin(writer);
             }
             
-            ProtoWriter.WriteFieldHeaderBegin(2,af);
-            double ar = ae.Longitude;
-            if ((ar) != (0.000000000000000D))
+            ProtoWriter.WriteFieldHeaderBegin(2,writer);
+            double longitude = value.Longitude;
+            if ((longitude) != (0.000000000000000D))
             {
-                ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64,af);
-                ProtoWriter.WriteDouble(ar,af);
+                ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64,writer);
+                ProtoWriter.WriteDouble(longitude,writer);
             }
             else
             {
-                ProtoWriter.WriteFieldHeaderCancelBegin(af);
+                ProtoWriter.WriteFieldHeaderCancelBegin(writer);
             }
             
-            ProtoWriter.WriteFieldHeaderBegin(3,af);
-            float @as = ae.Elevation;
-            if ((@as) != (0.00000F))
+            ProtoWriter.WriteFieldHeaderBegin(3,writer);
+            float elevation = value.Elevation;
+            if ((elevation) != (0.00000F))
             {
-                ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed32,af);
-                ProtoWriter.WriteSingle(@as,af);
+                ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed32,writer);
+                ProtoWriter.WriteSingle(elevation,writer);
             }
             else
             {
-                ProtoWriter.WriteFieldHeaderCancelBegin(af);
+                ProtoWriter.WriteFieldHeaderCancelBegin(writer);
             }
             
-            ProtoWriter.WriteFieldHeaderBegin(4,af);
-            float at = ae.Length;
-            if ((at) != (0.00000F))
+            ProtoWriter.WriteFieldHeaderBegin(4,writer);
+            float length = value.Length;
+            if ((length) != (0.00000F))
             {
-                ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed32,af);
-                ProtoWriter.WriteSingle(at,af);
+                ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed32,writer);
+                ProtoWriter.WriteSingle(length,writer);
             }
             else
             {
-                ProtoWriter.WriteFieldHeaderCancelBegin(af);
+                ProtoWriter.WriteFieldHeaderCancelBegin(writer);
             }
             
-            ProtoWriter.WriteFieldHeaderBegin(5,af);
-            float au = ae.Width;
-            if ((au) != (0.00000F))
+            ProtoWriter.WriteFieldHeaderBegin(5,writer);
+            float width = value.Width;
+            if ((width) != (0.00000F))
             {
-                ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed32,af);
-                ProtoWriter.WriteSingle(au,af);
+                ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed32,writer);
+                ProtoWriter.WriteSingle(width,writer);
             }
             else
             {
-                ProtoWriter.WriteFieldHeaderCancelBegin(af);
+                ProtoWriter.WriteFieldHeaderCancelBegin(writer);
             }
             
-            ProtoWriter.WriteFieldHeaderBegin(6,af);
-            float av = ae.Heading;
-            if ((av) != (0.00000F))
+            ProtoWriter.WriteFieldHeaderBegin(6,writer);
+            float heading = value.Heading;
+            if ((heading) != (0.00000F))
             {
-                ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed32,af);
-                ProtoWriter.WriteSingle(av,af);
+                ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed32,writer);
+                ProtoWriter.WriteSingle(heading,writer);
             }
             else
             {
-                ProtoWriter.WriteFieldHeaderCancelBegin(af);
+                ProtoWriter.WriteFieldHeaderCancelBegin(writer);
             }
             
-            ProtoWriter.WriteFieldHeaderBegin(7,af);
-            FlightControl.Data.Database.SurfaceType aw = ae.Surface;
-            if ((aw) != ((FlightControl.Data.Database.SurfaceType)(0)))
+            ProtoWriter.WriteFieldHeaderBegin(7,writer);
+            FlightControl.Data.Database.SurfaceType surface = value.Surface;
+            if ((surface) != ((FlightControl.Data.Database.SurfaceType)(0)))
             {
-                ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant,af);
-                FlightControl.Data.Database.SurfaceType al = aw;
-                if ((al) == ((FlightControl.Data.Database.SurfaceType)(0)))
+                ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant,writer);
+                FlightControl.Data.Database.SurfaceType surfaceValue = surface;
+                if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(0)))
                 {
-                    ProtoWriter.WriteInt32(0,af);
+                    ProtoWriter.WriteInt32(0,writer);
                 }
-                else if ((al) == ((FlightControl.Data.Database.SurfaceType)(1)))
+                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(1)))
                 {
-                    ProtoWriter.WriteInt32(1,af);
+                    ProtoWriter.WriteInt32(1,writer);
                 }
-                else if ((al) == ((FlightControl.Data.Database.SurfaceType)(2)))
+                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(2)))
                 {
-                    ProtoWriter.WriteInt32(2,af);
+                    ProtoWriter.WriteInt32(2,writer);
                 }
-                else if ((al) == ((FlightControl.Data.Database.SurfaceType)(3)))
+                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(3)))
                 {
-                    ProtoWriter.WriteInt32(3,af);
+                    ProtoWriter.WriteInt32(3,writer);
                 }
-                else if ((al) == ((FlightControl.Data.Database.SurfaceType)(4)))
+                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(4)))
                 {
-                    ProtoWriter.WriteInt32(4,af);
+                    ProtoWriter.WriteInt32(4,writer);
                 }
-                else if ((al) == ((FlightControl.Data.Database.SurfaceType)(7)))
+                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(7)))
                 {
-                    ProtoWriter.WriteInt32(7,af);
+                    ProtoWriter.WriteInt32(7,writer);
                 }
-                else if ((al) == ((FlightControl.Data.Database.SurfaceType)(8)))
+                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(8)))
                 {
-                    ProtoWriter.WriteInt32(8,af);
+                    ProtoWriter.WriteInt32(8,writer);
                 }
-                else if ((al) == ((FlightControl.Data.Database.SurfaceType)(9)))
+                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(9)))
                 {
-                    ProtoWriter.WriteInt32(9,af);
+                    ProtoWriter.WriteInt32(9,writer);
                 }
-                else if ((al) == ((FlightControl.Data.Database.SurfaceType)(12)))
+                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(12)))
                 {
-                    ProtoWriter.WriteInt32(12,af);
+                    ProtoWriter.WriteInt32(12,writer);
                 }
-                else if ((al) == ((FlightControl.Data.Database.SurfaceType)(13)))
+                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(13)))
                 {
-                    ProtoWriter.WriteInt32(13,af);
+                    ProtoWriter.WriteInt32(13,writer);
                 }
-                else if ((al) == ((FlightControl.Data.Database.SurfaceType)(14)))
+                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(14)))
                 {
-                    ProtoWriter.WriteInt32(14,af);
+                    ProtoWriter.WriteInt32(14,writer);
                 }
-                else if ((al) == ((FlightControl.Data.Database.SurfaceType)(15)))
+                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(15)))
                 {
-                    ProtoWriter.WriteInt32(15,af);
+                    ProtoWriter.WriteInt32(15,writer);
                 }
-                else if ((al) == ((FlightControl.Data.Database.SurfaceType)(16)))
+                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(16)))
                 {
-                    ProtoWriter.WriteInt32(16,af);
+                    ProtoWriter.WriteInt32(16,writer);
                 }
-                else if ((al) == ((FlightControl.Data.Database.SurfaceType)(17)))
+                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(17)))
                 {
-                    ProtoWriter.WriteInt32(17,af);
+                    ProtoWriter.WriteInt32(17,writer);
                 }
-                else if ((al) == ((FlightControl.Data.Database.SurfaceType)(18)))
+                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(18)))
                 {
-                    ProtoWriter.WriteInt32(18,af);
+                    ProtoWriter.WriteInt32(18,writer);
                 }
-                else if ((al) == ((FlightControl.Data.Database.SurfaceType)(19)))
+                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(19)))
                 {
-                    ProtoWriter.WriteInt32(19,af);
+                    ProtoWriter.WriteInt32(19,writer);
                 }
-                else if ((al) == ((FlightControl.Data.Database.SurfaceType)(20)))
+                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(20)))
                 {
-                    ProtoWriter.WriteInt32(20,af);
+                    ProtoWriter.WriteInt32(20,writer);
                 }
-                else if ((al) == ((FlightControl.Data.Database.SurfaceType)(21)))
+                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(21)))
                 {
-                    ProtoWriter.WriteInt32(21,af);
+                    ProtoWriter.WriteInt32(21,writer);
                 }
-                else if ((al) == ((FlightControl.Data.Database.SurfaceType)(22)))
+                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(22)))
                 {
-                    ProtoWriter.WriteInt32(22,af);
+                    ProtoWriter.WriteInt32(22,writer);
                 }
-                else if ((al) == ((FlightControl.Data.Database.SurfaceType)(23)))
+                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(23)))
                 {
-                    ProtoWriter.WriteInt32(23,af);
+                    ProtoWriter.WriteInt32(23,writer);
                 }
-                else if ((al) == ((FlightControl.Data.Database.SurfaceType)(254)))
+                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(254)))
                 {
-                    ProtoWriter.WriteInt32(254,af);
+                    ProtoWriter.WriteInt32(254,writer);
                 }
-                else if ((al) == ((FlightControl.Data.Database.SurfaceType)(255)))
+                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(255)))
                 {
-                    ProtoWriter.WriteInt32(255,af);
+                    ProtoWriter.WriteInt32(255,writer);
                 }
                 else
                 {
-                    ProtoWriter.ThrowEnumException(af, al);
+                    ProtoWriter.ThrowEnumException(writer, surfaceValue);
                 }
                 
             }
             else
             {
-                ProtoWriter.WriteFieldHeaderCancelBegin(af);
+                ProtoWriter.WriteFieldHeaderCancelBegin(writer);
             }
             
-            ProtoWriter.WriteFieldHeaderBegin(8,af);
-            string am = ae.Ident1;
-            if ((am) == (default(string)))
+            ProtoWriter.WriteFieldHeaderBegin(8,writer);
+            string text = value.Ident1;
+            if ((text) == (default(string)))
             {
-                ProtoWriter.WriteFieldHeaderComplete(WireType.Null,af);
+                ProtoWriter.WriteFieldHeaderComplete(WireType.Null,writer);
             }
             else
             {
-                SubItemToken ap = NetObjectHelpers.WriteNetObject_Start(am, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out ao, out an);
-                if ((an) == (true))
+                SubItemToken textToken = NetObjectHelpers.WriteNetObject_Start(text, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out textKey, out shouldWriteText);
+                if ((shouldWriteText) == (true))
                 {
-                    ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String,af);
-                    ProtoWriter.WriteString(am,af);
+                    ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String,writer);
+                    ProtoWriter.WriteString(text,writer);
                 }
                 
-                ProtoWriter.EndSubItem(ap,af);
+                ProtoWriter.EndSubItem(textToken,writer);
             }
             
-            ProtoWriter.WriteFieldHeaderBegin(9,af);
-            am = ae.IlsIdent1;
-            if ((am) == (default(string)))
+            ProtoWriter.WriteFieldHeaderBegin(9,writer);
+            text = value.IlsIdent1;
+            if ((text) == (default(string)))
             {
-                ProtoWriter.WriteFieldHeaderComplete(WireType.Null,af);
+                ProtoWriter.WriteFieldHeaderComplete(WireType.Null,writer);
             }
             else
             {
-                SubItemToken ap = NetObjectHelpers.WriteNetObject_Start(am, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out ao, out an);
-                if ((an) == (true))
+                SubItemToken textToken = NetObjectHelpers.WriteNetObject_Start(text, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out textKey, out shouldWriteText);
+                if ((shouldWriteText) == (true))
                 {
-                    ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String,af);
-                    ProtoWriter.WriteString(am,af);
+                    ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String,writer);
+                    ProtoWriter.WriteString(text,writer);
                 }
                 
-                ProtoWriter.EndSubItem(ap,af);
+                ProtoWriter.EndSubItem(textToken,writer);
             }
             
-            ProtoWriter.WriteFieldHeaderBegin(10,af);
-            am = ae.IlsName1;
-            if ((am) == (default(string)))
+            ProtoWriter.WriteFieldHeaderBegin(10,writer);
+            text = value.IlsName1;
+            if ((text) == (default(string)))
             {
-                ProtoWriter.WriteFieldHeaderComplete(WireType.Null,af);
+                ProtoWriter.WriteFieldHeaderComplete(WireType.Null,writer);
             }
             else
             {
-                SubItemToken ap = NetObjectHelpers.WriteNetObject_Start(am, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out ao, out an);
-                if ((an) == (true))
+                SubItemToken textToken = NetObjectHelpers.WriteNetObject_Start(text, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out textKey, out shouldWriteText);
+                if ((shouldWriteText) == (true))
                 {
-                    ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String,af);
-                    ProtoWriter.WriteString(am,af);
+                    ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String,writer);
+                    ProtoWriter.WriteString(text,writer);
                 }
                 
-                ProtoWriter.EndSubItem(ap,af);
+                ProtoWriter.EndSubItem(textToken,writer);
             }
             
-            ProtoWriter.WriteFieldHeaderBegin(11,af);
-            float ax = ae.IlsFrequency1;
-            if ((ax) != (0.00000F))
+            ProtoWriter.WriteFieldHeaderBegin(11,writer);
+            float ilsFrequency1 = value.IlsFrequency1;
+            if ((ilsFrequency1) != (0.00000F))
             {
-                ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed32,af);
-                ProtoWriter.WriteSingle(ax,af);
+                ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed32,writer);
+                ProtoWriter.WriteSingle(ilsFrequency1,writer);
             }
             else
             {
-                ProtoWriter.WriteFieldHeaderCancelBegin(af);
+                ProtoWriter.WriteFieldHeaderCancelBegin(writer);
             }
             
-            ProtoWriter.WriteFieldHeaderBegin(12,af);
-            float ay = ae.IlsBeamWidth1;
-            if ((ay) != (0.00000F))
+            ProtoWriter.WriteFieldHeaderBegin(12,writer);
+            float ilsBeamWidth1 = value.IlsBeamWidth1;
+            if ((ilsBeamWidth1) != (0.00000F))
             {
-                ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed32,af);
-                ProtoWriter.WriteSingle(ay,af);
+                ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed32,writer);
+                ProtoWriter.WriteSingle(ilsBeamWidth1,writer);
             }
             else
             {
-                ProtoWriter.WriteFieldHeaderCancelBegin(af);
+                ProtoWriter.WriteFieldHeaderCancelBegin(writer);
             }
             
-            ProtoWriter.WriteFieldHeaderBegin(14,af);
-            float az = ae.IlsGlideslope1;
-            if ((az) != (0.00000F))
+            ProtoWriter.WriteFieldHeaderBegin(14,writer);
+            float ilsGlideslope1 = value.IlsGlideslope1;
+            if ((ilsGlideslope1) != (0.00000F))
             {
-                ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed32,af);
-                ProtoWriter.WriteSingle(az,af);
+                ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed32,writer);
+                ProtoWriter.WriteSingle(ilsGlideslope1,writer);
             }
             else
             {
-                ProtoWriter.WriteFieldHeaderCancelBegin(af);
+                ProtoWriter.WriteFieldHeaderCancelBegin(writer);
             }
             
-            ProtoWriter.WriteFieldHeaderBegin(15,af);
-            am = ae.Ident2;
-            if ((am) == (default(string)))
+            ProtoWriter.WriteFieldHeaderBegin(15,writer);
+            text = value.Ident2;
+            if ((text) == (default(string)))
             {
-                ProtoWriter.WriteFieldHeaderComplete(WireType.Null,af);
+                ProtoWriter.WriteFieldHeaderComplete(WireType.Null,writer);
             }
             else
             {
-                SubItemToken ap = NetObjectHelpers.WriteNetObject_Start(am, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out ao, out an);
-                if ((an) == (true))
+                SubItemToken textToken = NetObjectHelpers.WriteNetObject_Start(text, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out textKey, out shouldWriteText);
+                if ((shouldWriteText) == (true))
                 {
-                    ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String,af);
-                    ProtoWriter.WriteString(am,af);
+                    ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String,writer);
+                    ProtoWriter.WriteString(text,writer);
                 }
                 
-                ProtoWriter.EndSubItem(ap,af);
+                ProtoWriter.EndSubItem(textToken,writer);
             }
             
-            ProtoWriter.WriteFieldHeaderBegin(16,af);
-            am = ae.IlsIdent2;
-            if ((am) == (default(string)))
+            ProtoWriter.WriteFieldHeaderBegin(16,writer);
+            text = value.IlsIdent2;
+            if ((text) == (default(string)))
             {
-                ProtoWriter.WriteFieldHeaderComplete(WireType.Null,af);
+                ProtoWriter.WriteFieldHeaderComplete(WireType.Null,writer);
             }
             else
             {
-                SubItemToken ap = NetObjectHelpers.WriteNetObject_Start(am, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out ao, out an);
-                if ((an) == (true))
+                SubItemToken textToken = NetObjectHelpers.WriteNetObject_Start(text, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out textKey, out shouldWriteText);
+                if ((shouldWriteText) == (true))
                 {
-                    ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String,af);
-                    ProtoWriter.WriteString(am,af);
+                    ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String,writer);
+                    ProtoWriter.WriteString(text,writer);
                 }
                 
-                ProtoWriter.EndSubItem(ap,af);
+                ProtoWriter.EndSubItem(textToken,writer);
             }
             
-            ProtoWriter.WriteFieldHeaderBegin(17,af);
-            am = ae.IlsName2;
-            if ((am) == (default(string)))
+            ProtoWriter.WriteFieldHeaderBegin(17,writer);
+            text = value.IlsName2;
+            if ((text) == (default(string)))
             {
-                ProtoWriter.WriteFieldHeaderComplete(WireType.Null,af);
+                ProtoWriter.WriteFieldHeaderComplete(WireType.Null,writer);
             }
             else
             {
-                SubItemToken ap = NetObjectHelpers.WriteNetObject_Start(am, af, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out ao, out an);
-                if ((an) == (true))
+                SubItemToken textToken = NetObjectHelpers.WriteNetObject_Start(text, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out textKey, out shouldWriteText);
+                if ((shouldWriteText) == (true))
                 {
-                    ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String,af);
-                    ProtoWriter.WriteString(am,af);
+                    ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String,writer);
+                    ProtoWriter.WriteString(text,writer);
                 }
                 
-                ProtoWriter.EndSubItem(ap,af);
+                ProtoWriter.EndSubItem(textToken,writer);
             }
             
-            ProtoWriter.WriteFieldHeaderBegin(18,af);
-            float ba = ae.IlsFrequency2;
-            if ((ba) != (0.00000F))
+            ProtoWriter.WriteFieldHeaderBegin(18,writer);
+            float ilsFrequency2 = value.IlsFrequency2;
+            if ((ilsFrequency2) != (0.00000F))
             {
-                ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed32,af);
-                ProtoWriter.WriteSingle(ba,af);
+                ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed32,writer);
+                ProtoWriter.WriteSingle(ilsFrequency2,writer);
             }
             else
             {
-                ProtoWriter.WriteFieldHeaderCancelBegin(af);
+                ProtoWriter.WriteFieldHeaderCancelBegin(writer);
             }
             
-            ProtoWriter.WriteFieldHeaderBegin(19,af);
-            float bb = ae.IlsBeamWidth2;
-            if ((bb) != (0.00000F))
+            ProtoWriter.WriteFieldHeaderBegin(19,writer);
+            float ilsBeamWidth2 = value.IlsBeamWidth2;
+            if ((ilsBeamWidth2) != (0.00000F))
             {
-                ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed32,af);
-                ProtoWriter.WriteSingle(bb,af);
+                ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed32,writer);
+                ProtoWriter.WriteSingle(ilsBeamWidth2,writer);
             }
             else
             {
-                ProtoWriter.WriteFieldHeaderCancelBegin(af);
+                ProtoWriter.WriteFieldHeaderCancelBegin(writer);
             }
             
-            ProtoWriter.WriteFieldHeaderBegin(21,af);
-            float bc = ae.IlsGlideslope2;
-            if ((bc) != (0.00000F))
+            ProtoWriter.WriteFieldHeaderBegin(21,writer);
+            float ilsGlideslope2 = value.IlsGlideslope2;
+            if ((ilsGlideslope2) != (0.00000F))
             {
-                ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed32,af);
-                ProtoWriter.WriteSingle(bc,af);
+                ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed32,writer);
+                ProtoWriter.WriteSingle(ilsGlideslope2,writer);
             }
             else
             {
-                ProtoWriter.WriteFieldHeaderCancelBegin(af);
+                ProtoWriter.WriteFieldHeaderCancelBegin(writer);
             }
             
-            ProtoWriter.EndSubItem(ak,af);
+            ProtoWriter.EndSubItem(fieldToken,writer);
         }
         
-        ProtoWriter.EndSubItem(aj,af);
-        RootHelpers.WriteOwnFooter(af);
-        ProtoWriter.EndSubItem(ag,af);
+        ProtoWriter.EndSubItem(objectToken,writer);
+        RootHelpers.WriteOwnFooter(writer);
+        ProtoWriter.EndSubItem(rootToken,writer);
     }
 }
