@@ -7,17 +7,17 @@ using FlightControl.Data.Database;
 
 public sealed partial class FlightControlModel : TypeModel
 {
-	private static void Write(ProcedureSegmentCf that, ProtoWriter writer){
-		SubItemToken _token = ProtoWriter.StartSubItem(that, true, writer);
+	private static void Write(ProcedureSegmentCf value, ProtoWriter writer){
+		SubItemToken _token = ProtoWriter.StartSubItem(value, true, writer);
 		// Only the exact type is accepted; a derived instance throws here rather than being
 		// written with this layout, which would drop the derived type's members.
-		if (that.GetType()!=typeof(ProcedureSegmentCf))	TypeModel.ThrowUnexpectedSubtype(typeof(ProcedureSegmentCf), that.GetType());
+		if (value.GetType()!=typeof(ProcedureSegmentCf))	TypeModel.ThrowUnexpectedSubtype(typeof(ProcedureSegmentCf), value.GetType());
 		{
 			// Each numeric field starts a header speculatively and cancels it when the value
 			// equals its default, so 0 and 0.0 never reach the stream and read back as the
 			// property's default.
 			ProtoWriter.WriteFieldHeaderBegin((int)1, writer);
-			Int32 tmp = that.TurnDirection;
+			Int32 tmp = value.TurnDirection;
 			// Because zero is omitted, a TurnDirection of 0 and an absent field are
 			// indistinguishable to the reader; the property must treat 0 as its default.
 			if(tmp != default(Int32))
@@ -32,7 +32,7 @@ public sealed partial class FlightControlModel : TypeModel
 		}
 		{
 			ProtoWriter.WriteFieldHeaderBegin((int)2, writer);
-			String tmp = that.NavaidIdent;
+			String tmp = value.NavaidIdent;
 			bool skip = default(bool);
 			int key = default(int);
 			// A null identifier is written as an explicit Null wire type rather than omitted, so
@@ -60,7 +60,7 @@ public sealed partial class FlightControlModel : TypeModel
 		}
 		{
 			ProtoWriter.WriteFieldHeaderBegin((int)3, writer);
-			Double tmp = that.WaypointBearing;
+			Double tmp = value.WaypointBearing;
 			// Doubles use Fixed64, eight bytes each; a bearing of exactly 0.0 is not written at
 			// all, while -0.0 also compares equal to default and is dropped.
 			if(tmp != default(Double))
@@ -75,7 +75,7 @@ public sealed partial class FlightControlModel : TypeModel
 		}
 		{
 			ProtoWriter.WriteFieldHeaderBegin((int)4, writer);
-			Double tmp = that.WaypointDistance;
+			Double tmp = value.WaypointDistance;
 			if(tmp != default(Double))
 			{
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64, writer);
@@ -88,7 +88,7 @@ public sealed partial class FlightControlModel : TypeModel
 		}
 		{
 			ProtoWriter.WriteFieldHeaderBegin((int)5, writer);
-			Int32 tmp = that.MagneticCourse;
+			Int32 tmp = value.MagneticCourse;
 			if(tmp != default(Int32))
 			{
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, writer);
@@ -101,7 +101,7 @@ public sealed partial class FlightControlModel : TypeModel
 		}
 		{
 			ProtoWriter.WriteFieldHeaderBegin((int)6, writer);
-			Double tmp = that.Distance;
+			Double tmp = value.Distance;
 			if(tmp != default(Double))
 			{
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64, writer);
@@ -259,14 +259,14 @@ public sealed partial class FlightControlModel : TypeModel
 	/// Same layout as the Cf writer restricted to fields 1 to 4; there is no course or distance on
 	/// this leg type.
 	/// </summary>
-	private static void Write(ProcedureSegmentDf that, ProtoWriter writer){
-		SubItemToken _token = ProtoWriter.StartSubItem(that, true, writer);
+	private static void Write(ProcedureSegmentDf value, ProtoWriter writer){
+		SubItemToken _token = ProtoWriter.StartSubItem(value, true, writer);
 		// Only the exact type is accepted; a derived instance throws rather than being written
 		// with this layout.
-		if (that.GetType()!=typeof(ProcedureSegmentDf))	TypeModel.ThrowUnexpectedSubtype(typeof(ProcedureSegmentDf), that.GetType());
+		if (value.GetType()!=typeof(ProcedureSegmentDf))	TypeModel.ThrowUnexpectedSubtype(typeof(ProcedureSegmentDf), value.GetType());
 		{
 			ProtoWriter.WriteFieldHeaderBegin((int)1, writer);
-			Int32 tmp = that.TurnDirection;
+			Int32 tmp = value.TurnDirection;
 			if(tmp != default(Int32))
 			{
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, writer);
@@ -279,7 +279,7 @@ public sealed partial class FlightControlModel : TypeModel
 		}
 		{
 			ProtoWriter.WriteFieldHeaderBegin((int)2, writer);
-			String tmp = that.NavaidIdent;
+			String tmp = value.NavaidIdent;
 			bool skip = default(bool);
 			int key = default(int);
 			if(tmp == null)
@@ -299,7 +299,7 @@ public sealed partial class FlightControlModel : TypeModel
 		}
 		{
 			ProtoWriter.WriteFieldHeaderBegin((int)3, writer);
-			Double tmp = that.WaypointBearing;
+			Double tmp = value.WaypointBearing;
 			if(tmp != default(Double))
 			{
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64, writer);
@@ -312,7 +312,7 @@ public sealed partial class FlightControlModel : TypeModel
 		}
 		{
 			ProtoWriter.WriteFieldHeaderBegin((int)4, writer);
-			Double tmp = that.WaypointDistance;
+			Double tmp = value.WaypointDistance;
 			if(tmp != default(Double))
 			{
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64, writer);
@@ -431,12 +431,12 @@ public sealed partial class FlightControlModel : TypeModel
 	/// <summary>
 	/// Same layout as the Cf writer without field 6; field 5 is the magnetic course.
 	/// </summary>
-	private static void Write(ProcedureSegmentFa that, ProtoWriter writer){
-		SubItemToken _token = ProtoWriter.StartSubItem(that, true, writer);
-		if (that.GetType()!=typeof(ProcedureSegmentFa))	TypeModel.ThrowUnexpectedSubtype(typeof(ProcedureSegmentFa), that.GetType());
+	private static void Write(ProcedureSegmentFa value, ProtoWriter writer){
+		SubItemToken _token = ProtoWriter.StartSubItem(value, true, writer);
+		if (value.GetType()!=typeof(ProcedureSegmentFa))	TypeModel.ThrowUnexpectedSubtype(typeof(ProcedureSegmentFa), value.GetType());
 		{
 			ProtoWriter.WriteFieldHeaderBegin((int)1, writer);
-			Int32 tmp = that.TurnDirection;
+			Int32 tmp = value.TurnDirection;
 			if(tmp != default(Int32))
 			{
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, writer);
@@ -449,7 +449,7 @@ public sealed partial class FlightControlModel : TypeModel
 		}
 		{
 			ProtoWriter.WriteFieldHeaderBegin((int)2, writer);
-			String tmp = that.NavaidIdent;
+			String tmp = value.NavaidIdent;
 			bool skip = default(bool);
 			int key = default(int);
 			if(tmp == null)
@@ -469,7 +469,7 @@ public sealed partial class FlightControlModel : TypeModel
 		}
 		{
 			ProtoWriter.WriteFieldHeaderBegin((int)3, writer);
-			Double tmp = that.WaypointBearing;
+			Double tmp = value.WaypointBearing;
 			if(tmp != default(Double))
 			{
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64, writer);
@@ -482,7 +482,7 @@ public sealed partial class FlightControlModel : TypeModel
 		}
 		{
 			ProtoWriter.WriteFieldHeaderBegin((int)4, writer);
-			Double tmp = that.WaypointDistance;
+			Double tmp = value.WaypointDistance;
 			if(tmp != default(Double))
 			{
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64, writer);
@@ -495,7 +495,7 @@ public sealed partial class FlightControlModel : TypeModel
 		}
 		{
 			ProtoWriter.WriteFieldHeaderBegin((int)5, writer);
-			Int32 tmp = that.MagneticCourse;
+			Int32 tmp = value.MagneticCourse;
 			if(tmp != default(Int32))
 			{
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, writer);
@@ -623,12 +623,12 @@ public sealed partial class FlightControlModel : TypeModel
 	/// numbers are scoped per type, so the two must not be mixed when moving data between leg
 	/// types.
 	/// </summary>
-	private static void Write(ProcedureSegmentFc that, ProtoWriter writer){
-		SubItemToken _token = ProtoWriter.StartSubItem(that, true, writer);
-		if (that.GetType()!=typeof(ProcedureSegmentFc))	TypeModel.ThrowUnexpectedSubtype(typeof(ProcedureSegmentFc), that.GetType());
+	private static void Write(ProcedureSegmentFc value, ProtoWriter writer){
+		SubItemToken _token = ProtoWriter.StartSubItem(value, true, writer);
+		if (value.GetType()!=typeof(ProcedureSegmentFc))	TypeModel.ThrowUnexpectedSubtype(typeof(ProcedureSegmentFc), value.GetType());
 		{
 			ProtoWriter.WriteFieldHeaderBegin((int)1, writer);
-			Int32 tmp = that.TurnDirection;
+			Int32 tmp = value.TurnDirection;
 			if(tmp != default(Int32))
 			{
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, writer);
@@ -641,7 +641,7 @@ public sealed partial class FlightControlModel : TypeModel
 		}
 		{
 			ProtoWriter.WriteFieldHeaderBegin((int)2, writer);
-			String tmp = that.NavaidIdent;
+			String tmp = value.NavaidIdent;
 			bool skip = default(bool);
 			int key = default(int);
 			if(tmp == null)
@@ -661,7 +661,7 @@ public sealed partial class FlightControlModel : TypeModel
 		}
 		{
 			ProtoWriter.WriteFieldHeaderBegin((int)3, writer);
-			Double tmp = that.WaypointBearing;
+			Double tmp = value.WaypointBearing;
 			if(tmp != default(Double))
 			{
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64, writer);
@@ -674,7 +674,7 @@ public sealed partial class FlightControlModel : TypeModel
 		}
 		{
 			ProtoWriter.WriteFieldHeaderBegin((int)4, writer);
-			Double tmp = that.WaypointDistance;
+			Double tmp = value.WaypointDistance;
 			if(tmp != default(Double))
 			{
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64, writer);
@@ -687,7 +687,7 @@ public sealed partial class FlightControlModel : TypeModel
 		}
 		{
 			ProtoWriter.WriteFieldHeaderBegin((int)5, writer);
-			Int32 tmp = that.MagneticCourse;
+			Int32 tmp = value.MagneticCourse;
 			if(tmp != default(Int32))
 			{
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, writer);
@@ -702,7 +702,7 @@ public sealed partial class FlightControlModel : TypeModel
 			// Like the other doubles, a track distance of exactly zero is omitted and reads back
 			// as the default.
 			ProtoWriter.WriteFieldHeaderBegin((int)6, writer);
-			Double tmp = that.TrackDistance;
+			Double tmp = value.TrackDistance;
 			if(tmp != default(Double))
 			{
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64, writer);

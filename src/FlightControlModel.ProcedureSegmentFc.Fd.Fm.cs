@@ -9,9 +9,9 @@ public sealed partial class FlightControlModel : TypeModel {
     /// Reads one ProcedureSegmentFc from a sub-message. Fields may come in any order, and any field
     /// may be missing. A missing field keeps whatever value the instance already holds: the
     /// constructor default for a new object, or the old value when a caller passes an existing one
-    /// in `_`.
+    /// in `segment`.
     /// </summary>
-    private static FlightControl.Data.Database.ProcedureSegmentFc Read(FlightControl.Data.Database.ProcedureSegmentFc _, ProtoReader reader) {
+    private static FlightControl.Data.Database.ProcedureSegmentFc Read(FlightControl.Data.Database.ProcedureSegmentFc segment, ProtoReader reader) {
         SubItemToken reader__Token = ProtoReader.StartSubItem(reader);
         int fieldNumber;
         while ((fieldNumber = reader.ReadFieldHeader()) > 0)
@@ -20,12 +20,12 @@ public sealed partial class FlightControlModel : TypeModel {
                 // The object is created only when the first field arrives and is registered with
                 // NoteObject before any field is read. A later reference to this same object in
                 // the stream can then resolve to it, even while it is still being filled.
-                if(!(_ != null && _ is FlightControl.Data.Database.ProcedureSegmentFc)) { FlightControl.Data.Database.ProcedureSegmentFc __instance = new FlightControl.Data.Database.ProcedureSegmentFc(); ProtoReader.NoteObject(__instance, reader); _ = __instance; }
+                if(!(segment != null && segment is FlightControl.Data.Database.ProcedureSegmentFc)) { FlightControl.Data.Database.ProcedureSegmentFc __instance = new FlightControl.Data.Database.ProcedureSegmentFc(); ProtoReader.NoteObject(__instance, reader); segment = __instance; }
                 {int __value = reader.ReadInt32();
-                    _.TurnDirection = __value; }
+                    segment.TurnDirection = __value; }
                 break;
             case 2:
-                if(!(_ != null && _ is FlightControl.Data.Database.ProcedureSegmentFc)) { FlightControl.Data.Database.ProcedureSegmentFc __instance = new FlightControl.Data.Database.ProcedureSegmentFc(); ProtoReader.NoteObject(__instance, reader); _ = __instance; }
+                if(!(segment != null && segment is FlightControl.Data.Database.ProcedureSegmentFc)) { FlightControl.Data.Database.ProcedureSegmentFc __instance = new FlightControl.Data.Database.ProcedureSegmentFc(); ProtoReader.NoteObject(__instance, reader); segment = __instance; }
                 {string __value = null;
                     // The writer marks a null string with the Null wire type and writes no
                     // payload. Null must be handled here before any reference bookkeeping starts,
@@ -78,30 +78,30 @@ public sealed partial class FlightControlModel : TypeModel {
 					    NetObjectHelpers.ReadNetObject_End(obj, retVal, reader, oldValue_det, expectedType, options);
                         if(!retVal.ShouldRead) __value = (string)obj;
                     }
-                    _.NavaidIdent = __value; }
+                    segment.NavaidIdent = __value; }
                 break;
             case 3:
-                if(!(_ != null && _ is FlightControl.Data.Database.ProcedureSegmentFc)) { FlightControl.Data.Database.ProcedureSegmentFc __instance = new FlightControl.Data.Database.ProcedureSegmentFc(); ProtoReader.NoteObject(__instance, reader); _ = __instance; }
+                if(!(segment != null && segment is FlightControl.Data.Database.ProcedureSegmentFc)) { FlightControl.Data.Database.ProcedureSegmentFc __instance = new FlightControl.Data.Database.ProcedureSegmentFc(); ProtoReader.NoteObject(__instance, reader); segment = __instance; }
                 {double __value = reader.ReadDouble();
-                    _.WaypointBearing = __value; }
+                    segment.WaypointBearing = __value; }
                 break;
             case 4:
-                if(!(_ != null && _ is FlightControl.Data.Database.ProcedureSegmentFc)) { FlightControl.Data.Database.ProcedureSegmentFc __instance = new FlightControl.Data.Database.ProcedureSegmentFc(); ProtoReader.NoteObject(__instance, reader); _ = __instance; }
+                if(!(segment != null && segment is FlightControl.Data.Database.ProcedureSegmentFc)) { FlightControl.Data.Database.ProcedureSegmentFc __instance = new FlightControl.Data.Database.ProcedureSegmentFc(); ProtoReader.NoteObject(__instance, reader); segment = __instance; }
                 {double __value = reader.ReadDouble();
-                    _.WaypointDistance = __value; }
+                    segment.WaypointDistance = __value; }
                 break;
             case 5:
-                if(!(_ != null && _ is FlightControl.Data.Database.ProcedureSegmentFc)) { FlightControl.Data.Database.ProcedureSegmentFc __instance = new FlightControl.Data.Database.ProcedureSegmentFc(); ProtoReader.NoteObject(__instance, reader); _ = __instance; }
+                if(!(segment != null && segment is FlightControl.Data.Database.ProcedureSegmentFc)) { FlightControl.Data.Database.ProcedureSegmentFc __instance = new FlightControl.Data.Database.ProcedureSegmentFc(); ProtoReader.NoteObject(__instance, reader); segment = __instance; }
                 {int __value = reader.ReadInt32();
-                    _.MagneticCourse = __value; }
+                    segment.MagneticCourse = __value; }
                 break;
             case 6:
-                if(!(_ != null && _ is FlightControl.Data.Database.ProcedureSegmentFc)) { FlightControl.Data.Database.ProcedureSegmentFc __instance = new FlightControl.Data.Database.ProcedureSegmentFc(); ProtoReader.NoteObject(__instance, reader); _ = __instance; }
+                if(!(segment != null && segment is FlightControl.Data.Database.ProcedureSegmentFc)) { FlightControl.Data.Database.ProcedureSegmentFc __instance = new FlightControl.Data.Database.ProcedureSegmentFc(); ProtoReader.NoteObject(__instance, reader); segment = __instance; }
                 {double __value = reader.ReadDouble();
-                    _.TrackDistance = __value; }
+                    segment.TrackDistance = __value; }
                 break;
             default:
-                if(!(_ != null && _ is FlightControl.Data.Database.ProcedureSegmentFc)) { FlightControl.Data.Database.ProcedureSegmentFc __instance = new FlightControl.Data.Database.ProcedureSegmentFc(); ProtoReader.NoteObject(__instance, reader); _ = __instance; }
+                if(!(segment != null && segment is FlightControl.Data.Database.ProcedureSegmentFc)) { FlightControl.Data.Database.ProcedureSegmentFc __instance = new FlightControl.Data.Database.ProcedureSegmentFc(); ProtoReader.NoteObject(__instance, reader); segment = __instance; }
 				// Unknown field numbers are skipped rather than rejected. Data written with extra
 				// fields can still be read, and those fields are lost.
 				reader.SkipField();
@@ -109,35 +109,35 @@ public sealed partial class FlightControlModel : TypeModel {
         }
         // If the sub-message has no fields at all, this creates the object anyway. The method
         // therefore never returns null for a present but empty message.
-        if(!(_ != null && _ is FlightControl.Data.Database.ProcedureSegmentFc)) { FlightControl.Data.Database.ProcedureSegmentFc __instance = new FlightControl.Data.Database.ProcedureSegmentFc(); ProtoReader.NoteObject(__instance, reader); _ = __instance; }
+        if(!(segment != null && segment is FlightControl.Data.Database.ProcedureSegmentFc)) { FlightControl.Data.Database.ProcedureSegmentFc __instance = new FlightControl.Data.Database.ProcedureSegmentFc(); ProtoReader.NoteObject(__instance, reader); segment = __instance; }
         // EndSubItem checks that the reader ended exactly at the sub-message boundary. Leftover or
         // missing bytes surface here as an error.
         ProtoReader.EndSubItem(reader__Token, reader);
-        return (FlightControl.Data.Database.ProcedureSegmentFc)_;
+        return (FlightControl.Data.Database.ProcedureSegmentFc)segment;
     }
     /// <summary>
     /// Writes one ProcedureSegmentFd. Only the exact type is accepted: a derived instance is
     /// rejected by the check below, so that fields the writer does not know about are not dropped
     /// silently.
     /// </summary>
-    private static void Write(FlightControl.Data.Database.ProcedureSegmentFd _, ProtoWriter writer)
+    private static void Write(FlightControl.Data.Database.ProcedureSegmentFd segment, ProtoWriter writer)
     {
         // The `true` argument and the matching EndSubItem at the end of the method bracket all
         // fields as one nested message. Every field write must stay between the two calls.
-        SubItemToken writer__Token = ProtoWriter.StartSubItem(_, true, writer);
-        if (((object)_).GetType() != typeof(FlightControl.Data.Database.ProcedureSegmentFd)) TypeModel.ThrowUnexpectedSubtype(typeof(FlightControl.Data.Database.ProcedureSegmentFd), ((object)_).GetType());
+        SubItemToken writer__Token = ProtoWriter.StartSubItem(segment, true, writer);
+        if (((object)segment).GetType() != typeof(FlightControl.Data.Database.ProcedureSegmentFd)) TypeModel.ThrowUnexpectedSubtype(typeof(FlightControl.Data.Database.ProcedureSegmentFd), ((object)segment).GetType());
         // The header is opened before the value is known and withdrawn by
         // WriteFieldHeaderCancelBegin when the value is zero. A zero TurnDirection writes no
         // bytes. On reading it becomes "field absent", which leaves the target's existing value in
         // place rather than setting 0.
         ProtoWriter.WriteFieldHeaderBegin(1, writer);
-        { int __value = _.TurnDirection;
+        { int __value = segment.TurnDirection;
 			if(__value != 0){
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, writer);
             	ProtoWriter.WriteInt32(__value, writer);
 			} else ProtoWriter.WriteFieldHeaderCancelBegin(writer); }
         ProtoWriter.WriteFieldHeaderBegin(2, writer);
-        { string __value = _.DmeIdent;
+        { string __value = segment.DmeIdent;
             // A null ident is written as a bare Null header. An empty string is not null, so it
             // takes the string path and is written with zero length.
             if (__value == null)
@@ -161,7 +161,7 @@ public sealed partial class FlightControlModel : TypeModel {
 				ProtoWriter.EndSubItem(__oldToken_det, writer);
             } } 
         ProtoWriter.WriteFieldHeaderBegin(3, writer);
-        { double __value = _.WaypointBearing;
+        { double __value = segment.WaypointBearing;
 			// A double is skipped only when it compares equal to zero, and both 0.0 and -0.0 do. A
 			// -0.0 therefore reads back as the default. NaN is not equal to zero, so it is
 			// written.
@@ -172,13 +172,13 @@ public sealed partial class FlightControlModel : TypeModel {
             	ProtoWriter.WriteDouble(__value, writer);
 			} else ProtoWriter.WriteFieldHeaderCancelBegin(writer); }
         ProtoWriter.WriteFieldHeaderBegin(4, writer);
-        { double __value = _.DmeDistance;
+        { double __value = segment.DmeDistance;
 			if(__value != 0){
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64, writer);
             	ProtoWriter.WriteDouble(__value, writer);
 			} else ProtoWriter.WriteFieldHeaderCancelBegin(writer); }
         ProtoWriter.WriteFieldHeaderBegin(5, writer);
-        { int __value = _.MagneticCourse;
+        { int __value = segment.MagneticCourse;
 			if(__value != 0){
 				// Variant encoding is variable length. A small positive course such as 90 takes
 				// one byte after the header. A negative Int32 is sign-extended and takes 10 bytes.
@@ -186,7 +186,7 @@ public sealed partial class FlightControlModel : TypeModel {
             	ProtoWriter.WriteInt32(__value, writer);
 			} else ProtoWriter.WriteFieldHeaderCancelBegin(writer); }
         ProtoWriter.WriteFieldHeaderBegin(6, writer);
-        { double __value = _.Distance;
+        { double __value = segment.Distance;
 			if(__value != 0){
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64, writer);
             	ProtoWriter.WriteDouble(__value, writer);
@@ -197,18 +197,18 @@ public sealed partial class FlightControlModel : TypeModel {
     /// Reads one ProcedureSegmentFd. It follows the same rules as the Fc reader: lazy creation with
     /// early registration, unknown fields skipped, and absent fields left untouched.
     /// </summary>
-    private static FlightControl.Data.Database.ProcedureSegmentFd Read(FlightControl.Data.Database.ProcedureSegmentFd _, ProtoReader reader) {
+    private static FlightControl.Data.Database.ProcedureSegmentFd Read(FlightControl.Data.Database.ProcedureSegmentFd segment, ProtoReader reader) {
         SubItemToken reader__Token = ProtoReader.StartSubItem(reader);
         int fieldNumber;
         while ((fieldNumber = reader.ReadFieldHeader()) > 0)
         switch (fieldNumber) {
             case 1:
-                if(!(_ != null && _ is FlightControl.Data.Database.ProcedureSegmentFd)) { FlightControl.Data.Database.ProcedureSegmentFd __instance = new FlightControl.Data.Database.ProcedureSegmentFd(); ProtoReader.NoteObject(__instance, reader); _ = __instance; }
+                if(!(segment != null && segment is FlightControl.Data.Database.ProcedureSegmentFd)) { FlightControl.Data.Database.ProcedureSegmentFd __instance = new FlightControl.Data.Database.ProcedureSegmentFd(); ProtoReader.NoteObject(__instance, reader); segment = __instance; }
                 {int __value = reader.ReadInt32();
-                    _.TurnDirection = __value; }
+                    segment.TurnDirection = __value; }
                 break;
             case 2:
-                if(!(_ != null && _ is FlightControl.Data.Database.ProcedureSegmentFd)) { FlightControl.Data.Database.ProcedureSegmentFd __instance = new FlightControl.Data.Database.ProcedureSegmentFd(); ProtoReader.NoteObject(__instance, reader); _ = __instance; }
+                if(!(segment != null && segment is FlightControl.Data.Database.ProcedureSegmentFd)) { FlightControl.Data.Database.ProcedureSegmentFd __instance = new FlightControl.Data.Database.ProcedureSegmentFd(); ProtoReader.NoteObject(__instance, reader); segment = __instance; }
                 {string __value = null;
                     if (reader.WireType == WireType.Null) {
                         __value = null;
@@ -242,54 +242,54 @@ public sealed partial class FlightControlModel : TypeModel {
 					    NetObjectHelpers.ReadNetObject_End(obj, retVal, reader, oldValue_det, expectedType, options);
                         if(!retVal.ShouldRead) __value = (string)obj;
                     }
-                    _.DmeIdent = __value; }
+                    segment.DmeIdent = __value; }
                 break;
             case 3:
-                if(!(_ != null && _ is FlightControl.Data.Database.ProcedureSegmentFd)) { FlightControl.Data.Database.ProcedureSegmentFd __instance = new FlightControl.Data.Database.ProcedureSegmentFd(); ProtoReader.NoteObject(__instance, reader); _ = __instance; }
+                if(!(segment != null && segment is FlightControl.Data.Database.ProcedureSegmentFd)) { FlightControl.Data.Database.ProcedureSegmentFd __instance = new FlightControl.Data.Database.ProcedureSegmentFd(); ProtoReader.NoteObject(__instance, reader); segment = __instance; }
                 {double __value = reader.ReadDouble();
-                    _.WaypointBearing = __value; }
+                    segment.WaypointBearing = __value; }
                 break;
             case 4:
-                if(!(_ != null && _ is FlightControl.Data.Database.ProcedureSegmentFd)) { FlightControl.Data.Database.ProcedureSegmentFd __instance = new FlightControl.Data.Database.ProcedureSegmentFd(); ProtoReader.NoteObject(__instance, reader); _ = __instance; }
+                if(!(segment != null && segment is FlightControl.Data.Database.ProcedureSegmentFd)) { FlightControl.Data.Database.ProcedureSegmentFd __instance = new FlightControl.Data.Database.ProcedureSegmentFd(); ProtoReader.NoteObject(__instance, reader); segment = __instance; }
                 {double __value = reader.ReadDouble();
-                    _.DmeDistance = __value; }
+                    segment.DmeDistance = __value; }
                 break;
             case 5:
-                if(!(_ != null && _ is FlightControl.Data.Database.ProcedureSegmentFd)) { FlightControl.Data.Database.ProcedureSegmentFd __instance = new FlightControl.Data.Database.ProcedureSegmentFd(); ProtoReader.NoteObject(__instance, reader); _ = __instance; }
+                if(!(segment != null && segment is FlightControl.Data.Database.ProcedureSegmentFd)) { FlightControl.Data.Database.ProcedureSegmentFd __instance = new FlightControl.Data.Database.ProcedureSegmentFd(); ProtoReader.NoteObject(__instance, reader); segment = __instance; }
                 {int __value = reader.ReadInt32();
-                    _.MagneticCourse = __value; }
+                    segment.MagneticCourse = __value; }
                 break;
             case 6:
-                if(!(_ != null && _ is FlightControl.Data.Database.ProcedureSegmentFd)) { FlightControl.Data.Database.ProcedureSegmentFd __instance = new FlightControl.Data.Database.ProcedureSegmentFd(); ProtoReader.NoteObject(__instance, reader); _ = __instance; }
+                if(!(segment != null && segment is FlightControl.Data.Database.ProcedureSegmentFd)) { FlightControl.Data.Database.ProcedureSegmentFd __instance = new FlightControl.Data.Database.ProcedureSegmentFd(); ProtoReader.NoteObject(__instance, reader); segment = __instance; }
                 {double __value = reader.ReadDouble();
-                    _.Distance = __value; }
+                    segment.Distance = __value; }
                 break;
             default:
-                if(!(_ != null && _ is FlightControl.Data.Database.ProcedureSegmentFd)) { FlightControl.Data.Database.ProcedureSegmentFd __instance = new FlightControl.Data.Database.ProcedureSegmentFd(); ProtoReader.NoteObject(__instance, reader); _ = __instance; }
+                if(!(segment != null && segment is FlightControl.Data.Database.ProcedureSegmentFd)) { FlightControl.Data.Database.ProcedureSegmentFd __instance = new FlightControl.Data.Database.ProcedureSegmentFd(); ProtoReader.NoteObject(__instance, reader); segment = __instance; }
 				reader.SkipField();
                 break;
         }
         // Guarantees a non-null result for an empty sub-message.
-        if(!(_ != null && _ is FlightControl.Data.Database.ProcedureSegmentFd)) { FlightControl.Data.Database.ProcedureSegmentFd __instance = new FlightControl.Data.Database.ProcedureSegmentFd(); ProtoReader.NoteObject(__instance, reader); _ = __instance; }
+        if(!(segment != null && segment is FlightControl.Data.Database.ProcedureSegmentFd)) { FlightControl.Data.Database.ProcedureSegmentFd __instance = new FlightControl.Data.Database.ProcedureSegmentFd(); ProtoReader.NoteObject(__instance, reader); segment = __instance; }
         ProtoReader.EndSubItem(reader__Token, reader);
-        return (FlightControl.Data.Database.ProcedureSegmentFd)_;
+        return (FlightControl.Data.Database.ProcedureSegmentFd)segment;
     }
     /// <summary>
     /// Writes one ProcedureSegmentFm with field numbers 1 to 5. A zero, false or null-free default
     /// value adds nothing to the output, except a null ident, which always writes a Null header.
     /// </summary>
-    private static void Write(FlightControl.Data.Database.ProcedureSegmentFm _, ProtoWriter writer)
+    private static void Write(FlightControl.Data.Database.ProcedureSegmentFm segment, ProtoWriter writer)
     {
-        SubItemToken writer__Token = ProtoWriter.StartSubItem(_, true, writer);
-        if (((object)_).GetType() != typeof(FlightControl.Data.Database.ProcedureSegmentFm)) TypeModel.ThrowUnexpectedSubtype(typeof(FlightControl.Data.Database.ProcedureSegmentFm), ((object)_).GetType());
+        SubItemToken writer__Token = ProtoWriter.StartSubItem(segment, true, writer);
+        if (((object)segment).GetType() != typeof(FlightControl.Data.Database.ProcedureSegmentFm)) TypeModel.ThrowUnexpectedSubtype(typeof(FlightControl.Data.Database.ProcedureSegmentFm), ((object)segment).GetType());
         ProtoWriter.WriteFieldHeaderBegin(1, writer);
-        { int __value = _.TurnDirection;
+        { int __value = segment.TurnDirection;
 			if(__value != 0){
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, writer);
             	ProtoWriter.WriteInt32(__value, writer);
 			} else ProtoWriter.WriteFieldHeaderCancelBegin(writer); }
         ProtoWriter.WriteFieldHeaderBegin(2, writer);
-        { string __value = _.NavaidIdent;
+        { string __value = segment.NavaidIdent;
             if (__value == null)
             {
                 ProtoWriter.WriteFieldHeaderComplete(WireType.Null, writer);
@@ -306,19 +306,19 @@ public sealed partial class FlightControlModel : TypeModel {
 				ProtoWriter.EndSubItem(__oldToken_det, writer);
             } } 
         ProtoWriter.WriteFieldHeaderBegin(3, writer);
-        { double __value = _.WaypointBearing;
+        { double __value = segment.WaypointBearing;
 			if(__value != 0){
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64, writer);
             	ProtoWriter.WriteDouble(__value, writer);
 			} else ProtoWriter.WriteFieldHeaderCancelBegin(writer); }
         ProtoWriter.WriteFieldHeaderBegin(4, writer);
-        { double __value = _.WaypointDistance;
+        { double __value = segment.WaypointDistance;
 			if(__value != 0){
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64, writer);
             	ProtoWriter.WriteDouble(__value, writer);
 			} else ProtoWriter.WriteFieldHeaderCancelBegin(writer); }
         ProtoWriter.WriteFieldHeaderBegin(5, writer);
-        { int __value = _.MagneticCourse;
+        { int __value = segment.MagneticCourse;
 			if(__value != 0){
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, writer);
             	ProtoWriter.WriteInt32(__value, writer);
@@ -328,18 +328,18 @@ public sealed partial class FlightControlModel : TypeModel {
     /// <summary>
     /// Reads one ProcedureSegmentFm. Numbers 1 to 5 are mapped, and anything else is skipped.
     /// </summary>
-    private static FlightControl.Data.Database.ProcedureSegmentFm Read(FlightControl.Data.Database.ProcedureSegmentFm _, ProtoReader reader) {
+    private static FlightControl.Data.Database.ProcedureSegmentFm Read(FlightControl.Data.Database.ProcedureSegmentFm segment, ProtoReader reader) {
         SubItemToken reader__Token = ProtoReader.StartSubItem(reader);
         int fieldNumber;
         while ((fieldNumber = reader.ReadFieldHeader()) > 0)
         switch (fieldNumber) {
             case 1:
-                if(!(_ != null && _ is FlightControl.Data.Database.ProcedureSegmentFm)) { FlightControl.Data.Database.ProcedureSegmentFm __instance = new FlightControl.Data.Database.ProcedureSegmentFm(); ProtoReader.NoteObject(__instance, reader); _ = __instance; }
+                if(!(segment != null && segment is FlightControl.Data.Database.ProcedureSegmentFm)) { FlightControl.Data.Database.ProcedureSegmentFm __instance = new FlightControl.Data.Database.ProcedureSegmentFm(); ProtoReader.NoteObject(__instance, reader); segment = __instance; }
                 {int __value = reader.ReadInt32();
-                    _.TurnDirection = __value; }
+                    segment.TurnDirection = __value; }
                 break;
             case 2:
-                if(!(_ != null && _ is FlightControl.Data.Database.ProcedureSegmentFm)) { FlightControl.Data.Database.ProcedureSegmentFm __instance = new FlightControl.Data.Database.ProcedureSegmentFm(); ProtoReader.NoteObject(__instance, reader); _ = __instance; }
+                if(!(segment != null && segment is FlightControl.Data.Database.ProcedureSegmentFm)) { FlightControl.Data.Database.ProcedureSegmentFm __instance = new FlightControl.Data.Database.ProcedureSegmentFm(); ProtoReader.NoteObject(__instance, reader); segment = __instance; }
                 {string __value = null;
                     if (reader.WireType == WireType.Null) {
                         __value = null;
@@ -371,50 +371,50 @@ public sealed partial class FlightControlModel : TypeModel {
 					    NetObjectHelpers.ReadNetObject_End(obj, retVal, reader, oldValue_det, expectedType, options);
                         if(!retVal.ShouldRead) __value = (string)obj;
                     }
-                    _.NavaidIdent = __value; }
+                    segment.NavaidIdent = __value; }
                 break;
             case 3:
-                if(!(_ != null && _ is FlightControl.Data.Database.ProcedureSegmentFm)) { FlightControl.Data.Database.ProcedureSegmentFm __instance = new FlightControl.Data.Database.ProcedureSegmentFm(); ProtoReader.NoteObject(__instance, reader); _ = __instance; }
+                if(!(segment != null && segment is FlightControl.Data.Database.ProcedureSegmentFm)) { FlightControl.Data.Database.ProcedureSegmentFm __instance = new FlightControl.Data.Database.ProcedureSegmentFm(); ProtoReader.NoteObject(__instance, reader); segment = __instance; }
                 {double __value = reader.ReadDouble();
-                    _.WaypointBearing = __value; }
+                    segment.WaypointBearing = __value; }
                 break;
             case 4:
-                if(!(_ != null && _ is FlightControl.Data.Database.ProcedureSegmentFm)) { FlightControl.Data.Database.ProcedureSegmentFm __instance = new FlightControl.Data.Database.ProcedureSegmentFm(); ProtoReader.NoteObject(__instance, reader); _ = __instance; }
+                if(!(segment != null && segment is FlightControl.Data.Database.ProcedureSegmentFm)) { FlightControl.Data.Database.ProcedureSegmentFm __instance = new FlightControl.Data.Database.ProcedureSegmentFm(); ProtoReader.NoteObject(__instance, reader); segment = __instance; }
                 {double __value = reader.ReadDouble();
-                    _.WaypointDistance = __value; }
+                    segment.WaypointDistance = __value; }
                 break;
             case 5:
-                if(!(_ != null && _ is FlightControl.Data.Database.ProcedureSegmentFm)) { FlightControl.Data.Database.ProcedureSegmentFm __instance = new FlightControl.Data.Database.ProcedureSegmentFm(); ProtoReader.NoteObject(__instance, reader); _ = __instance; }
+                if(!(segment != null && segment is FlightControl.Data.Database.ProcedureSegmentFm)) { FlightControl.Data.Database.ProcedureSegmentFm __instance = new FlightControl.Data.Database.ProcedureSegmentFm(); ProtoReader.NoteObject(__instance, reader); segment = __instance; }
                 {int __value = reader.ReadInt32();
-                    _.MagneticCourse = __value; }
+                    segment.MagneticCourse = __value; }
                 break;
             default:
-                if(!(_ != null && _ is FlightControl.Data.Database.ProcedureSegmentFm)) { FlightControl.Data.Database.ProcedureSegmentFm __instance = new FlightControl.Data.Database.ProcedureSegmentFm(); ProtoReader.NoteObject(__instance, reader); _ = __instance; }
+                if(!(segment != null && segment is FlightControl.Data.Database.ProcedureSegmentFm)) { FlightControl.Data.Database.ProcedureSegmentFm __instance = new FlightControl.Data.Database.ProcedureSegmentFm(); ProtoReader.NoteObject(__instance, reader); segment = __instance; }
 				reader.SkipField();
                 break;
         }
         // Guarantees a non-null result for an empty sub-message.
-        if(!(_ != null && _ is FlightControl.Data.Database.ProcedureSegmentFm)) { FlightControl.Data.Database.ProcedureSegmentFm __instance = new FlightControl.Data.Database.ProcedureSegmentFm(); ProtoReader.NoteObject(__instance, reader); _ = __instance; }
+        if(!(segment != null && segment is FlightControl.Data.Database.ProcedureSegmentFm)) { FlightControl.Data.Database.ProcedureSegmentFm __instance = new FlightControl.Data.Database.ProcedureSegmentFm(); ProtoReader.NoteObject(__instance, reader); segment = __instance; }
         ProtoReader.EndSubItem(reader__Token, reader);
-        return (FlightControl.Data.Database.ProcedureSegmentFm)_;
+        return (FlightControl.Data.Database.ProcedureSegmentFm)segment;
     }
     /// <summary>
     /// Writes one ProcedureSegmentHa with field numbers 1 to 7. Numbers 1 to 4 carry the same kinds
     /// of values as the other segment types, and 5 to 7 hold the inbound course, leg distance and
     /// the leg unit flag.
     /// </summary>
-    private static void Write(FlightControl.Data.Database.ProcedureSegmentHa _, ProtoWriter writer)
+    private static void Write(FlightControl.Data.Database.ProcedureSegmentHa segment, ProtoWriter writer)
     {
-        SubItemToken writer__Token = ProtoWriter.StartSubItem(_, true, writer);
-        if (((object)_).GetType() != typeof(FlightControl.Data.Database.ProcedureSegmentHa)) TypeModel.ThrowUnexpectedSubtype(typeof(FlightControl.Data.Database.ProcedureSegmentHa), ((object)_).GetType());
+        SubItemToken writer__Token = ProtoWriter.StartSubItem(segment, true, writer);
+        if (((object)segment).GetType() != typeof(FlightControl.Data.Database.ProcedureSegmentHa)) TypeModel.ThrowUnexpectedSubtype(typeof(FlightControl.Data.Database.ProcedureSegmentHa), ((object)segment).GetType());
         ProtoWriter.WriteFieldHeaderBegin(1, writer);
-        { int __value = _.TurnDirection;
+        { int __value = segment.TurnDirection;
 			if(__value != 0){
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, writer);
             	ProtoWriter.WriteInt32(__value, writer);
 			} else ProtoWriter.WriteFieldHeaderCancelBegin(writer); }
         ProtoWriter.WriteFieldHeaderBegin(2, writer);
-        { string __value = _.NavaidIdent;
+        { string __value = segment.NavaidIdent;
             if (__value == null)
             {
                 ProtoWriter.WriteFieldHeaderComplete(WireType.Null, writer);
@@ -431,25 +431,25 @@ public sealed partial class FlightControlModel : TypeModel {
 				ProtoWriter.EndSubItem(__oldToken_det, writer);
             } } 
         ProtoWriter.WriteFieldHeaderBegin(3, writer);
-        { double __value = _.WaypointBearing;
+        { double __value = segment.WaypointBearing;
 			if(__value != 0){
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64, writer);
             	ProtoWriter.WriteDouble(__value, writer);
 			} else ProtoWriter.WriteFieldHeaderCancelBegin(writer); }
         ProtoWriter.WriteFieldHeaderBegin(4, writer);
-        { double __value = _.WaypointDistance;
+        { double __value = segment.WaypointDistance;
 			if(__value != 0){
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64, writer);
             	ProtoWriter.WriteDouble(__value, writer);
 			} else ProtoWriter.WriteFieldHeaderCancelBegin(writer); }
         ProtoWriter.WriteFieldHeaderBegin(5, writer);
-        { int __value = _.InboundCourse;
+        { int __value = segment.InboundCourse;
 			if(__value != 0){
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, writer);
             	ProtoWriter.WriteInt32(__value, writer);
 			} else ProtoWriter.WriteFieldHeaderCancelBegin(writer); }
         ProtoWriter.WriteFieldHeaderBegin(6, writer);
-        { double __value = _.LegDistance;
+        { double __value = segment.LegDistance;
 			if(__value != 0){
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64, writer);
             	ProtoWriter.WriteDouble(__value, writer);
@@ -458,7 +458,7 @@ public sealed partial class FlightControlModel : TypeModel {
         // so a reader leaves the flag at its existing value, which is false for a newly
         // constructed object.
         ProtoWriter.WriteFieldHeaderBegin(7, writer);
-        { bool __value = _.LegDistanceInSeconds;
+        { bool __value = segment.LegDistanceInSeconds;
 			if(__value){
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, writer);
             	ProtoWriter.WriteBoolean(__value, writer);
