@@ -1,12 +1,12 @@
 public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.TypeModel
 {
-    private static global::FlightControl.Data.Database.Ndb Read(global::FlightControl.Data.Database.Ndb me, global::AqlaSerializer.ProtoReader source)
+    private static global::FlightControl.Data.Database.Ndb Read(global::FlightControl.Data.Database.Ndb instance, global::AqlaSerializer.ProtoReader source)
     {
         int fieldNumber;
         // Opens this record's sub-item. The matching EndSubItem at the end closes it, and every
         // exit that returns normally must pass through it, or the reader is left misaligned for
         // the fields that follow the record.
-        global::AqlaSerializer.SubItemToken value = global::AqlaSerializer.ProtoReader.StartSubItem(source);
+        global::AqlaSerializer.SubItemToken messageToken = global::AqlaSerializer.ProtoReader.StartSubItem(source);
         // Reads fields until the record ends (header 0). Field order in the stream is not assumed;
         // each case handles its own field independently.
         while ((fieldNumber = source.ReadFieldHeader()) > 0)
@@ -23,11 +23,11 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                         // earlier. NoteObject registers it with the reader before any contents are
                         // read, so later back-references in the stream resolve to this same
                         // object. Keep the registration ahead of the field read.
-                        if (me == null || !(me is global::FlightControl.Data.Database.Ndb))
+                        if (instance == null || !(instance is global::FlightControl.Data.Database.Ndb))
                         {
                             global::FlightControl.Data.Database.Ndb ndb = new global::FlightControl.Data.Database.Ndb();
                             global::AqlaSerializer.ProtoReader.NoteObject(ndb, source);
-                            me = ndb;
+                            instance = ndb;
                         }
                         // A Null wire type stands for an explicit null, so Ident becomes null
                         // rather than keeping any earlier value.
@@ -99,18 +99,18 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                         }
                         // The property is always assigned, even when the value is null, so a null
                         // in the stream overwrites an existing Ident.
-                        me.Ident = ident;
+                        instance.Ident = ident;
                         break;
                     }
                 // Field 2 is Name and is read exactly like Ident.
                 case 2:
                     {
                         string name = null;
-                        if (me == null || !(me is global::FlightControl.Data.Database.Ndb))
+                        if (instance == null || !(instance is global::FlightControl.Data.Database.Ndb))
                         {
                             global::FlightControl.Data.Database.Ndb ndb = new global::FlightControl.Data.Database.Ndb();
                             global::AqlaSerializer.ProtoReader.NoteObject(ndb, source);
-                            me = ndb;
+                            instance = ndb;
                         }
                         if (source.WireType == global::AqlaSerializer.WireType.Null)
                         {
@@ -160,63 +160,63 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                                 name = (string)reference;
                             }
                         }
-                        me.Name = name;
+                        instance.Name = name;
                         break;
                     }
                 case 3:
-                    if (me == null || !(me is global::FlightControl.Data.Database.Ndb))
+                    if (instance == null || !(instance is global::FlightControl.Data.Database.Ndb))
                     {
                         global::FlightControl.Data.Database.Ndb ndb = new global::FlightControl.Data.Database.Ndb();
                         global::AqlaSerializer.ProtoReader.NoteObject(ndb, source);
-                        me = ndb;
+                        instance = ndb;
                     }
                     // Fields 3 and 4 are doubles, and fields 5 to 7 are singles. Changing a
                     // property's type would change the wire encoding and break existing database
                     // files.
-                    me.Latitude = source.ReadDouble();
+                    instance.Latitude = source.ReadDouble();
                     break;
                 case 4:
-                    if (me == null || !(me is global::FlightControl.Data.Database.Ndb))
+                    if (instance == null || !(instance is global::FlightControl.Data.Database.Ndb))
                     {
                         global::FlightControl.Data.Database.Ndb ndb = new global::FlightControl.Data.Database.Ndb();
                         global::AqlaSerializer.ProtoReader.NoteObject(ndb, source);
-                        me = ndb;
+                        instance = ndb;
                     }
-                    me.Longitude = source.ReadDouble();
+                    instance.Longitude = source.ReadDouble();
                     break;
                 case 5:
-                    if (me == null || !(me is global::FlightControl.Data.Database.Ndb))
+                    if (instance == null || !(instance is global::FlightControl.Data.Database.Ndb))
                     {
                         global::FlightControl.Data.Database.Ndb ndb = new global::FlightControl.Data.Database.Ndb();
                         global::AqlaSerializer.ProtoReader.NoteObject(ndb, source);
-                        me = ndb;
+                        instance = ndb;
                     }
-                    me.Elevation = source.ReadSingle();
+                    instance.Elevation = source.ReadSingle();
                     break;
                 case 6:
-                    if (me == null || !(me is global::FlightControl.Data.Database.Ndb))
+                    if (instance == null || !(instance is global::FlightControl.Data.Database.Ndb))
                     {
                         global::FlightControl.Data.Database.Ndb ndb = new global::FlightControl.Data.Database.Ndb();
                         global::AqlaSerializer.ProtoReader.NoteObject(ndb, source);
-                        me = ndb;
+                        instance = ndb;
                     }
-                    me.Frequency = source.ReadSingle();
+                    instance.Frequency = source.ReadSingle();
                     break;
                 case 7:
-                    if (me == null || !(me is global::FlightControl.Data.Database.Ndb))
+                    if (instance == null || !(instance is global::FlightControl.Data.Database.Ndb))
                     {
                         global::FlightControl.Data.Database.Ndb ndb = new global::FlightControl.Data.Database.Ndb();
                         global::AqlaSerializer.ProtoReader.NoteObject(ndb, source);
-                        me = ndb;
+                        instance = ndb;
                     }
-                    me.Range = source.ReadSingle();
+                    instance.Range = source.ReadSingle();
                     break;
                 case 8:
-                    if (me == null || !(me is global::FlightControl.Data.Database.Ndb))
+                    if (instance == null || !(instance is global::FlightControl.Data.Database.Ndb))
                     {
                         global::FlightControl.Data.Database.Ndb ndb = new global::FlightControl.Data.Database.Ndb();
                         global::AqlaSerializer.ProtoReader.NoteObject(ndb, source);
-                        me = ndb;
+                        instance = ndb;
                     }
                     // The beacon kind is stored as its raw integer. Each value is mapped
                     // explicitly, so renumbering NdbType members would not change how existing
@@ -227,31 +227,31 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                         case 0:
                             {
                                 global::FlightControl.Data.Database.Ndb.NdbType ndbType = global::FlightControl.Data.Database.Ndb.NdbType.None;
-                                me.Type = ndbType;
+                                instance.Type = ndbType;
                                 break;
                             }
                         case 1:
                             {
                                 global::FlightControl.Data.Database.Ndb.NdbType ndbType = global::FlightControl.Data.Database.Ndb.NdbType.ILS;
-                                me.Type = ndbType;
+                                instance.Type = ndbType;
                                 break;
                             }
                         case 2:
                             {
                                 global::FlightControl.Data.Database.Ndb.NdbType ndbType = global::FlightControl.Data.Database.Ndb.NdbType.L;
-                                me.Type = ndbType;
+                                instance.Type = ndbType;
                                 break;
                             }
                         case 3:
                             {
                                 global::FlightControl.Data.Database.Ndb.NdbType ndbType = global::FlightControl.Data.Database.Ndb.NdbType.LDM;
-                                me.Type = ndbType;
+                                instance.Type = ndbType;
                                 break;
                             }
                         case 4:
                             {
                                 global::FlightControl.Data.Database.Ndb.NdbType ndbType = global::FlightControl.Data.Database.Ndb.NdbType.LM;
-                                me.Type = ndbType;
+                                instance.Type = ndbType;
                                 break;
                             }
                         // Any value outside 0 to 4 fails the whole read through
@@ -266,11 +266,11 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                 case 11:
                     {
                         string region = null;
-                        if (me == null || !(me is global::FlightControl.Data.Database.Ndb))
+                        if (instance == null || !(instance is global::FlightControl.Data.Database.Ndb))
                         {
                             global::FlightControl.Data.Database.Ndb ndb = new global::FlightControl.Data.Database.Ndb();
                             global::AqlaSerializer.ProtoReader.NoteObject(ndb, source);
-                            me = ndb;
+                            instance = ndb;
                         }
                         if (source.WireType == global::AqlaSerializer.WireType.Null)
                         {
@@ -320,18 +320,18 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                                 region = (string)reference;
                             }
                         }
-                        me.Region = region;
+                        instance.Region = region;
                         break;
                     }
                 // Field 101 is the single SourceFile name string, read like the other strings.
                 case 101:
                     {
                         string sourceFile = null;
-                        if (me == null || !(me is global::FlightControl.Data.Database.Ndb))
+                        if (instance == null || !(instance is global::FlightControl.Data.Database.Ndb))
                         {
                             global::FlightControl.Data.Database.Ndb ndb = new global::FlightControl.Data.Database.Ndb();
                             global::AqlaSerializer.ProtoReader.NoteObject(ndb, source);
-                            me = ndb;
+                            instance = ndb;
                         }
                         if (source.WireType == global::AqlaSerializer.WireType.Null)
                         {
@@ -381,20 +381,20 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                                 sourceFile = (string)reference;
                             }
                         }
-                        me.SourceFile = sourceFile;
+                        instance.SourceFile = sourceFile;
                         break;
                     }
                 // Field 102 is the SourceFiles list. The current list is kept in sourceFiles so
                 // the setter is called only if a different list instance results.
                 case 102:
                     {
-                        if (me == null || !(me is global::FlightControl.Data.Database.Ndb))
+                        if (instance == null || !(instance is global::FlightControl.Data.Database.Ndb))
                         {
                             global::FlightControl.Data.Database.Ndb ndb = new global::FlightControl.Data.Database.Ndb();
                             global::AqlaSerializer.ProtoReader.NoteObject(ndb, source);
-                            me = ndb;
+                            instance = ndb;
                         }
-                        var sourceFiles = me.SourceFiles;
+                        var sourceFiles = instance.SourceFiles;
                         var readSourceFiles = sourceFiles;
                         // An explicit Null on the wire leaves readSourceFiles null, and
                         // SourceFiles is then set to null below if it was not already.
@@ -791,7 +791,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                         // reference or null). A reused list was already filled in place.
                         if (!global::System.Object.ReferenceEquals(sourceFiles, obj))
                         {
-                            me.SourceFiles = obj;
+                            instance.SourceFiles = obj;
                         }
                         break;
                     }
@@ -799,26 +799,26 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                 // The instance is still created here, so a record made only of unknown fields
                 // yields an Ndb.
                 default:
-                    if (me == null)
+                    if (instance == null)
                     {
                         global::FlightControl.Data.Database.Ndb ndb = new global::FlightControl.Data.Database.Ndb();
                         global::AqlaSerializer.ProtoReader.NoteObject(ndb, source);
-                        me = ndb;
+                        instance = ndb;
                     }
                     source.SkipField();
                     break;
             }
         }
         // A record with no fields at all still produces a registered, default Ndb instead of null.
-        if (me == null)
+        if (instance == null)
         {
             global::FlightControl.Data.Database.Ndb ndb = new global::FlightControl.Data.Database.Ndb();
             global::AqlaSerializer.ProtoReader.NoteObject(ndb, source);
-            me = ndb;
+            instance = ndb;
         }
-        global::AqlaSerializer.ProtoReader.EndSubItem(value, source);
+        global::AqlaSerializer.ProtoReader.EndSubItem(messageToken, source);
         // Returns the instance passed in when one was supplied, otherwise the one created during
         // the read.
-        return me;
+        return instance;
     }
 }
