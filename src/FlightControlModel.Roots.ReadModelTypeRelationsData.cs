@@ -11,12 +11,12 @@ public sealed partial class FlightControlModel : TypeModel
 {
     /// <summary>
     /// Reads the root ModelTypeRelationsData from a root-framed stream and returns it, or null when
-    /// the stream stores a null root. The ObjectValue passed in may be reused as the target
+    /// the stream stores a null root. The value passed in may be reused as the target
     /// instance. The method handles four encodings of the root: a reference to an already-known
     /// object, a dynamic builtin type, a late reference, and an inline body whose only known field
     /// (1) holds the TypeData array.
     /// </summary>
-    static ModelTypeRelationsData ReadRoot(ModelTypeRelationsData ObjectValue, global::AqlaSerializer.ProtoReader reader)
+    static ModelTypeRelationsData ReadRoot(ModelTypeRelationsData value, global::AqlaSerializer.ProtoReader reader)
     {
         // The stream must start at a root position. ExpectRoot runs before anything else is
         // consumed, so a stream that is not positioned there fails before any object is created or
@@ -33,14 +33,14 @@ public sealed partial class FlightControlModel : TypeModel
         // noted, and the method returns null after the footer is read.
         if (reader.WireType == global::AqlaSerializer.WireType.Null)
         {
-            ObjectValue = null;
+            value = null;
         }
         else
         {
             // AsReference lets the same root object be shared by identity with other places in the
             // stream. UseConstructor means new instances come from the parameterless constructor.
             global::AqlaSerializer.BclHelpers.NetObjectOptions ReadNetObject_Options_20 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor;
-            object ReadNetObject_value_19 = ObjectValue;
+            object ReadNetObject_value_19 = value;
             // -1 means "no key chosen yet". ReadNetObject_Start may replace it with a non-negative
             // key when the stream names a specific serializer for the object.
             var    ReadNetObject_key_21 = -1;
@@ -62,7 +62,7 @@ public sealed partial class FlightControlModel : TypeModel
                 if (ReadNetObject_key_21 >= 0)
                 {
                     ReadNetObject_value_19 = global::AqlaSerializer.ProtoReader.ReadObject(ReadNetObject_value_19, ReadNetObject_key_21, reader);
-                    ObjectValue = (ModelTypeRelationsData)ReadNetObject_value_19;
+                    value = (ModelTypeRelationsData)ReadNetObject_value_19;
                 }
                 else if (ReadNetObject_RV_19.IsDynamic)
                 {
@@ -74,7 +74,7 @@ public sealed partial class FlightControlModel : TypeModel
                         // ReadNetObject_End receives the updated options, so this flag changes how
                         // End handles this object.
                         ReadNetObject_Options_20 |= global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
-                        ObjectValue = (ModelTypeRelationsData)ReadNetObject_value_19;
+                        value = (ModelTypeRelationsData)ReadNetObject_value_19;
                     } else
                     {
                         throw new global::AqlaSerializer.ProtoException("Dynamic type is not a contract-type: " + ReadNetObject_type_9.Name);
@@ -90,14 +90,14 @@ public sealed partial class FlightControlModel : TypeModel
                         // The number is read so that the stream moves past it. It is stored
                         // one-based, so a stored 1 gives 0.
                         var lateKey = reader.ReadInt32() - 1;
-                        if ((object)ObjectValue as ModelTypeRelationsData != null)
+                        if ((object)value as ModelTypeRelationsData != null)
                         {
-                            if (ObjectValue == null) { throw new global::AqlaSerializer.ProtoException("Can't create an instance for late reference of type ModelTypeRelationsData; late references are not supported on surrogate serializers and tuples."); }
+                            if (value == null) { throw new global::AqlaSerializer.ProtoException("Can't create an instance for late reference of type ModelTypeRelationsData; late references are not supported on surrogate serializers and tuples."); }
                             // The instance is registered with NoteObject before NoteLateReference
                             // is called. Later references in the stream can then resolve to this
                             // same object, and its contents are filled in afterwards.
-                            global::AqlaSerializer.ProtoReader.NoteObject(ObjectValue, reader);
-                            global::AqlaSerializer.ProtoReader.NoteLateReference(31, ObjectValue, reader);
+                            global::AqlaSerializer.ProtoReader.NoteObject(value, reader);
+                            global::AqlaSerializer.ProtoReader.NoteLateReference(31, value, reader);
                         } else
                         {
                             // No usable instance was supplied, so a fresh one is built here. It
@@ -105,8 +105,8 @@ public sealed partial class FlightControlModel : TypeModel
                             var newObjectValue19 = new ModelTypeRelationsData();
                             global::AqlaSerializer.ProtoReader.NoteObject(newObjectValue19, reader);
 
-                            ObjectValue = newObjectValue19;
-                            global::AqlaSerializer.ProtoReader.NoteLateReference(31, ObjectValue, reader);
+                            value = newObjectValue19;
+                            global::AqlaSerializer.ProtoReader.NoteLateReference(31, value, reader);
                         }
                     } else
                     {
@@ -118,18 +118,18 @@ public sealed partial class FlightControlModel : TypeModel
                         if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, reader))
                         {
                             global::AqlaSerializer.ProtoReader.EndSubItem(_, reader);
-                            if ((object)ObjectValue as ModelTypeRelationsData != null)
+                            if ((object)value as ModelTypeRelationsData != null)
                             {
-                                if (ObjectValue == null) { throw new global::AqlaSerializer.ProtoException("Can't create an instance for late reference of type ModelTypeRelationsData; late references are not supported on surrogate serializers and tuples."); }
-                                global::AqlaSerializer.ProtoReader.NoteObject(ObjectValue, reader);
-                                global::AqlaSerializer.ProtoReader.NoteLateReference(31, ObjectValue, reader);
+                                if (value == null) { throw new global::AqlaSerializer.ProtoException("Can't create an instance for late reference of type ModelTypeRelationsData; late references are not supported on surrogate serializers and tuples."); }
+                                global::AqlaSerializer.ProtoReader.NoteObject(value, reader);
+                                global::AqlaSerializer.ProtoReader.NoteLateReference(31, value, reader);
                             } else
                             {
                                 var newObjectValue19 = new ModelTypeRelationsData();
                                 global::AqlaSerializer.ProtoReader.NoteObject(newObjectValue19, reader);
 
-                                ObjectValue = newObjectValue19;
-                                global::AqlaSerializer.ProtoReader.NoteLateReference(31, ObjectValue, reader);
+                                value = newObjectValue19;
+                                global::AqlaSerializer.ProtoReader.NoteLateReference(31, value, reader);
                             }
                         } else
                         {
@@ -137,25 +137,25 @@ public sealed partial class FlightControlModel : TypeModel
                             // wrapper. Closing the wrapper first would leave the number unread.
                             var lateKey = reader.ReadInt32() - 1;
                             global::AqlaSerializer.ProtoReader.EndSubItem(_, reader);
-                            if ((object)ObjectValue as ModelTypeRelationsData != null)
+                            if ((object)value as ModelTypeRelationsData != null)
                             {
-                                if (ObjectValue == null) { throw new global::AqlaSerializer.ProtoException("Can't create an instance for late reference of type ModelTypeRelationsData; late references are not supported on surrogate serializers and tuples."); }
-                                global::AqlaSerializer.ProtoReader.NoteObject(ObjectValue, reader);
-                                global::AqlaSerializer.ProtoReader.NoteLateReference(31, ObjectValue, reader);
+                                if (value == null) { throw new global::AqlaSerializer.ProtoException("Can't create an instance for late reference of type ModelTypeRelationsData; late references are not supported on surrogate serializers and tuples."); }
+                                global::AqlaSerializer.ProtoReader.NoteObject(value, reader);
+                                global::AqlaSerializer.ProtoReader.NoteLateReference(31, value, reader);
                             } else
                             {
                                 var newObjectValue19 = new ModelTypeRelationsData();
                                 global::AqlaSerializer.ProtoReader.NoteObject(newObjectValue19, reader);
 
-                                ObjectValue = newObjectValue19;
-                                global::AqlaSerializer.ProtoReader.NoteLateReference(31, ObjectValue, reader);
+                                value = newObjectValue19;
+                                global::AqlaSerializer.ProtoReader.NoteLateReference(31, value, reader);
                             }
                         }
                     }
                     // Late-reference handling leaves ReadNetObject_value_19 pointing at the noted
                     // instance, so ReadNetObject_End sees the same object that is returned.
-                    ObjectValue = (ModelTypeRelationsData)ObjectValue;
-                    ReadNetObject_value_19 = ObjectValue;
+                    value = (ModelTypeRelationsData)value;
+                    ReadNetObject_value_19 = value;
                 }
                 else
                 {
@@ -175,12 +175,12 @@ public sealed partial class FlightControlModel : TypeModel
                             // present.
                             default:
                             {
-                                if (ObjectValue == null)
+                                if (value == null)
                                 {
                                     var newObjectValue19 = new ModelTypeRelationsData();
                                     global::AqlaSerializer.ProtoReader.NoteObject(newObjectValue19, reader);
 
-                                    ObjectValue = newObjectValue19;
+                                    value = newObjectValue19;
                                 }
                                 reader.SkipField();
                                 continue;
@@ -192,12 +192,12 @@ public sealed partial class FlightControlModel : TypeModel
                                 // The instance is created lazily, but before the array is read.
                                 // This makes sure the parent is noted ahead of its children and
                                 // keeps the reference numbering in stream order.
-                                if ((object)ObjectValue == null || (object)ObjectValue as ModelTypeRelationsData == null)
+                                if ((object)value == null || (object)value as ModelTypeRelationsData == null)
                                 {
                                     var newObjectValue19 = new ModelTypeRelationsData();
                                     global::AqlaSerializer.ProtoReader.NoteObject(newObjectValue19, reader);
 
-                                    ObjectValue = newObjectValue19;
+                                    value = newObjectValue19;
                                 }
                                 TypeData[] value_Types = null;
                                 // A Null wire type stores a null array, and null is assigned to
@@ -790,9 +790,9 @@ public sealed partial class FlightControlModel : TypeModel
                                     if (!ReadNetObject_RV_20.ShouldRead)
                                         value_Types = (TypeData[])ReadNetObject_value_20;
                                 }
-                                // ObjectValue is non-null here because the instance was created at
+                                // value is non-null here because the instance was created at
                                 // the top of this case.
-                                ObjectValue.Types = value_Types;
+                                value.Types = value_Types;
 
                                 break;
                             }
@@ -800,21 +800,21 @@ public sealed partial class FlightControlModel : TypeModel
                     }
                     // A body with no fields still produces an instance. For an empty message, a
                     // new ModelTypeRelationsData is returned rather than null.
-                    if (ObjectValue == null)
+                    if (value == null)
                     {
                         var newObjectValue21 = new ModelTypeRelationsData();
                         global::AqlaSerializer.ProtoReader.NoteObject(newObjectValue21, reader);
 
-                        ObjectValue = newObjectValue21;
+                        value = newObjectValue21;
                     }
                     // The body's sub-item is closed only after the instance is sure to exist, so
                     // the object is noted inside its own bounds.
                     global::AqlaSerializer.ProtoReader.EndSubItem(It, reader);
                     // The returned instance is handed to ReadNetObject_End as the resolved value.
-                    ReadNetObject_value_19 = ObjectValue;
+                    ReadNetObject_value_19 = value;
                 }
 
-                ObjectValue = (ModelTypeRelationsData)ObjectValue;
+                value = (ModelTypeRelationsData)value;
             }
             // ReadNetObject_End runs on every path through a non-null root, whether the root was
             // read inline, by key, as a dynamic type, as a late reference, or as a back reference.
@@ -825,15 +825,15 @@ public sealed partial class FlightControlModel : TypeModel
             // A root that was already known is not read again. The object that Start and End
             // resolved is returned.
             if (!ReadNetObject_RV_19.ShouldRead)
-                ObjectValue = (ModelTypeRelationsData)ReadNetObject_value_19;
+                value = (ModelTypeRelationsData)ReadNetObject_value_19;
         }
-        ObjectValue = (ModelTypeRelationsData)ObjectValue;
+        value = (ModelTypeRelationsData)value;
         // The footer is checked against the length that the header announced, with the same flag
         // that was passed to ReadOwnHeader.
         global::AqlaSerializer.RootHelpers.ReadOwnFooter(true, RootHeaderKnownLength_ , reader);
         // The root sub-item is closed last, after the footer, so the whole root frame is consumed
         // before the method returns.
         global::AqlaSerializer.ProtoReader.EndSubItem(RootDataToken, true, reader);
-        return ObjectValue;
+        return value;
     }
 }

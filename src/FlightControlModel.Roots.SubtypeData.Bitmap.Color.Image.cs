@@ -25,7 +25,7 @@
             // key3_ must still be closed below.
             SubItemToken key3_ = NetObjectHelpers.WriteNetObject_Start(value, dest, options2_, out dynamicKey3_, out shouldWrite1_);
             if (shouldWrite1_) {
-                SubItemToken token88c204c1f2ba4682adfa0c07f7983d56_ = ProtoWriter.StartSubItem(value, true, dest);
+                SubItemToken bodyToken = ProtoWriter.StartSubItem(value, true, dest);
                 // Only the exact SubtypeData type is accepted here, and any derived instance
                 // throws. This body holds no subtype fields, so writing a derived object would
                 // silently lose its extra data.
@@ -65,7 +65,7 @@
                     }
                     ProtoWriter.EndSubItem(key5_, dest);
                 }
-                ProtoWriter.EndSubItem(token88c204c1f2ba4682adfa0c07f7983d56_, dest);
+                ProtoWriter.EndSubItem(bodyToken, dest);
             }
             ProtoWriter.EndSubItem(key3_, dest);
             RootHelpers.WriteOwnFooter(dest);
@@ -73,24 +73,24 @@
         }
         
         /// <summary>
-        /// Reads what WriteRoot(SubtypeData, ProtoWriter) wrote. __value may be an existing
+        /// Reads what WriteRoot(SubtypeData, ProtoWriter) wrote. value may be an existing
         /// instance to fill, and null makes the method create one. A root marked WireType.Null
         /// returns null.
         /// </summary>
-        private static SubtypeData ReadRoot(SubtypeData __value, ProtoReader source) {
+        private static SubtypeData ReadRoot(SubtypeData value, ProtoReader source) {
             int num0_;
             ProtoReader.ExpectRoot(source);
             SubItemToken token0_ = ProtoReader.StartSubItem(source);
             int tupleOwner0_ = RootHelpers.ReadOwnHeader(true, source);
             if ((source.WireType == WireType.Null)) {
-                __value = null;
+                value = null;
             }
             else {
                 NetObjectHelpers.ReadReturnValue rVal1_;
                 Type t2_ = typeof(SubtypeData);
                 BclHelpers.NetObjectOptions options3_ = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.LateSet;
                 int field0key_ = -1;
-                object new13_ = __value;
+                object new13_ = value;
                 // ReadNetObject_Start decides among four outcomes: an already-seen reference
                 // (ShouldRead false), a keyed contract type (field0key_ >= 0), a dynamic builtin,
                 // a late reference, or a plain body read inline.
@@ -99,12 +99,12 @@
                 if (rVal1_.ShouldRead) {
                     if ((field0key_ >= 0)) {
                         new13_ = ProtoReader.ReadObject(new13_, field0key_, source);
-                        __value = ((SubtypeData)(new13_));
+                        value = ((SubtypeData)(new13_));
                     }
                     else if (rVal1_.IsDynamic) {
                         if (source.TryReadBuiltinType(ref new13_, HelpersInternal.GetTypeCode(t2_), true)) {
                             options3_ = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.LateSet | BclHelpers.NetObjectOptions.DynamicType;
-                            __value = ((SubtypeData)(new13_));
+                            value = ((SubtypeData)(new13_));
                         }
                         else {
                             throw new ProtoException(("Dynamic type is not a contract-type: " + t2_.Name));
@@ -115,39 +115,39 @@
                             // The stored number is read minus one, and that read moves the reader
                             // past the value either way.
                             num0_ = (source.ReadInt32() - 1);
-                            if ((__value == null)) {
-                                __value = new SubtypeData();
+                            if ((value == null)) {
+                                value = new SubtypeData();
                             }
-                            ProtoReader.NoteObject(__value, source);
-                            ProtoReader.NoteLateReference(33, __value, source);
+                            ProtoReader.NoteObject(value, source);
+                            ProtoReader.NoteLateReference(33, value, source);
                         }
                         else {
-                            SubItemToken token7c3aa05096b04f3cb5cebd6c89d5ae49_ = ProtoReader.StartSubItem(source);
+                            SubItemToken lateToken = ProtoReader.StartSubItem(source);
                             // A wrapped late reference with no Varint inside is closed at once,
                             // and the object is still created and registered so the reference slot
                             // is never left empty.
                             if ((ProtoReader.HasSubValue(WireType.Variant, source) == false)) {
-                                ProtoReader.EndSubItem(token7c3aa05096b04f3cb5cebd6c89d5ae49_, source);
-                                if ((__value == null)) {
-                                    __value = new SubtypeData();
+                                ProtoReader.EndSubItem(lateToken, source);
+                                if ((value == null)) {
+                                    value = new SubtypeData();
                                 }
-                                ProtoReader.NoteObject(__value, source);
-                                ProtoReader.NoteLateReference(33, __value, source);
+                                ProtoReader.NoteObject(value, source);
+                                ProtoReader.NoteLateReference(33, value, source);
                             }
                             else {
                                 num0_ = (source.ReadInt32() - 1);
-                                ProtoReader.EndSubItem(token7c3aa05096b04f3cb5cebd6c89d5ae49_, source);
-                                if ((__value == null)) {
-                                    __value = new SubtypeData();
+                                ProtoReader.EndSubItem(lateToken, source);
+                                if ((value == null)) {
+                                    value = new SubtypeData();
                                 }
-                                ProtoReader.NoteObject(__value, source);
-                                ProtoReader.NoteLateReference(33, __value, source);
+                                ProtoReader.NoteObject(value, source);
+                                ProtoReader.NoteLateReference(33, value, source);
                             }
                         }
-                        new13_ = __value;
+                        new13_ = value;
                     }
                     else {
-                        SubItemToken tokenb0ab5951c71a4172a73197246f0f6b22_ = ProtoReader.StartSubItem(source);
+                        SubItemToken bodyToken = ProtoReader.StartSubItem(source);
                         // Reads fields until the header reader returns 0 at the end of the
                         // sub-item. Field order in the stream does not matter.
                         while (((num0_ = source.ReadFieldHeader()) > 0)) {
@@ -157,17 +157,17 @@
                                     // it with NoteObject before reading its value. That way the
                                     // reference slot for this object is taken before any nested
                                     // object gets one.
-                                    if ((__value == null)) {
-                                        __value = new SubtypeData();
-                                        ProtoReader.NoteObject(__value, source);
+                                    if ((value == null)) {
+                                        value = new SubtypeData();
+                                        ProtoReader.NoteObject(value, source);
                                     }
                                     int new14_ = source.ReadInt32();
-                                    __value.FieldNumber = new14_;
+                                    value.FieldNumber = new14_;
                                     break;
                                 case 2:
-                                    if ((__value == null)) {
-                                        __value = new SubtypeData();
-                                        ProtoReader.NoteObject(__value, source);
+                                    if ((value == null)) {
+                                        value = new SubtypeData();
+                                        ProtoReader.NoteObject(value, source);
                                     }
                                     Type val5_ = null;
                                     if ((source.WireType == WireType.Null)) {
@@ -214,15 +214,15 @@
                                             val5_ = ((Type)(new15_));
                                         }
                                     }
-                                    __value.Type = val5_;
+                                    value.Type = val5_;
                                     break;
                                 default:
                                     // Unknown field numbers are skipped rather than rejected. The
                                     // instance is still created, so data from a newer writer still
                                     // loads.
-                                    if ((__value == null)) {
-                                        __value = new SubtypeData();
-                                        ProtoReader.NoteObject(__value, source);
+                                    if ((value == null)) {
+                                        value = new SubtypeData();
+                                        ProtoReader.NoteObject(value, source);
                                     }
                                     source.SkipField();
                                     break;
@@ -230,22 +230,22 @@
                         }
                         // An empty body with no fields still yields a registered, default
                         // SubtypeData instead of null.
-                        if ((__value == null)) {
-                            __value = new SubtypeData();
-                            ProtoReader.NoteObject(__value, source);
+                        if ((value == null)) {
+                            value = new SubtypeData();
+                            ProtoReader.NoteObject(value, source);
                         }
-                        ProtoReader.EndSubItem(tokenb0ab5951c71a4172a73197246f0f6b22_, source);
-                        new13_ = __value;
+                        ProtoReader.EndSubItem(bodyToken, source);
+                        new13_ = value;
                     }
                 }
                 NetObjectHelpers.ReadNetObject_End(new13_, rVal1_, source, netObj12_, t2_, options3_);
                 if ((rVal1_.ShouldRead == false)) {
-                    __value = ((SubtypeData)(new13_));
+                    value = ((SubtypeData)(new13_));
                 }
             }
             RootHelpers.ReadOwnFooter(true, tupleOwner0_, source);
             ProtoReader.EndSubItem(token0_, true, source);
-            return __value;
+            return value;
         }
         
         /// <summary>
@@ -262,7 +262,7 @@
             SubItemToken key3_ = NetObjectHelpers.WriteNetObject_Start(value, dest, options2_, out dynamicKey3_, out shouldWrite1_);
             if (shouldWrite1_) {
                 FlightControl.Data.Surrogate.BitmapSurrogate surrogate4_ = ((FlightControl.Data.Surrogate.BitmapSurrogate)(value));
-                SubItemToken token26cf0faa877f4fc5af65be327610112c_ = ProtoWriter.StartSubItem(null, true, dest);
+                SubItemToken bodyToken = ProtoWriter.StartSubItem(null, true, dest);
                 ProtoWriter.WriteFieldHeaderBegin(1, dest);
                 byte[] field6val_ = surrogate4_.BitmapData;
                 // Null BitmapData is written as WireType.Null, and the reader turns that back into
@@ -283,7 +283,7 @@
                     }
                     ProtoWriter.EndSubItem(key7_, dest);
                 }
-                ProtoWriter.EndSubItem(token26cf0faa877f4fc5af65be327610112c_, dest);
+                ProtoWriter.EndSubItem(bodyToken, dest);
             }
             ProtoWriter.EndSubItem(key3_, dest);
             RootHelpers.WriteOwnFooter(dest);
@@ -294,31 +294,31 @@
         /// Reads a Bitmap written by WriteRoot(System.Drawing.Bitmap, ProtoWriter). WireType.Null
         /// at the root gives null.
         /// </summary>
-        private static System.Drawing.Bitmap ReadRoot(System.Drawing.Bitmap __value, ProtoReader source) {
+        private static System.Drawing.Bitmap ReadRoot(System.Drawing.Bitmap value, ProtoReader source) {
             int num8_;
             ProtoReader.ExpectRoot(source);
             SubItemToken token8_ = ProtoReader.StartSubItem(source);
             int tupleOwner8_ = RootHelpers.ReadOwnHeader(false, source);
             if ((source.WireType == WireType.Null)) {
-                __value = null;
+                value = null;
             }
             else {
                 NetObjectHelpers.ReadReturnValue rVal9_;
                 Type t10_ = typeof(System.Drawing.Bitmap);
                 BclHelpers.NetObjectOptions options11_ = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.LateSet;
                 int field8key_ = -1;
-                object new21_ = __value;
+                object new21_ = value;
                 rVal9_ = NetObjectHelpers.ReadNetObject_Start(ref new21_, source, ref t10_, options11_, ref field8key_, true);
                 object netObj20_ = new21_;
                 if (rVal9_.ShouldRead) {
                     if ((field8key_ >= 0)) {
                         new21_ = ProtoReader.ReadObject(new21_, field8key_, source);
-                        __value = ((System.Drawing.Bitmap)(new21_));
+                        value = ((System.Drawing.Bitmap)(new21_));
                     }
                     else if (rVal9_.IsDynamic) {
                         if (source.TryReadBuiltinType(ref new21_, HelpersInternal.GetTypeCode(t10_), true)) {
                             options11_ = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.LateSet | BclHelpers.NetObjectOptions.DynamicType;
-                            __value = ((System.Drawing.Bitmap)(new21_));
+                            value = ((System.Drawing.Bitmap)(new21_));
                         }
                         else {
                             throw new ProtoException(("Dynamic type is not a contract-type: " + t10_.Name));
@@ -335,10 +335,10 @@
                         // numbering matches the writer. The real object is bound to that slot
                         // after conversion, in NoteReservedTrappedObject.
                         int reserved8_ = ProtoReader.ReserveNoteObject(source);
-                        // The incoming __value is converted to a surrogate to receive the fields.
+                        // The incoming value is converted to a surrogate to receive the fields.
                         // The result is replaced by a new conversion below, not updated in place.
-                        FlightControl.Data.Surrogate.BitmapSurrogate surrogate22_ = ((FlightControl.Data.Surrogate.BitmapSurrogate)(__value));
-                        SubItemToken token1224f92b8f4f41b592baa2f8fda0b1a6_ = ProtoReader.StartSubItem(source);
+                        FlightControl.Data.Surrogate.BitmapSurrogate surrogate22_ = ((FlightControl.Data.Surrogate.BitmapSurrogate)(value));
+                        SubItemToken bodyToken = ProtoReader.StartSubItem(source);
                         while (((num8_ = source.ReadFieldHeader()) > 0)) {
                             switch (num8_) {
                                 case 1:
@@ -396,23 +396,23 @@
                                     break;
                             }
                         }
-                        ProtoReader.EndSubItem(token1224f92b8f4f41b592baa2f8fda0b1a6_, source);
+                        ProtoReader.EndSubItem(bodyToken, source);
                         // The conversion must happen before NoteReservedTrappedObject, because it
                         // is the converted Bitmap, not the surrogate, that later references must
                         // resolve to.
-                        __value = ((System.Drawing.Bitmap)(surrogate22_));
-                        ProtoReader.NoteReservedTrappedObject(reserved8_, __value, source);
-                        new21_ = __value;
+                        value = ((System.Drawing.Bitmap)(surrogate22_));
+                        ProtoReader.NoteReservedTrappedObject(reserved8_, value, source);
+                        new21_ = value;
                     }
                 }
                 NetObjectHelpers.ReadNetObject_End(new21_, rVal9_, source, netObj20_, t10_, options11_);
                 if ((rVal9_.ShouldRead == false)) {
-                    __value = ((System.Drawing.Bitmap)(new21_));
+                    value = ((System.Drawing.Bitmap)(new21_));
                 }
             }
             RootHelpers.ReadOwnFooter(false, tupleOwner8_, source);
             ProtoReader.EndSubItem(token8_, true, source);
-            return __value;
+            return value;
         }
         
         /// <summary>
@@ -429,7 +429,7 @@
             SubItemToken key3_ = NetObjectHelpers.WriteNetObject_Start(value, dest, options2_, out dynamicKey3_, out shouldWrite1_);
             if (shouldWrite1_) {
                 FlightControl.Data.Surrogate.ColorSurrogate surrogate4_ = ((FlightControl.Data.Surrogate.ColorSurrogate)(value));
-                SubItemToken token5f8c6e81238447d49b4e273296426ffd_ = ProtoWriter.StartSubItem(null, true, dest);
+                SubItemToken bodyToken = ProtoWriter.StartSubItem(null, true, dest);
                 ProtoWriter.WriteFieldHeaderBegin(1, dest);
                 int field6val_ = surrogate4_.Argb;
                 // An Argb of 0 is omitted. Reading then leaves the surrogate's Argb at its
@@ -441,7 +441,7 @@
                 else {
                     ProtoWriter.WriteFieldHeaderCancelBegin(dest);
                 }
-                ProtoWriter.EndSubItem(token5f8c6e81238447d49b4e273296426ffd_, dest);
+                ProtoWriter.EndSubItem(bodyToken, dest);
             }
             ProtoWriter.EndSubItem(key3_, dest);
             RootHelpers.WriteOwnFooter(dest);
@@ -452,31 +452,31 @@
         /// Reads a Color. WireType.Null at the root gives default(Color) rather than null, since
         /// Color cannot be null.
         /// </summary>
-        private static System.Drawing.Color ReadRoot(System.Drawing.Color __value, ProtoReader source) {
+        private static System.Drawing.Color ReadRoot(System.Drawing.Color value, ProtoReader source) {
             int num7_;
             ProtoReader.ExpectRoot(source);
             SubItemToken token7_ = ProtoReader.StartSubItem(source);
             int tupleOwner7_ = RootHelpers.ReadOwnHeader(false, source);
             if ((source.WireType == WireType.Null)) {
-                __value = new System.Drawing.Color();
+                value = new System.Drawing.Color();
             }
             else {
                 NetObjectHelpers.ReadReturnValue rVal8_;
                 Type t9_ = typeof(System.Drawing.Color);
                 BclHelpers.NetObjectOptions options10_ = BclHelpers.NetObjectOptions.LateSet;
                 int field7key_ = -1;
-                object new20_ = ((object)(__value));
+                object new20_ = ((object)(value));
                 rVal8_ = NetObjectHelpers.ReadNetObject_Start(ref new20_, source, ref t9_, options10_, ref field7key_, true);
                 object netObj19_ = new20_;
                 if (rVal8_.ShouldRead) {
                     if ((field7key_ >= 0)) {
                         new20_ = ProtoReader.ReadObject(new20_, field7key_, source);
-                        __value = ((System.Drawing.Color)(new20_));
+                        value = ((System.Drawing.Color)(new20_));
                     }
                     else if (rVal8_.IsDynamic) {
                         if (source.TryReadBuiltinType(ref new20_, HelpersInternal.GetTypeCode(t9_), true)) {
                             options10_ = BclHelpers.NetObjectOptions.LateSet | BclHelpers.NetObjectOptions.DynamicType;
-                            __value = ((System.Drawing.Color)(new20_));
+                            value = ((System.Drawing.Color)(new20_));
                         }
                         else {
                             throw new ProtoException(("Dynamic type is not a contract-type: " + t9_.Name));
@@ -488,8 +488,8 @@
                         }
                         // The surrogate is built from the incoming Color, so fields absent from
                         // the stream keep that Color's values.
-                        FlightControl.Data.Surrogate.ColorSurrogate surrogate17_ = ((FlightControl.Data.Surrogate.ColorSurrogate)(__value));
-                        SubItemToken token7e2d76317f614c8b81819ee0115ed528_ = ProtoReader.StartSubItem(source);
+                        FlightControl.Data.Surrogate.ColorSurrogate surrogate17_ = ((FlightControl.Data.Surrogate.ColorSurrogate)(value));
+                        SubItemToken bodyToken = ProtoReader.StartSubItem(source);
                         while (((num7_ = source.ReadFieldHeader()) > 0)) {
                             switch (num7_) {
                                 case 1:
@@ -501,11 +501,11 @@
                                     break;
                             }
                         }
-                        ProtoReader.EndSubItem(token7e2d76317f614c8b81819ee0115ed528_, source);
+                        ProtoReader.EndSubItem(bodyToken, source);
                         // The surrogate is converted back to Color, and the result is boxed again
                         // so ReadNetObject_End sees the final value.
-                        __value = ((System.Drawing.Color)(surrogate17_));
-                        new20_ = ((object)(__value));
+                        value = ((System.Drawing.Color)(surrogate17_));
+                        new20_ = ((object)(value));
                     }
                 }
                 NetObjectHelpers.ReadNetObject_End(new20_, rVal8_, source, netObj19_, t9_, options10_);
@@ -513,16 +513,16 @@
                     // A null result from the reference path falls back to default(Color), because
                     // unboxing null would throw.
                     if ((new20_ == null)) {
-                        __value = new System.Drawing.Color();
+                        value = new System.Drawing.Color();
                     }
                     else {
-                        __value = ((System.Drawing.Color)(new20_));
+                        value = ((System.Drawing.Color)(new20_));
                     }
                 }
             }
             RootHelpers.ReadOwnFooter(false, tupleOwner7_, source);
             ProtoReader.EndSubItem(token7_, true, source);
-            return __value;
+            return value;
         }
         
         /// <summary>
@@ -539,7 +539,7 @@
             SubItemToken key3_ = NetObjectHelpers.WriteNetObject_Start(value, dest, options2_, out dynamicKey3_, out shouldWrite1_);
             if (shouldWrite1_) {
                 FlightControl.Data.Surrogate.ImageSurrogate surrogate4_ = ((FlightControl.Data.Surrogate.ImageSurrogate)(value));
-                SubItemToken tokenfab14262cd264a2589ae30abba32ccd9_ = ProtoWriter.StartSubItem(null, true, dest);
+                SubItemToken bodyToken = ProtoWriter.StartSubItem(null, true, dest);
                 ProtoWriter.WriteFieldHeaderBegin(1, dest);
                 byte[] field6val_ = surrogate4_.ImageData;
                 if ((field6val_ == null)) {
@@ -556,7 +556,7 @@
                     }
                     ProtoWriter.EndSubItem(key7_, dest);
                 }
-                ProtoWriter.EndSubItem(tokenfab14262cd264a2589ae30abba32ccd9_, dest);
+                ProtoWriter.EndSubItem(bodyToken, dest);
             }
             ProtoWriter.EndSubItem(key3_, dest);
             RootHelpers.WriteOwnFooter(dest);
@@ -567,31 +567,31 @@
         /// Reads an Image written by WriteRoot(System.Drawing.Image, ProtoWriter). It follows the
         /// Bitmap reader step for step, so keep the two in line.
         /// </summary>
-        private static System.Drawing.Image ReadRoot(System.Drawing.Image __value, ProtoReader source) {
+        private static System.Drawing.Image ReadRoot(System.Drawing.Image value, ProtoReader source) {
             int num8_;
             ProtoReader.ExpectRoot(source);
             SubItemToken token8_ = ProtoReader.StartSubItem(source);
             int tupleOwner8_ = RootHelpers.ReadOwnHeader(false, source);
             if ((source.WireType == WireType.Null)) {
-                __value = null;
+                value = null;
             }
             else {
                 NetObjectHelpers.ReadReturnValue rVal9_;
                 Type t10_ = typeof(System.Drawing.Image);
                 BclHelpers.NetObjectOptions options11_ = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.LateSet;
                 int field8key_ = -1;
-                object new21_ = __value;
+                object new21_ = value;
                 rVal9_ = NetObjectHelpers.ReadNetObject_Start(ref new21_, source, ref t10_, options11_, ref field8key_, true);
                 object netObj20_ = new21_;
                 if (rVal9_.ShouldRead) {
                     if ((field8key_ >= 0)) {
                         new21_ = ProtoReader.ReadObject(new21_, field8key_, source);
-                        __value = ((System.Drawing.Image)(new21_));
+                        value = ((System.Drawing.Image)(new21_));
                     }
                     else if (rVal9_.IsDynamic) {
                         if (source.TryReadBuiltinType(ref new21_, HelpersInternal.GetTypeCode(t10_), true)) {
                             options11_ = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.LateSet | BclHelpers.NetObjectOptions.DynamicType;
-                            __value = ((System.Drawing.Image)(new21_));
+                            value = ((System.Drawing.Image)(new21_));
                         }
                         else {
                             throw new ProtoException(("Dynamic type is not a contract-type: " + t10_.Name));
@@ -605,8 +605,8 @@
                         // Image. This keeps reference numbering in step with the writer even
                         // though the object is created last.
                         int reserved8_ = ProtoReader.ReserveNoteObject(source);
-                        FlightControl.Data.Surrogate.ImageSurrogate surrogate22_ = ((FlightControl.Data.Surrogate.ImageSurrogate)(__value));
-                        SubItemToken token2c731f4c57ef4d7ba210ee5ef1258304_ = ProtoReader.StartSubItem(source);
+                        FlightControl.Data.Surrogate.ImageSurrogate surrogate22_ = ((FlightControl.Data.Surrogate.ImageSurrogate)(value));
+                        SubItemToken bodyToken = ProtoReader.StartSubItem(source);
                         while (((num8_ = source.ReadFieldHeader()) > 0)) {
                             switch (num8_) {
                                 case 1:
@@ -661,21 +661,21 @@
                                     break;
                             }
                         }
-                        ProtoReader.EndSubItem(token2c731f4c57ef4d7ba210ee5ef1258304_, source);
-                        __value = ((System.Drawing.Image)(surrogate22_));
+                        ProtoReader.EndSubItem(bodyToken, source);
+                        value = ((System.Drawing.Image)(surrogate22_));
                         // Registers the converted Image in the reserved slot, so earlier or later
                         // references in the stream resolve to it.
-                        ProtoReader.NoteReservedTrappedObject(reserved8_, __value, source);
-                        new21_ = __value;
+                        ProtoReader.NoteReservedTrappedObject(reserved8_, value, source);
+                        new21_ = value;
                     }
                 }
                 NetObjectHelpers.ReadNetObject_End(new21_, rVal9_, source, netObj20_, t10_, options11_);
                 if ((rVal9_.ShouldRead == false)) {
-                    __value = ((System.Drawing.Image)(new21_));
+                    value = ((System.Drawing.Image)(new21_));
                 }
             }
             RootHelpers.ReadOwnFooter(false, tupleOwner8_, source);
             ProtoReader.EndSubItem(token8_, true, source);
-            return __value;
+            return value;
         }
     }
