@@ -83,7 +83,7 @@ AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(7,writer);
 FlightControl.Data.Database.SurfaceType surface = helipad.Surface;
 // SurfaceType 0 is skipped like the other defaults. That makes the zero branch in the chain below
 // unreachable from this call, but it keeps the chain the same as the standalone enum writers.
-if(surface!=(FlightControl.Data.Database.SurfaceType)0)
+if(surface!=FlightControl.Data.Database.SurfaceType.Tarmac)
 {
 AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(
 AqlaSerializer.WireType.Variant,writer);
@@ -91,45 +91,45 @@ FlightControl.Data.Database.SurfaceType surfaceValue = surface;
 // Only the listed values are allowed: 0 to 4, 7 to 9, 12 to 23, 254 and 255. Any other value, for
 // example 5 or 10, throws instead of being written. A new enum member has to be added here and in
 // the matching read chain, or its records fail to save.
-if(surfaceValue==(FlightControl.Data.Database.SurfaceType)0)
+if(surfaceValue==FlightControl.Data.Database.SurfaceType.Tarmac)
 AqlaSerializer.ProtoWriter.WriteInt32(0,writer);
-else if(surfaceValue==(FlightControl.Data.Database.SurfaceType)1)
+else if(surfaceValue==FlightControl.Data.Database.SurfaceType.Ramp)
 AqlaSerializer.ProtoWriter.WriteInt32(1,writer);
-else if(surfaceValue==(FlightControl.Data.Database.SurfaceType)2)
+else if(surfaceValue==FlightControl.Data.Database.SurfaceType.Cinder)
 AqlaSerializer.ProtoWriter.WriteInt32(2,writer);
-else if(surfaceValue==(FlightControl.Data.Database.SurfaceType)3)
+else if(surfaceValue==FlightControl.Data.Database.SurfaceType.Dock)
 AqlaSerializer.ProtoWriter.WriteInt32(3,writer);
-else if(surfaceValue==(FlightControl.Data.Database.SurfaceType)4)
+else if(surfaceValue==FlightControl.Data.Database.SurfaceType.Runway)
 AqlaSerializer.ProtoWriter.WriteInt32(4,writer);
-else if(surfaceValue==(FlightControl.Data.Database.SurfaceType)7)
+else if(surfaceValue==FlightControl.Data.Database.SurfaceType.Taxiway)
 AqlaSerializer.ProtoWriter.WriteInt32(7,writer);
-else if(surfaceValue==(FlightControl.Data.Database.SurfaceType)8)
+else if(surfaceValue==FlightControl.Data.Database.SurfaceType.ILS)
 AqlaSerializer.ProtoWriter.WriteInt32(8,writer);
-else if(surfaceValue==(FlightControl.Data.Database.SurfaceType)9)
+else if(surfaceValue==FlightControl.Data.Database.SurfaceType.VOR)
 AqlaSerializer.ProtoWriter.WriteInt32(9,writer);
-else if(surfaceValue==(FlightControl.Data.Database.SurfaceType)12)
+else if(surfaceValue==FlightControl.Data.Database.SurfaceType.FarkParklot)
 AqlaSerializer.ProtoWriter.WriteInt32(12,writer);
-else if(surfaceValue==(FlightControl.Data.Database.SurfaceType)13)
+else if(surfaceValue==FlightControl.Data.Database.SurfaceType.RescueService)
 AqlaSerializer.ProtoWriter.WriteInt32(13,writer);
-else if(surfaceValue==(FlightControl.Data.Database.SurfaceType)14)
+else if(surfaceValue==FlightControl.Data.Database.SurfaceType.OutsideImport)
 AqlaSerializer.ProtoWriter.WriteInt32(14,writer);
-else if(surfaceValue==(FlightControl.Data.Database.SurfaceType)15)
+else if(surfaceValue==FlightControl.Data.Database.SurfaceType.Fenceline)
 AqlaSerializer.ProtoWriter.WriteInt32(15,writer);
-else if(surfaceValue==(FlightControl.Data.Database.SurfaceType)16)
+else if(surfaceValue==FlightControl.Data.Database.SurfaceType.ParkLotLane)
 AqlaSerializer.ProtoWriter.WriteInt32(16,writer);
-else if(surfaceValue==(FlightControl.Data.Database.SurfaceType)17)
+else if(surfaceValue==FlightControl.Data.Database.SurfaceType.TreeLine)
 AqlaSerializer.ProtoWriter.WriteInt32(17,writer);
-else if(surfaceValue==(FlightControl.Data.Database.SurfaceType)18)
+else if(surfaceValue==FlightControl.Data.Database.SurfaceType.Guildline)
 AqlaSerializer.ProtoWriter.WriteInt32(18,writer);
-else if(surfaceValue==(FlightControl.Data.Database.SurfaceType)19)
+else if(surfaceValue==FlightControl.Data.Database.SurfaceType.LightingPole)
 AqlaSerializer.ProtoWriter.WriteInt32(19,writer);
-else if(surfaceValue==(FlightControl.Data.Database.SurfaceType)20)
+else if(surfaceValue==FlightControl.Data.Database.SurfaceType.TurnLane)
 AqlaSerializer.ProtoWriter.WriteInt32(20,writer);
-else if(surfaceValue==(FlightControl.Data.Database.SurfaceType)21)
+else if(surfaceValue==FlightControl.Data.Database.SurfaceType.Pavement)
 AqlaSerializer.ProtoWriter.WriteInt32(21,writer);
-else if(surfaceValue==(FlightControl.Data.Database.SurfaceType)22)
+else if(surfaceValue==FlightControl.Data.Database.SurfaceType.AirControlTower)
 AqlaSerializer.ProtoWriter.WriteInt32(22,writer);
-else if(surfaceValue==(FlightControl.Data.Database.SurfaceType)23)
+else if(surfaceValue==FlightControl.Data.Database.SurfaceType.AirBuilding)
 AqlaSerializer.ProtoWriter.WriteInt32(23,writer);
 else if((int)surfaceValue==254)
 AqlaSerializer.ProtoWriter.WriteInt32(254,writer);
@@ -143,20 +143,20 @@ AqlaSerializer.ProtoWriter.WriteFieldHeaderCancelBegin(writer);
 AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(8,writer);
 FlightControl.Data.Database.Helipad.HelipadType type = helipad.Type;
 // HelipadType values 1 to 4 are written. Zero is omitted, and any value above 4 or below 0 throws.
-if(type!=(FlightControl.Data.Database.Helipad.HelipadType)0)
+if(type!=FlightControl.Data.Database.Helipad.HelipadType.Grass)
 {
 AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(
 AqlaSerializer.WireType.Variant,writer);
 FlightControl.Data.Database.Helipad.HelipadType typeValue = type;
-if(typeValue==(FlightControl.Data.Database.Helipad.HelipadType)0)
+if(typeValue==FlightControl.Data.Database.Helipad.HelipadType.Grass)
 AqlaSerializer.ProtoWriter.WriteInt32(0,writer);
-else if(typeValue==(FlightControl.Data.Database.Helipad.HelipadType)1)
+else if(typeValue==FlightControl.Data.Database.Helipad.HelipadType.Hospital)
 AqlaSerializer.ProtoWriter.WriteInt32(1,writer);
-else if(typeValue==(FlightControl.Data.Database.Helipad.HelipadType)2)
+else if(typeValue==FlightControl.Data.Database.Helipad.HelipadType.OilPlatform)
 AqlaSerializer.ProtoWriter.WriteInt32(2,writer);
-else if(typeValue==(FlightControl.Data.Database.Helipad.HelipadType)3)
+else if(typeValue==FlightControl.Data.Database.Helipad.HelipadType.Police)
 AqlaSerializer.ProtoWriter.WriteInt32(3,writer);
-else if(typeValue==(FlightControl.Data.Database.Helipad.HelipadType)4)
+else if(typeValue==FlightControl.Data.Database.Helipad.HelipadType.Rooftop)
 AqlaSerializer.ProtoWriter.WriteInt32(4,writer);
 else
 AqlaSerializer.ProtoWriter.ThrowEnumException(writer,(object)typeValue);
@@ -275,54 +275,54 @@ int surfaceValue = reader.ReadInt32();
 if(surfaceValue!=0)
 {
 if(surfaceValue==1)
-surface = (FlightControl.Data.Database.SurfaceType)1;
+surface = FlightControl.Data.Database.SurfaceType.Ramp;
 else if(surfaceValue==2)
-surface = (FlightControl.Data.Database.SurfaceType)2;
+surface = FlightControl.Data.Database.SurfaceType.Cinder;
 else if(surfaceValue==3)
-surface = (FlightControl.Data.Database.SurfaceType)3;
+surface = FlightControl.Data.Database.SurfaceType.Dock;
 else if(surfaceValue==4)
-surface = (FlightControl.Data.Database.SurfaceType)4;
+surface = FlightControl.Data.Database.SurfaceType.Runway;
 else if(surfaceValue==7)
-surface = (FlightControl.Data.Database.SurfaceType)7;
+surface = FlightControl.Data.Database.SurfaceType.Taxiway;
 else if(surfaceValue==8)
-surface = (FlightControl.Data.Database.SurfaceType)8;
+surface = FlightControl.Data.Database.SurfaceType.ILS;
 else if(surfaceValue==9)
-surface = (FlightControl.Data.Database.SurfaceType)9;
+surface = FlightControl.Data.Database.SurfaceType.VOR;
 else if(surfaceValue==12)
-surface = (FlightControl.Data.Database.SurfaceType)12;
+surface = FlightControl.Data.Database.SurfaceType.FarkParklot;
 else if(surfaceValue==13)
-surface = (FlightControl.Data.Database.SurfaceType)13;
+surface = FlightControl.Data.Database.SurfaceType.RescueService;
 else if(surfaceValue==14)
-surface = (FlightControl.Data.Database.SurfaceType)14;
+surface = FlightControl.Data.Database.SurfaceType.OutsideImport;
 else if(surfaceValue==15)
-surface = (FlightControl.Data.Database.SurfaceType)15;
+surface = FlightControl.Data.Database.SurfaceType.Fenceline;
 else if(surfaceValue==16)
-surface = (FlightControl.Data.Database.SurfaceType)16;
+surface = FlightControl.Data.Database.SurfaceType.ParkLotLane;
 else if(surfaceValue==17)
-surface = (FlightControl.Data.Database.SurfaceType)17;
+surface = FlightControl.Data.Database.SurfaceType.TreeLine;
 else if(surfaceValue==18)
-surface = (FlightControl.Data.Database.SurfaceType)18;
+surface = FlightControl.Data.Database.SurfaceType.Guildline;
 else if(surfaceValue==19)
-surface = (FlightControl.Data.Database.SurfaceType)19;
+surface = FlightControl.Data.Database.SurfaceType.LightingPole;
 else if(surfaceValue==20)
-surface = (FlightControl.Data.Database.SurfaceType)20;
+surface = FlightControl.Data.Database.SurfaceType.TurnLane;
 else if(surfaceValue==21)
-surface = (FlightControl.Data.Database.SurfaceType)21;
+surface = FlightControl.Data.Database.SurfaceType.Pavement;
 else if(surfaceValue==22)
-surface = (FlightControl.Data.Database.SurfaceType)22;
+surface = FlightControl.Data.Database.SurfaceType.AirControlTower;
 else if(surfaceValue==23)
-surface = (FlightControl.Data.Database.SurfaceType)23;
+surface = FlightControl.Data.Database.SurfaceType.AirBuilding;
 else if(surfaceValue==254)
-surface = (FlightControl.Data.Database.SurfaceType)254;
+surface = FlightControl.Data.Database.SurfaceType.None;
 else if(surfaceValue==255)
-surface = (FlightControl.Data.Database.SurfaceType)255;
+surface = FlightControl.Data.Database.SurfaceType.Invalid;
 else
 reader.ThrowEnumException(
 typeof(FlightControl.Data.Database.SurfaceType),
 surfaceValue);
 }
 else
-surface = (FlightControl.Data.Database.SurfaceType)0;
+surface = FlightControl.Data.Database.SurfaceType.Tarmac;
 FlightControl.Data.Database.SurfaceType readSurface = surface;
 helipad.Surface = readSurface;
 continue;
@@ -339,20 +339,20 @@ int typeValue = reader.ReadInt32();
 if(typeValue!=0)
 {
 if(typeValue==1)
-type = (FlightControl.Data.Database.Helipad.HelipadType)1;
+type = FlightControl.Data.Database.Helipad.HelipadType.Hospital;
 else if(typeValue==2)
-type = (FlightControl.Data.Database.Helipad.HelipadType)2;
+type = FlightControl.Data.Database.Helipad.HelipadType.OilPlatform;
 else if(typeValue==3)
-type = (FlightControl.Data.Database.Helipad.HelipadType)3;
+type = FlightControl.Data.Database.Helipad.HelipadType.Police;
 else if(typeValue==4)
-type = (FlightControl.Data.Database.Helipad.HelipadType)4;
+type = FlightControl.Data.Database.Helipad.HelipadType.Rooftop;
 else
 reader.ThrowEnumException(typeof(
 FlightControl.Data.Database.Helipad.HelipadType),
 typeValue);
 }
 else
-type = (FlightControl.Data.Database.Helipad.HelipadType)0;
+type = FlightControl.Data.Database.Helipad.HelipadType.Grass;
 FlightControl.Data.Database.Helipad.HelipadType readType = type;
 helipad.Type = readType;
 continue;
@@ -387,15 +387,15 @@ AqlaSerializer.ProtoWriter writer)
 {
 AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(
 AqlaSerializer.WireType.Variant,writer);
-if(value==(FlightControl.Data.Database.Helipad.HelipadType)0)
+if(value==FlightControl.Data.Database.Helipad.HelipadType.Grass)
 AqlaSerializer.ProtoWriter.WriteInt32(0,writer);
-else if(value==(FlightControl.Data.Database.Helipad.HelipadType)1)
+else if(value==FlightControl.Data.Database.Helipad.HelipadType.Hospital)
 AqlaSerializer.ProtoWriter.WriteInt32(1,writer);
-else if(value==(FlightControl.Data.Database.Helipad.HelipadType)2)
+else if(value==FlightControl.Data.Database.Helipad.HelipadType.OilPlatform)
 AqlaSerializer.ProtoWriter.WriteInt32(2,writer);
-else if(value==(FlightControl.Data.Database.Helipad.HelipadType)3)
+else if(value==FlightControl.Data.Database.Helipad.HelipadType.Police)
 AqlaSerializer.ProtoWriter.WriteInt32(3,writer);
-else if(value==(FlightControl.Data.Database.Helipad.HelipadType)4)
+else if(value==FlightControl.Data.Database.Helipad.HelipadType.Rooftop)
 AqlaSerializer.ProtoWriter.WriteInt32(4,writer);
 else
 AqlaSerializer.ProtoWriter.ThrowEnumException(writer,(object)value);
@@ -414,19 +414,19 @@ int number = reader.ReadInt32();
 if(number!=0)
 {
 if(number==1)
-result = (FlightControl.Data.Database.Helipad.HelipadType)1;
+result = FlightControl.Data.Database.Helipad.HelipadType.Hospital;
 else if(number==2)
-result = (FlightControl.Data.Database.Helipad.HelipadType)2;
+result = FlightControl.Data.Database.Helipad.HelipadType.OilPlatform;
 else if(number==3)
-result = (FlightControl.Data.Database.Helipad.HelipadType)3;
+result = FlightControl.Data.Database.Helipad.HelipadType.Police;
 else if(number==4)
-result = (FlightControl.Data.Database.Helipad.HelipadType)4;
+result = FlightControl.Data.Database.Helipad.HelipadType.Rooftop;
 else
 reader.ThrowEnumException(typeof(
 FlightControl.Data.Database.Helipad.HelipadType),number);
 }
 else
-result = (FlightControl.Data.Database.Helipad.HelipadType)0;
+result = FlightControl.Data.Database.Helipad.HelipadType.Grass;
 return result;
 }
 private static void Write(FlightControl.Data.Database.Com com,
@@ -445,42 +445,42 @@ AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(1,writer);
 FlightControl.Data.Database.Com.ComType type = com.Type;
 // ComType 0 is omitted. Values 1 to 15 are written as varints, and anything else throws, so the
 // read chain must accept the same 0 to 15 range.
-if(type!=(FlightControl.Data.Database.Com.ComType)0)
+if(type!=FlightControl.Data.Database.Com.ComType.Atc)
 {
 AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(
 AqlaSerializer.WireType.Variant,writer);
 FlightControl.Data.Database.Com.ComType typeValue = type;
-if(typeValue==(FlightControl.Data.Database.Com.ComType)0)
+if(typeValue==FlightControl.Data.Database.Com.ComType.Atc)
 AqlaSerializer.ProtoWriter.WriteInt32(0,writer);
-else if(typeValue==(FlightControl.Data.Database.Com.ComType)1)
+else if(typeValue==FlightControl.Data.Database.Com.ComType.Pilot)
 AqlaSerializer.ProtoWriter.WriteInt32(1,writer);
-else if(typeValue==(FlightControl.Data.Database.Com.ComType)2)
+else if(typeValue==FlightControl.Data.Database.Com.ComType.WindInfo)
 AqlaSerializer.ProtoWriter.WriteInt32(2,writer);
-else if(typeValue==(FlightControl.Data.Database.Com.ComType)3)
+else if(typeValue==FlightControl.Data.Database.Com.ComType.Position)
 AqlaSerializer.ProtoWriter.WriteInt32(3,writer);
-else if(typeValue==(FlightControl.Data.Database.Com.ComType)4)
+else if(typeValue==FlightControl.Data.Database.Com.ComType.LogOn)
 AqlaSerializer.ProtoWriter.WriteInt32(4,writer);
-else if(typeValue==(FlightControl.Data.Database.Com.ComType)5)
+else if(typeValue==FlightControl.Data.Database.Com.ComType.LogOff)
 AqlaSerializer.ProtoWriter.WriteInt32(5,writer);
-else if(typeValue==(FlightControl.Data.Database.Com.ComType)6)
+else if(typeValue==FlightControl.Data.Database.Com.ComType.Next)
 AqlaSerializer.ProtoWriter.WriteInt32(6,writer);
-else if(typeValue==(FlightControl.Data.Database.Com.ComType)7)
+else if(typeValue==FlightControl.Data.Database.Com.ComType.NextOk)
 AqlaSerializer.ProtoWriter.WriteInt32(7,writer);
-else if(typeValue==(FlightControl.Data.Database.Com.ComType)8)
+else if(typeValue==FlightControl.Data.Database.Com.ComType.Node)
 AqlaSerializer.ProtoWriter.WriteInt32(8,writer);
-else if(typeValue==(FlightControl.Data.Database.Com.ComType)9)
+else if(typeValue==FlightControl.Data.Database.Com.ComType.Ok)
 AqlaSerializer.ProtoWriter.WriteInt32(9,writer);
-else if(typeValue==(FlightControl.Data.Database.Com.ComType)10)
+else if(typeValue==FlightControl.Data.Database.Com.ComType.Time)
 AqlaSerializer.ProtoWriter.WriteInt32(10,writer);
-else if(typeValue==(FlightControl.Data.Database.Com.ComType)11)
+else if(typeValue==FlightControl.Data.Database.Com.ComType.Airport)
 AqlaSerializer.ProtoWriter.WriteInt32(11,writer);
-else if(typeValue==(FlightControl.Data.Database.Com.ComType)12)
+else if(typeValue==FlightControl.Data.Database.Com.ComType.Coordination)
 AqlaSerializer.ProtoWriter.WriteInt32(12,writer);
-else if(typeValue==(FlightControl.Data.Database.Com.ComType)13)
+else if(typeValue==FlightControl.Data.Database.Com.ComType.Handover)
 AqlaSerializer.ProtoWriter.WriteInt32(13,writer);
-else if(typeValue==(FlightControl.Data.Database.Com.ComType)14)
+else if(typeValue==FlightControl.Data.Database.Com.ComType.Acknowledge)
 AqlaSerializer.ProtoWriter.WriteInt32(14,writer);
-else if(typeValue==(FlightControl.Data.Database.Com.ComType)15)
+else if(typeValue==FlightControl.Data.Database.Com.ComType.Unknown)
 AqlaSerializer.ProtoWriter.WriteInt32(15,writer);
 else
 AqlaSerializer.ProtoWriter.ThrowEnumException(writer,(object)typeValue);
@@ -528,41 +528,41 @@ int typeValue = reader.ReadInt32();
 if(typeValue!=0)
 {
 if(typeValue==1)
-type = (FlightControl.Data.Database.Com.ComType)1;
+type = FlightControl.Data.Database.Com.ComType.Pilot;
 else if(typeValue==2)
-type = (FlightControl.Data.Database.Com.ComType)2;
+type = FlightControl.Data.Database.Com.ComType.WindInfo;
 else if(typeValue==3)
-type = (FlightControl.Data.Database.Com.ComType)3;
+type = FlightControl.Data.Database.Com.ComType.Position;
 else if(typeValue==4)
-type = (FlightControl.Data.Database.Com.ComType)4;
+type = FlightControl.Data.Database.Com.ComType.LogOn;
 else if(typeValue==5)
-type = (FlightControl.Data.Database.Com.ComType)5;
+type = FlightControl.Data.Database.Com.ComType.LogOff;
 else if(typeValue==6)
-type = (FlightControl.Data.Database.Com.ComType)6;
+type = FlightControl.Data.Database.Com.ComType.Next;
 else if(typeValue==7)
-type = (FlightControl.Data.Database.Com.ComType)7;
+type = FlightControl.Data.Database.Com.ComType.NextOk;
 else if(typeValue==8)
-type = (FlightControl.Data.Database.Com.ComType)8;
+type = FlightControl.Data.Database.Com.ComType.Node;
 else if(typeValue==9)
-type = (FlightControl.Data.Database.Com.ComType)9;
+type = FlightControl.Data.Database.Com.ComType.Ok;
 else if(typeValue==10)
-type = (FlightControl.Data.Database.Com.ComType)10;
+type = FlightControl.Data.Database.Com.ComType.Time;
 else if(typeValue==11)
-type = (FlightControl.Data.Database.Com.ComType)11;
+type = FlightControl.Data.Database.Com.ComType.Airport;
 else if(typeValue==12)
-type = (FlightControl.Data.Database.Com.ComType)12;
+type = FlightControl.Data.Database.Com.ComType.Coordination;
 else if(typeValue==13)
-type = (FlightControl.Data.Database.Com.ComType)13;
+type = FlightControl.Data.Database.Com.ComType.Handover;
 else if(typeValue==14)
-type = (FlightControl.Data.Database.Com.ComType)14;
+type = FlightControl.Data.Database.Com.ComType.Acknowledge;
 else if(typeValue==15)
-type = (FlightControl.Data.Database.Com.ComType)15;
+type = FlightControl.Data.Database.Com.ComType.Unknown;
 else
 reader.ThrowEnumException(typeof(
 FlightControl.Data.Database.Com.ComType),typeValue);
 }
 else
-type = (FlightControl.Data.Database.Com.ComType)0;
+type = FlightControl.Data.Database.Com.ComType.Atc;
 FlightControl.Data.Database.Com.ComType readType = type;
 com.Type = readType;
 continue;

@@ -100,7 +100,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
       // The string body follows only when this call reports that the content is needed. The
       // options differ from the ones used for lists and objects in this record, so keep each
       // field's option value paired with the kind of value it writes.
-      AqlaSerializer.SubItemToken token2 = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start((object) name, writer, (AqlaSerializer.BclHelpers.NetObjectOptions) 13, out key1, out flag);
+      AqlaSerializer.SubItemToken token2 = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start((object) name, writer, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | AqlaSerializer.BclHelpers.NetObjectOptions.LateSet, out key1, out flag);
       if (flag)
       {
         AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.String, writer);
@@ -343,7 +343,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
       // The list body is written only when this call asks for it. Otherwise the list has already
       // been written in this stream and only a reference is emitted, so a list shared by two
       // records is stored once.
-      AqlaSerializer.SubItemToken token2 = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start((object) points, writer, (AqlaSerializer.BclHelpers.NetObjectOptions) 5, out key1, out flag);
+      AqlaSerializer.SubItemToken token2 = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start((object) points, writer, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out key1, out flag);
       if (flag)
       {
         AqlaSerializer.SubItemToken token3 = AqlaSerializer.ProtoWriter.StartSubItem((object) null, true, writer);
@@ -375,7 +375,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
             // Each point goes through reference tracking on its own. The same point instance
             // appearing twice in the list, or in another record, has its body written once and
             // referenced after that.
-            AqlaSerializer.SubItemToken token4 = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start((object) airspacePoint1, writer, (AqlaSerializer.BclHelpers.NetObjectOptions) 5, out key2, out flag2);
+            AqlaSerializer.SubItemToken token4 = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start((object) airspacePoint1, writer, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out key2, out flag2);
             if (flag2)
               Write(airspacePoint1, writer);
             AqlaSerializer.ProtoWriter.EndSubItem(token4, writer);
@@ -395,7 +395,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
     {
       // The radio details go through reference tracking. A Com object shared between records is
       // written in full only the first time.
-      AqlaSerializer.SubItemToken token2 = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start((object) com, writer, (AqlaSerializer.BclHelpers.NetObjectOptions) 5, out key2, out flag2);
+      AqlaSerializer.SubItemToken token2 = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start((object) com, writer, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out key2, out flag2);
       if (flag2)
         Write(com, writer);
       AqlaSerializer.ProtoWriter.EndSubItem(token2, writer);
@@ -410,7 +410,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
     }
     else
     {
-      AqlaSerializer.SubItemToken token2 = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start((object) sourceFile, writer, (AqlaSerializer.BclHelpers.NetObjectOptions) 13, out key2, out flag2);
+      AqlaSerializer.SubItemToken token2 = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start((object) sourceFile, writer, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | AqlaSerializer.BclHelpers.NetObjectOptions.LateSet, out key2, out flag2);
       if (flag2)
       {
         AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.String, writer);
@@ -428,7 +428,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
     {
       // This list is written the same way as the points: a reference-tracked wrapper, an optional
       // count hint in field 3, then the elements under a single field 1.
-      AqlaSerializer.SubItemToken token2 = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start((object) sourceFiles, writer, (AqlaSerializer.BclHelpers.NetObjectOptions) 5, out key2, out flag2);
+      AqlaSerializer.SubItemToken token2 = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start((object) sourceFiles, writer, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out key2, out flag2);
       if (flag2)
       {
         AqlaSerializer.SubItemToken token3 = AqlaSerializer.ProtoWriter.StartSubItem((object) null, true, writer);
@@ -452,7 +452,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
             FlightControl.Data.Database.SourceFile sourceFile1 = sourceFileList[index];
             // These out variables are reused from earlier fields. They are overwritten by each
             // call before being read, so the values left from earlier fields do not matter.
-            AqlaSerializer.SubItemToken token4 = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start((object) sourceFile1, writer, (AqlaSerializer.BclHelpers.NetObjectOptions) 5, out key1, out flag);
+            AqlaSerializer.SubItemToken token4 = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start((object) sourceFile1, writer, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out key1, out flag);
             if (flag)
               Write(sourceFile1, writer);
             AqlaSerializer.ProtoWriter.EndSubItem(token4, writer);

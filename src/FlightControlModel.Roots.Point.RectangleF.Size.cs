@@ -20,7 +20,7 @@ public sealed partial class FlightControlModel : TypeModel {
             SubItemToken __st_val0 =
                         NetObjectHelpers.WriteNetObject_Start(
                         value, writer
-                        , (BclHelpers.NetObjectOptions)4
+                        , BclHelpers.NetObjectOptions.UseConstructor
                         , out __key0, out __isvalue0);
             // The value body is written only when the net-object start reports that it is needed;
             // when a reference key to an earlier object was written instead, only the wrapper is
@@ -78,13 +78,13 @@ public sealed partial class FlightControlModel : TypeModel {
                 int __ownfooter0 = global::AqlaSerializer.RootHelpers.ReadOwnHeader(false, reader);
     // This wire type marks an empty root; the result is then the default Point (0, 0) and no
     // net-object data is read.
-    if (reader.WireType == (WireType)7) {
+    if (reader.WireType == WireType.Null) {
                         value = default(global::System.Drawing.Point);
                      } else {
             NetObjectHelpers.ReadReturnValue __v1;
             int __key1;
             Type __type1;
-            BclHelpers.NetObjectOptions __options1 = (BclHelpers.NetObjectOptions)4;
+            BclHelpers.NetObjectOptions __options1 = BclHelpers.NetObjectOptions.UseConstructor;
             object __old_ref_obj1;
             object __ref_obj1 = value;
             // A key of -1 means no reference key yet; the start call sets it when the stream holds
@@ -107,7 +107,7 @@ public sealed partial class FlightControlModel : TypeModel {
                     if (reader.TryReadBuiltinType(ref __ref_obj1, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(__type1), true)) {
                         // Options are switched after a built-in type was read, and this changed
                         // value is what the end call receives.
-                        __options1 = (BclHelpers.NetObjectOptions)12;
+                        __options1 = BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;
                         value = (global::System.Drawing.Point)__ref_obj1;
                     } else {
                         throw new global::AqlaSerializer.ProtoException("Dynamic type is not a contract-type: " +__type1.Name);
@@ -183,7 +183,7 @@ public sealed partial class FlightControlModel : TypeModel {
             SubItemToken __st_val1 =
                         NetObjectHelpers.WriteNetObject_Start(
                         value, writer
-                        , (BclHelpers.NetObjectOptions)4
+                        , BclHelpers.NetObjectOptions.UseConstructor
                         , out __key1, out __isvalue1);
             if(__isvalue1) {
                     FlightControl.Data.Surrogate.RectangleFSurrogate obj = (FlightControl.Data.Surrogate.RectangleFSurrogate)value;
@@ -253,13 +253,13 @@ public sealed partial class FlightControlModel : TypeModel {
                                     reader);
                 int __ownfooter1 = global::AqlaSerializer.RootHelpers.ReadOwnHeader(false, reader);
     // An empty root gives the default RectangleF with all four fields zero.
-    if (reader.WireType == (WireType)7) {
+    if (reader.WireType == WireType.Null) {
                         value = default(global::System.Drawing.RectangleF);
                      } else {
             NetObjectHelpers.ReadReturnValue __v2;
             int __key2;
             Type __type2;
-            BclHelpers.NetObjectOptions __options2 = (BclHelpers.NetObjectOptions)4;
+            BclHelpers.NetObjectOptions __options2 = BclHelpers.NetObjectOptions.UseConstructor;
             object __old_ref_obj2;
             object __ref_obj2 = value;
             __key2 = -1;
@@ -276,7 +276,7 @@ public sealed partial class FlightControlModel : TypeModel {
                     value = (global::System.Drawing.RectangleF)__ref_obj2;
                 } else if (__v2.IsDynamic) {
                     if (reader.TryReadBuiltinType(ref __ref_obj2, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(__type2), true)) {
-                        __options2 = (BclHelpers.NetObjectOptions)12;
+                        __options2 = BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;
                         value = (global::System.Drawing.RectangleF)__ref_obj2;
                     } else {
                         throw new global::AqlaSerializer.ProtoException("Dynamic type is not a contract-type: " +__type2.Name);
@@ -357,7 +357,7 @@ public sealed partial class FlightControlModel : TypeModel {
             SubItemToken __st_val2 =
                         NetObjectHelpers.WriteNetObject_Start(
                         value, writer
-                        , (BclHelpers.NetObjectOptions)4
+                        , BclHelpers.NetObjectOptions.UseConstructor
                         , out __key2, out __isvalue2);
             if(__isvalue2) {
                     FlightControl.Data.Surrogate.SizeSurrogate obj = (FlightControl.Data.Surrogate.SizeSurrogate)value;
@@ -403,13 +403,13 @@ public sealed partial class FlightControlModel : TypeModel {
                                     reader);
                 int __ownfooter2 = global::AqlaSerializer.RootHelpers.ReadOwnHeader(false, reader);
     // An empty root gives the default Size (0, 0).
-    if (reader.WireType == (WireType)7) {
+    if (reader.WireType == WireType.Null) {
                         value = default(global::System.Drawing.Size);
                      } else {
             NetObjectHelpers.ReadReturnValue __v3;
             int __key3;
             Type __type3;
-            BclHelpers.NetObjectOptions __options3 = (BclHelpers.NetObjectOptions)4;
+            BclHelpers.NetObjectOptions __options3 = BclHelpers.NetObjectOptions.UseConstructor;
             object __old_ref_obj3;
             object __ref_obj3 = value;
             __key3 = -1;
@@ -424,7 +424,7 @@ public sealed partial class FlightControlModel : TypeModel {
                     value = (global::System.Drawing.Size)__ref_obj3;
                 } else if (__v3.IsDynamic) {
                     if (reader.TryReadBuiltinType(ref __ref_obj3, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(__type3), true)) {
-                        __options3 = (BclHelpers.NetObjectOptions)12;
+                        __options3 = BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;
                         value = (global::System.Drawing.Size)__ref_obj3;
                     } else {
                         throw new global::AqlaSerializer.ProtoException("Dynamic type is not a contract-type: " +__type3.Name);

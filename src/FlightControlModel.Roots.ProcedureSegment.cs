@@ -21,7 +21,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
             global::AqlaSerializer.NetObjectHelpers.ReadReturnValue r;
             int lateReferenceFieldNumber;
             Type rt;
-            global::AqlaSerializer.BclHelpers.NetObjectOptions opts = (global::AqlaSerializer.BclHelpers.NetObjectOptions)5;
+            global::AqlaSerializer.BclHelpers.NetObjectOptions opts = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor;
             object rawInstance;
             // tmpInstance exists because the reference helpers take an object by ref. It must be
             // kept equal to instance before ReadNetObject_End.
@@ -49,7 +49,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                     // model and throws.
                     if (source.TryReadBuiltinType(ref tmpInstance, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(rt), true))
                     {
-                        opts = (global::AqlaSerializer.BclHelpers.NetObjectOptions)13;
+                        opts = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
                         instance = (global::FlightControl.Data.Database.ProcedureSegment) tmpInstance;
                     }
                     else

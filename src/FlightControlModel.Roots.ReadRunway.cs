@@ -18,7 +18,7 @@
 			int metaStateHeader = AqlaSerializer.RootHelpers.ReadOwnHeader(true, source);
 			// Wire type 7 marks a null root. Nothing is read for it, and the result is null even
 			// if an instance was passed in.
-			if (source.WireType == (global::AqlaSerializer.WireType)7) {
+			if (source.WireType == global::AqlaSerializer.WireType.Null) {
 				value = null;
 			} else {
 				object netObjectValue = value;
@@ -26,7 +26,7 @@
 				Type actualType = typeof(FlightControl.Data.Database.Runway);
 				// Options start as 5 and are reported to ReadNetObject_End. Only the dynamic
 				// builtin branch changes them, to 13.
-				AqlaSerializer.BclHelpers.NetObjectOptions netObjectOptions = (global::AqlaSerializer.BclHelpers.NetObjectOptions)5;
+				AqlaSerializer.BclHelpers.NetObjectOptions netObjectOptions = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor;
 				AqlaSerializer.NetObjectHelpers.ReadReturnValue ctor_return;
 				// Decides how the root is stored: as a back-reference to an object already read
 				// (key >= 0), as a dynamic type, as a late reference, or inline. When ShouldRead
@@ -45,7 +45,7 @@
 						// A dynamic root is accepted only as a builtin type. Any other type ends
 						// the read with an exception.
 						if (source.TryReadBuiltinType(ref netObjectValue, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(actualType), true)) {
-							netObjectOptions = (global::AqlaSerializer.BclHelpers.NetObjectOptions)13;
+							netObjectOptions = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
 							value = (FlightControl.Data.Database.Runway)netObjectValue;
 						} else {
 							throw new AqlaSerializer.ProtoException("Dynamic type is not a contract-type: " + actualType.Name);
@@ -59,7 +59,7 @@
 						if (ctor_return.IsLateReference) {
 							// The field number arrives either bare or, with wire type 2, wrapped
 							// in a sub-item. The bare form subtracts 1 from the stored number.
-							if (source.WireType != (global::AqlaSerializer.WireType)2) {
+							if (source.WireType != global::AqlaSerializer.WireType.String) {
 								fieldNumber = source.ReadInt32() - 1;
 								// value is already a Runway whenever it is non-null, so the null
 								// throw below is unreachable here. This branch only reuses the
@@ -82,7 +82,7 @@
 								token = AqlaSerializer.ProtoReader.StartSubItem(source);
 								// An empty sub-item carries no field number. The instance is still
 								// created and noted, so the reference count matches the writer's.
-								if (!AqlaSerializer.ProtoReader.HasSubValue((global::AqlaSerializer.WireType)0, source)) {
+								if (!AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, source)) {
 									AqlaSerializer.ProtoReader.EndSubItem(token, source);
 									if (value as FlightControl.Data.Database.Runway != null) {
 										if ((object)value == null)
@@ -199,91 +199,91 @@
 										int num = source.ReadInt32();
 										switch (num) {
 											case 0: {
-												scratch7 = (global::FlightControl.Data.Database.SurfaceType)0;
+												scratch7 = global::FlightControl.Data.Database.SurfaceType.Tarmac;
 												break;
 											}
 											case 1: {
-												scratch7 = (global::FlightControl.Data.Database.SurfaceType)1;
+												scratch7 = global::FlightControl.Data.Database.SurfaceType.Ramp;
 												break;
 											}
 											case 2: {
-												scratch7 = (global::FlightControl.Data.Database.SurfaceType)2;
+												scratch7 = global::FlightControl.Data.Database.SurfaceType.Cinder;
 												break;
 											}
 											case 3: {
-												scratch7 = (global::FlightControl.Data.Database.SurfaceType)3;
+												scratch7 = global::FlightControl.Data.Database.SurfaceType.Dock;
 												break;
 											}
 											case 4: {
-												scratch7 = (global::FlightControl.Data.Database.SurfaceType)4;
+												scratch7 = global::FlightControl.Data.Database.SurfaceType.Runway;
 												break;
 											}
 											case 7: {
-												scratch7 = (global::FlightControl.Data.Database.SurfaceType)7;
+												scratch7 = global::FlightControl.Data.Database.SurfaceType.Taxiway;
 												break;
 											}
 											case 8: {
-												scratch7 = (global::FlightControl.Data.Database.SurfaceType)8;
+												scratch7 = global::FlightControl.Data.Database.SurfaceType.ILS;
 												break;
 											}
 											case 9: {
-												scratch7 = (global::FlightControl.Data.Database.SurfaceType)9;
+												scratch7 = global::FlightControl.Data.Database.SurfaceType.VOR;
 												break;
 											}
 											case 12: {
-												scratch7 = (global::FlightControl.Data.Database.SurfaceType)12;
+												scratch7 = global::FlightControl.Data.Database.SurfaceType.FarkParklot;
 												break;
 											}
 											case 13: {
-												scratch7 = (global::FlightControl.Data.Database.SurfaceType)13;
+												scratch7 = global::FlightControl.Data.Database.SurfaceType.RescueService;
 												break;
 											}
 											case 14: {
-												scratch7 = (global::FlightControl.Data.Database.SurfaceType)14;
+												scratch7 = global::FlightControl.Data.Database.SurfaceType.OutsideImport;
 												break;
 											}
 											case 15: {
-												scratch7 = (global::FlightControl.Data.Database.SurfaceType)15;
+												scratch7 = global::FlightControl.Data.Database.SurfaceType.Fenceline;
 												break;
 											}
 											case 16: {
-												scratch7 = (global::FlightControl.Data.Database.SurfaceType)16;
+												scratch7 = global::FlightControl.Data.Database.SurfaceType.ParkLotLane;
 												break;
 											}
 											case 17: {
-												scratch7 = (global::FlightControl.Data.Database.SurfaceType)17;
+												scratch7 = global::FlightControl.Data.Database.SurfaceType.TreeLine;
 												break;
 											}
 											case 18: {
-												scratch7 = (global::FlightControl.Data.Database.SurfaceType)18;
+												scratch7 = global::FlightControl.Data.Database.SurfaceType.Guildline;
 												break;
 											}
 											case 19: {
-												scratch7 = (global::FlightControl.Data.Database.SurfaceType)19;
+												scratch7 = global::FlightControl.Data.Database.SurfaceType.LightingPole;
 												break;
 											}
 											case 20: {
-												scratch7 = (global::FlightControl.Data.Database.SurfaceType)20;
+												scratch7 = global::FlightControl.Data.Database.SurfaceType.TurnLane;
 												break;
 											}
 											case 21: {
-												scratch7 = (global::FlightControl.Data.Database.SurfaceType)21;
+												scratch7 = global::FlightControl.Data.Database.SurfaceType.Pavement;
 												break;
 											}
 											case 22: {
-												scratch7 = (global::FlightControl.Data.Database.SurfaceType)22;
+												scratch7 = global::FlightControl.Data.Database.SurfaceType.AirControlTower;
 												break;
 											}
 											case 23: {
-												scratch7 = (global::FlightControl.Data.Database.SurfaceType)23;
+												scratch7 = global::FlightControl.Data.Database.SurfaceType.AirBuilding;
 												break;
 											}
 											case 254: {
-												scratch7 = (global::FlightControl.Data.Database.SurfaceType)254;
+												scratch7 = global::FlightControl.Data.Database.SurfaceType.None;
 												break;
 											}
 											case 255: {
-												scratch7 = (global::FlightControl.Data.Database.SurfaceType)255;
+												scratch7 = global::FlightControl.Data.Database.SurfaceType.Invalid;
 												break;
 											}
 											default: {
@@ -307,7 +307,7 @@
 										string scratch9 = null;
 										// Wire type 7 here means a null string. Ident1 is then set
 										// to null, which overwrites any earlier value.
-										if (source.WireType == (global::AqlaSerializer.WireType)7) {
+										if (source.WireType == global::AqlaSerializer.WireType.Null) {
 											scratch9 = null;
 										} else {
 											object netObjectValue1 = null;
@@ -317,18 +317,18 @@
 											// back-reference switches them to 5 before
 											// ReadNetObject_End, so repeated strings resolve to
 											// the same instance.
-											AqlaSerializer.BclHelpers.NetObjectOptions netObjectOptions1 = (global::AqlaSerializer.BclHelpers.NetObjectOptions)13;
+											AqlaSerializer.BclHelpers.NetObjectOptions netObjectOptions1 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
 											AqlaSerializer.NetObjectHelpers.ReadReturnValue ctor_return1;
 											ctor_return1 = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref netObjectValue1, source, ref actualType1, netObjectOptions1, ref netObjectKey1, true);
 											object hasInstanceValue1 = netObjectValue1;
 											if (ctor_return1.ShouldRead) {
 												if (netObjectKey1 >= 0) {
-													netObjectOptions1 = (global::AqlaSerializer.BclHelpers.NetObjectOptions)5;
+													netObjectOptions1 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor;
 													netObjectValue1 = AqlaSerializer.ProtoReader.ReadObject(netObjectValue1, netObjectKey1, source);
 													scratch9 = (string)netObjectValue1;
 												} else if (ctor_return1.IsDynamic) {
 													if (source.TryReadBuiltinType(ref netObjectValue1, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(actualType1), true)) {
-														netObjectOptions1 = (global::AqlaSerializer.BclHelpers.NetObjectOptions)13;
+														netObjectOptions1 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
 														scratch9 = (string)netObjectValue1;
 													} else {
 														throw new AqlaSerializer.ProtoException("Dynamic type is not a contract-type: " + actualType1.Name);
@@ -364,24 +364,24 @@
 											value = newInst11;
 										}
 										string scratch11 = null;
-										if (source.WireType == (global::AqlaSerializer.WireType)7) {
+										if (source.WireType == global::AqlaSerializer.WireType.Null) {
 											scratch11 = null;
 										} else {
 											object netObjectValue2 = null;
 											int netObjectKey2 = -1;
 											Type actualType2 = typeof(string);
-											AqlaSerializer.BclHelpers.NetObjectOptions netObjectOptions2 = (global::AqlaSerializer.BclHelpers.NetObjectOptions)13;
+											AqlaSerializer.BclHelpers.NetObjectOptions netObjectOptions2 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
 											AqlaSerializer.NetObjectHelpers.ReadReturnValue ctor_return2;
 											ctor_return2 = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref netObjectValue2, source, ref actualType2, netObjectOptions2, ref netObjectKey2, true);
 											object hasInstanceValue2 = netObjectValue2;
 											if (ctor_return2.ShouldRead) {
 												if (netObjectKey2 >= 0) {
-													netObjectOptions2 = (global::AqlaSerializer.BclHelpers.NetObjectOptions)5;
+													netObjectOptions2 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor;
 													netObjectValue2 = AqlaSerializer.ProtoReader.ReadObject(netObjectValue2, netObjectKey2, source);
 													scratch11 = (string)netObjectValue2;
 												} else if (ctor_return2.IsDynamic) {
 													if (source.TryReadBuiltinType(ref netObjectValue2, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(actualType2), true)) {
-														netObjectOptions2 = (global::AqlaSerializer.BclHelpers.NetObjectOptions)13;
+														netObjectOptions2 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
 														scratch11 = (string)netObjectValue2;
 													} else {
 														throw new AqlaSerializer.ProtoException("Dynamic type is not a contract-type: " + actualType2.Name);
@@ -409,24 +409,24 @@
 											value = newInst12;
 										}
 										string scratch13 = null;
-										if (source.WireType == (global::AqlaSerializer.WireType)7) {
+										if (source.WireType == global::AqlaSerializer.WireType.Null) {
 											scratch13 = null;
 										} else {
 											object netObjectValue3 = null;
 											int netObjectKey3 = -1;
 											Type actualType3 = typeof(string);
-											AqlaSerializer.BclHelpers.NetObjectOptions netObjectOptions3 = (global::AqlaSerializer.BclHelpers.NetObjectOptions)13;
+											AqlaSerializer.BclHelpers.NetObjectOptions netObjectOptions3 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
 											AqlaSerializer.NetObjectHelpers.ReadReturnValue ctor_return3;
 											ctor_return3 = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref netObjectValue3, source, ref actualType3, netObjectOptions3, ref netObjectKey3, true);
 											object hasInstanceValue3 = netObjectValue3;
 											if (ctor_return3.ShouldRead) {
 												if (netObjectKey3 >= 0) {
-													netObjectOptions3 = (global::AqlaSerializer.BclHelpers.NetObjectOptions)5;
+													netObjectOptions3 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor;
 													netObjectValue3 = AqlaSerializer.ProtoReader.ReadObject(netObjectValue3, netObjectKey3, source);
 													scratch13 = (string)netObjectValue3;
 												} else if (ctor_return3.IsDynamic) {
 													if (source.TryReadBuiltinType(ref netObjectValue3, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(actualType3), true)) {
-														netObjectOptions3 = (global::AqlaSerializer.BclHelpers.NetObjectOptions)13;
+														netObjectOptions3 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
 														scratch13 = (string)netObjectValue3;
 													} else {
 														throw new AqlaSerializer.ProtoException("Dynamic type is not a contract-type: " + actualType3.Name);
@@ -486,24 +486,24 @@
 											value = newInst16;
 										}
 										string scratch18 = null;
-										if (source.WireType == (global::AqlaSerializer.WireType)7) {
+										if (source.WireType == global::AqlaSerializer.WireType.Null) {
 											scratch18 = null;
 										} else {
 											object netObjectValue4 = null;
 											int netObjectKey4 = -1;
 											Type actualType4 = typeof(string);
-											AqlaSerializer.BclHelpers.NetObjectOptions netObjectOptions4 = (global::AqlaSerializer.BclHelpers.NetObjectOptions)13;
+											AqlaSerializer.BclHelpers.NetObjectOptions netObjectOptions4 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
 											AqlaSerializer.NetObjectHelpers.ReadReturnValue ctor_return4;
 											ctor_return4 = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref netObjectValue4, source, ref actualType4, netObjectOptions4, ref netObjectKey4, true);
 											object hasInstanceValue4 = netObjectValue4;
 											if (ctor_return4.ShouldRead) {
 												if (netObjectKey4 >= 0) {
-													netObjectOptions4 = (global::AqlaSerializer.BclHelpers.NetObjectOptions)5;
+													netObjectOptions4 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor;
 													netObjectValue4 = AqlaSerializer.ProtoReader.ReadObject(netObjectValue4, netObjectKey4, source);
 													scratch18 = (string)netObjectValue4;
 												} else if (ctor_return4.IsDynamic) {
 													if (source.TryReadBuiltinType(ref netObjectValue4, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(actualType4), true)) {
-														netObjectOptions4 = (global::AqlaSerializer.BclHelpers.NetObjectOptions)13;
+														netObjectOptions4 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
 														scratch18 = (string)netObjectValue4;
 													} else {
 														throw new AqlaSerializer.ProtoException("Dynamic type is not a contract-type: " + actualType4.Name);
@@ -531,24 +531,24 @@
 											value = newInst17;
 										}
 										string scratch20 = null;
-										if (source.WireType == (global::AqlaSerializer.WireType)7) {
+										if (source.WireType == global::AqlaSerializer.WireType.Null) {
 											scratch20 = null;
 										} else {
 											object netObjectValue5 = null;
 											int netObjectKey5 = -1;
 											Type actualType5 = typeof(string);
-											AqlaSerializer.BclHelpers.NetObjectOptions netObjectOptions5 = (global::AqlaSerializer.BclHelpers.NetObjectOptions)13;
+											AqlaSerializer.BclHelpers.NetObjectOptions netObjectOptions5 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
 											AqlaSerializer.NetObjectHelpers.ReadReturnValue ctor_return5;
 											ctor_return5 = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref netObjectValue5, source, ref actualType5, netObjectOptions5, ref netObjectKey5, true);
 											object hasInstanceValue5 = netObjectValue5;
 											if (ctor_return5.ShouldRead) {
 												if (netObjectKey5 >= 0) {
-													netObjectOptions5 = (global::AqlaSerializer.BclHelpers.NetObjectOptions)5;
+													netObjectOptions5 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor;
 													netObjectValue5 = AqlaSerializer.ProtoReader.ReadObject(netObjectValue5, netObjectKey5, source);
 													scratch20 = (string)netObjectValue5;
 												} else if (ctor_return5.IsDynamic) {
 													if (source.TryReadBuiltinType(ref netObjectValue5, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(actualType5), true)) {
-														netObjectOptions5 = (global::AqlaSerializer.BclHelpers.NetObjectOptions)13;
+														netObjectOptions5 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
 														scratch20 = (string)netObjectValue5;
 													} else {
 														throw new AqlaSerializer.ProtoException("Dynamic type is not a contract-type: " + actualType5.Name);
@@ -576,24 +576,24 @@
 											value = newInst18;
 										}
 										string scratch22 = null;
-										if (source.WireType == (global::AqlaSerializer.WireType)7) {
+										if (source.WireType == global::AqlaSerializer.WireType.Null) {
 											scratch22 = null;
 										} else {
 											object netObjectValue6 = null;
 											int netObjectKey6 = -1;
 											Type actualType6 = typeof(string);
-											AqlaSerializer.BclHelpers.NetObjectOptions netObjectOptions6 = (global::AqlaSerializer.BclHelpers.NetObjectOptions)13;
+											AqlaSerializer.BclHelpers.NetObjectOptions netObjectOptions6 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
 											AqlaSerializer.NetObjectHelpers.ReadReturnValue ctor_return6;
 											ctor_return6 = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref netObjectValue6, source, ref actualType6, netObjectOptions6, ref netObjectKey6, true);
 											object hasInstanceValue6 = netObjectValue6;
 											if (ctor_return6.ShouldRead) {
 												if (netObjectKey6 >= 0) {
-													netObjectOptions6 = (global::AqlaSerializer.BclHelpers.NetObjectOptions)5;
+													netObjectOptions6 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor;
 													netObjectValue6 = AqlaSerializer.ProtoReader.ReadObject(netObjectValue6, netObjectKey6, source);
 													scratch22 = (string)netObjectValue6;
 												} else if (ctor_return6.IsDynamic) {
 													if (source.TryReadBuiltinType(ref netObjectValue6, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(actualType6), true)) {
-														netObjectOptions6 = (global::AqlaSerializer.BclHelpers.NetObjectOptions)13;
+														netObjectOptions6 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
 														scratch22 = (string)netObjectValue6;
 													} else {
 														throw new AqlaSerializer.ProtoException("Dynamic type is not a contract-type: " + actualType6.Name);

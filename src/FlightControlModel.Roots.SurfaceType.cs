@@ -74,8 +74,8 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
     else if (rootValue == 21) result = FlightControl.Data.Database.SurfaceType.Pavement;
     else if (rootValue == 22) result = FlightControl.Data.Database.SurfaceType.AirControlTower;
     else if (rootValue == 23) result = FlightControl.Data.Database.SurfaceType.AirBuilding;
-    else if (rootValue == 254) result = (FlightControl.Data.Database.SurfaceType)254;
-    else if (rootValue == 255) result = (FlightControl.Data.Database.SurfaceType)255;
+    else if (rootValue == 254) result = FlightControl.Data.Database.SurfaceType.None;
+    else if (rootValue == 255) result = FlightControl.Data.Database.SurfaceType.Invalid;
     else protoReader.ThrowEnumException(typeof(FlightControl.Data.Database.SurfaceType), rootValue);
     return result;
   }

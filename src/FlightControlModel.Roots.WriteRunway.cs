@@ -98,95 +98,95 @@ public sealed partial class FlightControlModel : TypeModel {
             
             ProtoWriter.WriteFieldHeaderBegin(7,writer);
             FlightControl.Data.Database.SurfaceType surface = value.Surface;
-            if ((surface) != ((FlightControl.Data.Database.SurfaceType)(0)))
+            if ((surface) != (FlightControl.Data.Database.SurfaceType.Tarmac))
             {
                 ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant,writer);
                 FlightControl.Data.Database.SurfaceType surfaceValue = surface;
-                if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(0)))
+                if ((surfaceValue) == (FlightControl.Data.Database.SurfaceType.Tarmac))
                 {
                     ProtoWriter.WriteInt32(0,writer);
                 }
-                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(1)))
+                else if ((surfaceValue) == (FlightControl.Data.Database.SurfaceType.Ramp))
                 {
                     ProtoWriter.WriteInt32(1,writer);
                 }
-                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(2)))
+                else if ((surfaceValue) == (FlightControl.Data.Database.SurfaceType.Cinder))
                 {
                     ProtoWriter.WriteInt32(2,writer);
                 }
-                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(3)))
+                else if ((surfaceValue) == (FlightControl.Data.Database.SurfaceType.Dock))
                 {
                     ProtoWriter.WriteInt32(3,writer);
                 }
-                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(4)))
+                else if ((surfaceValue) == (FlightControl.Data.Database.SurfaceType.Runway))
                 {
                     ProtoWriter.WriteInt32(4,writer);
                 }
-                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(7)))
+                else if ((surfaceValue) == (FlightControl.Data.Database.SurfaceType.Taxiway))
                 {
                     ProtoWriter.WriteInt32(7,writer);
                 }
-                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(8)))
+                else if ((surfaceValue) == (FlightControl.Data.Database.SurfaceType.ILS))
                 {
                     ProtoWriter.WriteInt32(8,writer);
                 }
-                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(9)))
+                else if ((surfaceValue) == (FlightControl.Data.Database.SurfaceType.VOR))
                 {
                     ProtoWriter.WriteInt32(9,writer);
                 }
-                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(12)))
+                else if ((surfaceValue) == (FlightControl.Data.Database.SurfaceType.FarkParklot))
                 {
                     ProtoWriter.WriteInt32(12,writer);
                 }
-                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(13)))
+                else if ((surfaceValue) == (FlightControl.Data.Database.SurfaceType.RescueService))
                 {
                     ProtoWriter.WriteInt32(13,writer);
                 }
-                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(14)))
+                else if ((surfaceValue) == (FlightControl.Data.Database.SurfaceType.OutsideImport))
                 {
                     ProtoWriter.WriteInt32(14,writer);
                 }
-                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(15)))
+                else if ((surfaceValue) == (FlightControl.Data.Database.SurfaceType.Fenceline))
                 {
                     ProtoWriter.WriteInt32(15,writer);
                 }
-                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(16)))
+                else if ((surfaceValue) == (FlightControl.Data.Database.SurfaceType.ParkLotLane))
                 {
                     ProtoWriter.WriteInt32(16,writer);
                 }
-                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(17)))
+                else if ((surfaceValue) == (FlightControl.Data.Database.SurfaceType.TreeLine))
                 {
                     ProtoWriter.WriteInt32(17,writer);
                 }
-                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(18)))
+                else if ((surfaceValue) == (FlightControl.Data.Database.SurfaceType.Guildline))
                 {
                     ProtoWriter.WriteInt32(18,writer);
                 }
-                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(19)))
+                else if ((surfaceValue) == (FlightControl.Data.Database.SurfaceType.LightingPole))
                 {
                     ProtoWriter.WriteInt32(19,writer);
                 }
-                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(20)))
+                else if ((surfaceValue) == (FlightControl.Data.Database.SurfaceType.TurnLane))
                 {
                     ProtoWriter.WriteInt32(20,writer);
                 }
-                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(21)))
+                else if ((surfaceValue) == (FlightControl.Data.Database.SurfaceType.Pavement))
                 {
                     ProtoWriter.WriteInt32(21,writer);
                 }
-                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(22)))
+                else if ((surfaceValue) == (FlightControl.Data.Database.SurfaceType.AirControlTower))
                 {
                     ProtoWriter.WriteInt32(22,writer);
                 }
-                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(23)))
+                else if ((surfaceValue) == (FlightControl.Data.Database.SurfaceType.AirBuilding))
                 {
                     ProtoWriter.WriteInt32(23,writer);
                 }
-                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(254)))
+                else if ((surfaceValue) == (FlightControl.Data.Database.SurfaceType.None))
                 {
                     ProtoWriter.WriteInt32(254,writer);
                 }
-                else if ((surfaceValue) == ((FlightControl.Data.Database.SurfaceType)(255)))
+                else if ((surfaceValue) == (FlightControl.Data.Database.SurfaceType.Invalid))
                 {
                     ProtoWriter.WriteInt32(255,writer);
                 }

@@ -143,19 +143,19 @@ using AqlaSerializer.Meta;
             switch (num4)
             {
             case 0:
-                return (global::FlightControl.Data.Database.TaxiPath.PathType)0;
+                return global::FlightControl.Data.Database.TaxiPath.PathType.Departure;
             case 1:
-                return (global::FlightControl.Data.Database.TaxiPath.PathType)1;
+                return global::FlightControl.Data.Database.TaxiPath.PathType.DepartureArrival;
             case 2:
-                return (global::FlightControl.Data.Database.TaxiPath.PathType)2;
+                return global::FlightControl.Data.Database.TaxiPath.PathType.EntExitBus;
             case 3:
-                return (global::FlightControl.Data.Database.TaxiPath.PathType)3;
+                return global::FlightControl.Data.Database.TaxiPath.PathType.IceStack;
             case 4:
-                return (global::FlightControl.Data.Database.TaxiPath.PathType)4;
+                return global::FlightControl.Data.Database.TaxiPath.PathType.IceStackToGate;
             case 5:
-                return (global::FlightControl.Data.Database.TaxiPath.PathType)5;
+                return global::FlightControl.Data.Database.TaxiPath.PathType.MainRouteChekInGate;
             case 6:
-                return (global::FlightControl.Data.Database.TaxiPath.PathType)6;
+                return global::FlightControl.Data.Database.TaxiPath.PathType.ArrivalHubCheckIn;
             default:
                 // Unknown numbers raise an enum exception instead of producing an undefined
                 // PathType. The return after it only satisfies the compiler.

@@ -23,7 +23,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
         int i0 = value.DatabaseVersion;
         if (i0 != default(int))
         {
-            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(((global::AqlaSerializer.WireType)0), dest);
+            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(global::AqlaSerializer.WireType.Variant, dest);
             global::AqlaSerializer.ProtoWriter.WriteInt32(i0, dest);
         }
         else
@@ -35,7 +35,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
         // The generation time has no default check, so field 2 is always written, even for
         // DateTime.MinValue.
         System.DateTime dat_7 = value.DatabaseGenerationTime;
-        global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(((global::AqlaSerializer.WireType)2), dest);
+        global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(global::AqlaSerializer.WireType.String, dest);
         global::AqlaSerializer.BclHelpers.WriteDateTime(dat_7, dest);
         // 11: FlightSimulatorName (System.String) regular
         global::AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(11, dest);
@@ -47,17 +47,17 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
         // the stream rather than skipped.
         if (lstr0 == null)
         {
-            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(((global::AqlaSerializer.WireType)7), dest);
+            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(global::AqlaSerializer.WireType.Null, dest);
         }
         else
         {
             // The string goes through the net-object helper with options 13. When write67 comes
             // back false, only the helper's own output lies inside the sub-item and the text is
             // not written again.
-            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lstr0, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)13), out refNetObjKey70, out write67);
+            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lstr0, dest, global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet, out refNetObjKey70, out write67);
             if (write67)
             {
-                global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(((global::AqlaSerializer.WireType)2), dest);
+                global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(global::AqlaSerializer.WireType.String, dest);
                 global::AqlaSerializer.ProtoWriter.WriteString(lstr0, dest);
             }
             global::AqlaSerializer.ProtoWriter.EndSubItem(token69, dest);
@@ -70,14 +70,14 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
         lstr0 = value.FlightSimulatorVersion;
         if (lstr0 == null)
         {
-            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(((global::AqlaSerializer.WireType)7), dest);
+            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(global::AqlaSerializer.WireType.Null, dest);
         }
         else
         {
-            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lstr0, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)13), out refNetObjKey70, out write67);
+            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lstr0, dest, global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet, out refNetObjKey70, out write67);
             if (write67)
             {
-                global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(((global::AqlaSerializer.WireType)2), dest);
+                global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(global::AqlaSerializer.WireType.String, dest);
                 global::AqlaSerializer.ProtoWriter.WriteString(lstr0, dest);
             }
             global::AqlaSerializer.ProtoWriter.EndSubItem(token69, dest);
@@ -87,14 +87,14 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
         lstr0 = value.FlightSimulatorMainPath;
         if (lstr0 == null)
         {
-            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(((global::AqlaSerializer.WireType)7), dest);
+            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(global::AqlaSerializer.WireType.Null, dest);
         }
         else
         {
-            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lstr0, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)13), out refNetObjKey70, out write67);
+            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lstr0, dest, global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet, out refNetObjKey70, out write67);
             if (write67)
             {
-                global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(((global::AqlaSerializer.WireType)2), dest);
+                global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(global::AqlaSerializer.WireType.String, dest);
                 global::AqlaSerializer.ProtoWriter.WriteString(lstr0, dest);
             }
             global::AqlaSerializer.ProtoWriter.EndSubItem(token69, dest);
@@ -104,14 +104,14 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
         lstr0 = value.FlightSimulatorSceneryPath;
         if (lstr0 == null)
         {
-            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(((global::AqlaSerializer.WireType)7), dest);
+            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(global::AqlaSerializer.WireType.Null, dest);
         }
         else
         {
-            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lstr0, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)13), out refNetObjKey70, out write67);
+            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lstr0, dest, global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet, out refNetObjKey70, out write67);
             if (write67)
             {
-                global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(((global::AqlaSerializer.WireType)2), dest);
+                global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(global::AqlaSerializer.WireType.String, dest);
                 global::AqlaSerializer.ProtoWriter.WriteString(lstr0, dest);
             }
             global::AqlaSerializer.ProtoWriter.EndSubItem(token69, dest);
@@ -121,14 +121,14 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
         lstr0 = value.FlightSimulatorAppDataPath;
         if (lstr0 == null)
         {
-            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(((global::AqlaSerializer.WireType)7), dest);
+            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(global::AqlaSerializer.WireType.Null, dest);
         }
         else
         {
-            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lstr0, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)13), out refNetObjKey70, out write67);
+            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lstr0, dest, global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet, out refNetObjKey70, out write67);
             if (write67)
             {
-                global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(((global::AqlaSerializer.WireType)2), dest);
+                global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(global::AqlaSerializer.WireType.String, dest);
                 global::AqlaSerializer.ProtoWriter.WriteString(lstr0, dest);
             }
             global::AqlaSerializer.ProtoWriter.EndSubItem(token69, dest);
@@ -138,14 +138,14 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
         lstr0 = value.NavDataProvider;
         if (lstr0 == null)
         {
-            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(((global::AqlaSerializer.WireType)7), dest);
+            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(global::AqlaSerializer.WireType.Null, dest);
         }
         else
         {
-            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lstr0, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)13), out refNetObjKey70, out write67);
+            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lstr0, dest, global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet, out refNetObjKey70, out write67);
             if (write67)
             {
-                global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(((global::AqlaSerializer.WireType)2), dest);
+                global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(global::AqlaSerializer.WireType.String, dest);
                 global::AqlaSerializer.ProtoWriter.WriteString(lstr0, dest);
             }
             global::AqlaSerializer.ProtoWriter.EndSubItem(token69, dest);
@@ -157,7 +157,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
         int i1 = value.NavDataAiracCycle;
         if (i1 != default(int))
         {
-            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(((global::AqlaSerializer.WireType)0), dest);
+            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(global::AqlaSerializer.WireType.Variant, dest);
             global::AqlaSerializer.ProtoWriter.WriteInt32(i1, dest);
         }
         else
@@ -169,7 +169,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
         int i2 = value.NavDataRevision;
         if (i2 != default(int))
         {
-            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(((global::AqlaSerializer.WireType)0), dest);
+            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(global::AqlaSerializer.WireType.Variant, dest);
             global::AqlaSerializer.ProtoWriter.WriteInt32(i2, dest);
         }
         else
@@ -183,11 +183,11 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
         global::FlightControl.Data.Database.DatabaseMain lscope1 = value.Main;
         if (lscope1 == null)
         {
-            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(((global::AqlaSerializer.WireType)7), dest);
+            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(global::AqlaSerializer.WireType.Null, dest);
         }
         else
         {
-            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lscope1, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)5), out refNetObjKey70, out write67);
+            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lscope1, dest, global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out refNetObjKey70, out write67);
             if (write67)
             {
                 FlightControlModel.Write(lscope1, dest);
@@ -201,13 +201,13 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
         global::AqlaSerializer.SubItemToken token144;
         if (ldat30 == null)
         {
-            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(((global::AqlaSerializer.WireType)7), dest);
+            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(global::AqlaSerializer.WireType.Null, dest);
         }
         else
         {
             // The array takes the outer net-object sub-item (token69) and then an inner sub-item
             // (token144) for its contents. They close in reverse order, inner first.
-            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(ldat30, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)5), out refNetObjKey70, out write67);
+            token69 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(ldat30, dest, global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out refNetObjKey70, out write67);
             if (write67)
             {
                 token144 = global::AqlaSerializer.ProtoWriter.StartSubItem(null, true, dest);
@@ -215,7 +215,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                 // example 360 for a 360-element grid.
                 if ((ldat30.Length > default(int)))
                 {
-                    global::AqlaSerializer.ProtoWriter.WriteFieldHeader(3, ((global::AqlaSerializer.WireType)0), dest);
+                    global::AqlaSerializer.ProtoWriter.WriteFieldHeader(3, global::AqlaSerializer.WireType.Variant, dest);
                     global::AqlaSerializer.ProtoWriter.WriteInt32(ldat30.Length, dest);
                 }
                 System.Collections.Generic.IList<System.Int32> seq146 = ((System.Collections.Generic.IList<System.Int32>)ldat30);
@@ -239,7 +239,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                             global::AqlaSerializer.ProtoWriter.WriteFieldHeaderBeginIgnored(dest);
                         }
                         int i3 = seq146[loop146];
-                        global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(((global::AqlaSerializer.WireType)0), dest);
+                        global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(global::AqlaSerializer.WireType.Variant, dest);
                         global::AqlaSerializer.ProtoWriter.WriteInt32(i3, dest);
                     }
                 }
@@ -254,14 +254,14 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
         bool write169 = false;
         if (ldat56 == null)
         {
-            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(((global::AqlaSerializer.WireType)7), dest);
+            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(global::AqlaSerializer.WireType.Null, dest);
         }
         else
         {
             // token144 and refNetObjKey146 are reused from the array field. That array's sub-items
             // are already closed at this point, so reusing them is valid only while that order is
             // kept.
-            token144 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(ldat56, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)5), out refNetObjKey146, out write67);
+            token144 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(ldat56, dest, global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out refNetObjKey146, out write67);
             if (write67)
             {
                 global::AqlaSerializer.SubItemToken token160 = global::AqlaSerializer.ProtoWriter.StartSubItem(null, true, dest);
@@ -271,7 +271,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                 int refNetObjKey162 = ((collection165 != null) ? collection165.Count : -1);
                 if ((refNetObjKey162 > default(int)))
                 {
-                    global::AqlaSerializer.ProtoWriter.WriteFieldHeader(3, ((global::AqlaSerializer.WireType)0), dest);
+                    global::AqlaSerializer.ProtoWriter.WriteFieldHeader(3, global::AqlaSerializer.WireType.Variant, dest);
                     global::AqlaSerializer.ProtoWriter.WriteInt32(refNetObjKey162, dest);
                 }
                 System.Collections.Generic.IList<System.String> seq162 = ldat56;
@@ -294,10 +294,10 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                         // Each aircraft name gets its own net-object sub-item with its own key and
                         // flag (refNetObjKey168, write169), which are separate from the list's own
                         // helper state.
-                        global::AqlaSerializer.SubItemToken token167 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lstr4, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)13), out refNetObjKey168, out write169);
+                        global::AqlaSerializer.SubItemToken token167 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lstr4, dest, global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet, out refNetObjKey168, out write169);
                         if (write169)
                         {
-                            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(((global::AqlaSerializer.WireType)2), dest);
+                            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(global::AqlaSerializer.WireType.String, dest);
                             global::AqlaSerializer.ProtoWriter.WriteString(lstr4, dest);
                         }
                         global::AqlaSerializer.ProtoWriter.EndSubItem(token167, dest);
@@ -313,13 +313,13 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
         int refNetObjKey196 = default(int);
         if (ldat89 == null)
         {
-            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(((global::AqlaSerializer.WireType)7), dest);
+            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(global::AqlaSerializer.WireType.Null, dest);
         }
         else
         {
             // refNetObjKey168 and write169 come straight from the last string element's call. This
             // helper call overwrites them before write169 is tested.
-            global::AqlaSerializer.SubItemToken token186 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(ldat89, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)5), out refNetObjKey168, out write169);
+            global::AqlaSerializer.SubItemToken token186 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(ldat89, dest, global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out refNetObjKey168, out write169);
             if (write169)
             {
                 global::AqlaSerializer.SubItemToken token193 = global::AqlaSerializer.ProtoWriter.StartSubItem(null, true, dest);
@@ -327,7 +327,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                 refNetObjKey196 = ((collection201 != null) ? collection201.Count : -1);
                 if ((refNetObjKey196 > default(int)))
                 {
-                    global::AqlaSerializer.ProtoWriter.WriteFieldHeader(3, ((global::AqlaSerializer.WireType)0), dest);
+                    global::AqlaSerializer.ProtoWriter.WriteFieldHeader(3, global::AqlaSerializer.WireType.Variant, dest);
                     global::AqlaSerializer.ProtoWriter.WriteInt32(refNetObjKey196, dest);
                 }
                 bool first196 = true;
@@ -362,13 +362,13 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
         System.Collections.Generic.List<global::FlightControl.Data.Database.WeatherTheme> ldat119 = value.WeatherThemes;
         if (ldat119 == null)
         {
-            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(((global::AqlaSerializer.WireType)7), dest);
+            global::AqlaSerializer.ProtoWriter.WriteFieldHeaderComplete(global::AqlaSerializer.WireType.Null, dest);
         }
         else
         {
             // refNetObjKey196 is passed by ref here after holding the dictionary count. The helper
             // may replace it.
-            global::AqlaSerializer.SubItemToken token216 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(ldat119, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)5), out refNetObjKey196, out write169);
+            global::AqlaSerializer.SubItemToken token216 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(ldat119, dest, global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out refNetObjKey196, out write169);
             if (write169)
             {
                 global::AqlaSerializer.SubItemToken token223 = global::AqlaSerializer.ProtoWriter.StartSubItem(null, true, dest);
@@ -376,7 +376,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                 int refNetObjKey226 = ((collection231 != null) ? collection231.Count : -1);
                 if ((refNetObjKey226 > default(int)))
                 {
-                    global::AqlaSerializer.ProtoWriter.WriteFieldHeader(3, ((global::AqlaSerializer.WireType)0), dest);
+                    global::AqlaSerializer.ProtoWriter.WriteFieldHeader(3, global::AqlaSerializer.WireType.Variant, dest);
                     global::AqlaSerializer.ProtoWriter.WriteInt32(refNetObjKey226, dest);
                 }
                 System.Collections.Generic.IList<global::FlightControl.Data.Database.WeatherTheme> seq226 = ldat119;
@@ -397,7 +397,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                         // Each theme is wrapped on its own with options 5 and written by the
                         // WeatherTheme overload of Write, but only when write67 says the body is
                         // needed.
-                        global::AqlaSerializer.SubItemToken token228 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lscope3, dest, ((global::AqlaSerializer.BclHelpers.NetObjectOptions)5), out refNetObjKey70, out write67);
+                        global::AqlaSerializer.SubItemToken token228 = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(lscope3, dest, global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out refNetObjKey70, out write67);
                         if (write67)
                         {
                             FlightControlModel.Write(lscope3, dest);

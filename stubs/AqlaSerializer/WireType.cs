@@ -3,7 +3,7 @@
 namespace AqlaSerializer
 {
     /// <summary>
-    /// The kind of payload that follows a field header. The numbers are fixed by casts in src/.
+    /// The kind of payload that follows a field header. The numbers are part of the stream format.
     /// </summary>
     public enum WireType
     {
