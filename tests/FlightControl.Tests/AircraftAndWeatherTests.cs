@@ -6,7 +6,7 @@ namespace FlightControl.Tests
 {
     public class AircraftAndWeatherTests
     {
-        /// <summary>Job 5: aircraft with their flap positions, keyed by name, and weather themes with their images.</summary>
+        /// <summary>Aircraft with their flap positions, keyed by name, and weather themes with their images.</summary>
         [Fact]
         public void AircraftAndWeatherThemesComeBackWithTheirEntries()
         {

@@ -6,7 +6,7 @@ namespace FlightControl.Tests
 {
     public class AirportTests
     {
-        /// <summary>Job 2: an airport as the database holds it, with runways, helipads, frequencies, taxiways, parkings, aprons, tower, holdings and source files.</summary>
+        /// <summary>An airport as the database holds it, with runways, helipads, frequencies, taxiways, parkings, aprons, tower, holdings and source files.</summary>
         [Fact]
         public void AirportComesBackWithEverythingItHolds()
         {

@@ -5,7 +5,7 @@ namespace FlightControl.Tests
 {
     public class DatabaseTests
     {
-        /// <summary>Job 1: header fields, magnetic variation, aircraft, weather themes and the tree with entries of every kind.</summary>
+        /// <summary>Header fields, magnetic variation, aircraft, weather themes and the tree with entries of every kind.</summary>
         [Fact]
         public void WholeDatabaseComesBackMemberByMember()
         {

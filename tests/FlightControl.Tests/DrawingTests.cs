@@ -7,7 +7,7 @@ using Xunit;
 
 namespace FlightControl.Tests
 {
-    /// <summary>Job 6: System.Drawing values through the surrogates, and the surrogate and pair types themselves.</summary>
+    /// <summary>System.Drawing values through the surrogates, and the surrogate and pair types themselves.</summary>
     public class DrawingTests
     {
         internal static Bitmap SmallBitmap()

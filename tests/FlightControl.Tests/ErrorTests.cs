@@ -7,7 +7,7 @@ using Xunit;
 
 namespace FlightControl.Tests
 {
-    /// <summary>Job 10: the errors the code checks for.</summary>
+    /// <summary>The errors the code checks for.</summary>
     public class ErrorTests
     {
         private class TestRunway : Runway

@@ -6,7 +6,7 @@ namespace FlightControl.Tests
 {
     public class NavigationTests
     {
-        /// <summary>Job 4: waypoints, markers, VORs, NDBs, airspaces with their points and weather stations.</summary>
+        /// <summary>Waypoints, markers, VORs, NDBs, airspaces with their points and weather stations.</summary>
         [Fact]
         public void NavaidsAirspacesAndWeatherStationsComeBack()
         {

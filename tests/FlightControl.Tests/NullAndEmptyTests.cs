@@ -7,7 +7,7 @@ namespace FlightControl.Tests
 {
     public class NullAndEmptyTests
     {
-        /// <summary>Job 8: a null list, string or object comes back null, an empty list or string comes back empty, in the tree and as roots.</summary>
+        /// <summary>A null list, string or object comes back null, an empty list or string comes back empty, in the tree and as roots.</summary>
         [Fact]
         public void NullMembersAndEmptyListsAreKeptApart()
         {

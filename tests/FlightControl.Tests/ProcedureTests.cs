@@ -6,7 +6,7 @@ namespace FlightControl.Tests
 {
     public class ProcedureTests
     {
-        /// <summary>Job 3: procedures with segments of all 25 kinds and their constraints, on the airport's runway and the tree's waypoints; airways.</summary>
+        /// <summary>Procedures with segments of all 25 kinds and their constraints, on the airport's runway and the tree's waypoints; airways.</summary>
         [Fact]
         public void ProceduresWithEverySegmentKindAndAirwaysComeBack()
         {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace FlightControl.Tests
 {
-    /// <summary>Job 9: an object referenced from two places comes back as one instance; cycles keep their shape.</summary>
+    /// <summary>An object referenced from two places comes back as one instance; cycles keep their shape.</summary>
     public class ReferenceTests
     {
         /// <summary>A database in which runways, taxi points, a waypoint, an aircraft, a source file, a string and entries are shared.</summary>

@@ -46,7 +46,7 @@ namespace FlightControl.Tests
                 yield return new object[] { name };
         }
 
-        /// <summary>Job 8: each root type saved and loaded as its declared type.</summary>
+        /// <summary>Each root type saved and loaded as its declared type.</summary>
         [Theory]
         [MemberData(nameof(RootNames))]
         public void ModelTypeComesBackAsRoot(string name)

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace FlightControl.Tests
 {
-    /// <summary>Job 7: the type-relation records ModelTypeRelationsData, TypeData and SubtypeData.</summary>
+    /// <summary>The type-relation records ModelTypeRelationsData, TypeData and SubtypeData.</summary>
     public class TypeRelationTests
     {
         [Fact]
