@@ -9,7 +9,7 @@ using Xunit;
 
 namespace FlightControl.Tests
 {
-    /// <summary>The rules the jobs rest on: subtype dispatch, enum wire numbers and root frames.</summary>
+    /// <summary>The rules the round trips rest on: subtype dispatch, enum wire numbers and root frames.</summary>
     public class RuleTests
     {
         private static readonly Type[] Enums =
