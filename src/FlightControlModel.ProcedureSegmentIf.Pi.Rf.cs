@@ -108,7 +108,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                     obj = new FlightControl.Data.Database.ProcedureSegmentIf();
                     AqlaSerializer.ProtoReader.NoteObject(obj, reader);
                 }
-                double nr_WaypointBearing = (double)reader.ReadDouble();
+                double nr_WaypointBearing = reader.ReadDouble();
                 obj.WaypointBearing = nr_WaypointBearing;
             }
             break;
@@ -119,7 +119,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                     obj = new FlightControl.Data.Database.ProcedureSegmentIf();
                     AqlaSerializer.ProtoReader.NoteObject(obj, reader);
                 }
-                double nr_WaypointDistance = (double)reader.ReadDouble();
+                double nr_WaypointDistance = reader.ReadDouble();
                 obj.WaypointDistance = nr_WaypointDistance;
             }
             break;
@@ -286,7 +286,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                 }
                 // This reads the varint written by WriteInt32. A negative TurnDirection arrives
                 // correctly because it was sign-extended to ten bytes.
-                int nr_TurnDirection = (int)reader.ReadInt32();
+                int nr_TurnDirection = reader.ReadInt32();
                 obj.TurnDirection = nr_TurnDirection;
             }
             break;
@@ -359,7 +359,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                     obj = new FlightControl.Data.Database.ProcedureSegmentPi();
                     AqlaSerializer.ProtoReader.NoteObject(obj, reader);
                 }
-                double nr_FirstTurnAngle = (double)reader.ReadDouble();
+                double nr_FirstTurnAngle = reader.ReadDouble();
                 obj.FirstTurnAngle = nr_FirstTurnAngle;
             }
             break;
@@ -370,7 +370,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                     obj = new FlightControl.Data.Database.ProcedureSegmentPi();
                     AqlaSerializer.ProtoReader.NoteObject(obj, reader);
                 }
-                double nr_TurnLimitToFixDistance = (double)reader.ReadDouble();
+                double nr_TurnLimitToFixDistance = reader.ReadDouble();
                 obj.TurnLimitToFixDistance = nr_TurnLimitToFixDistance;
             }
             break;
@@ -381,7 +381,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                     obj = new FlightControl.Data.Database.ProcedureSegmentPi();
                     AqlaSerializer.ProtoReader.NoteObject(obj, reader);
                 }
-                int nr_OutboundFromFixCourse = (int)reader.ReadInt32();
+                int nr_OutboundFromFixCourse = reader.ReadInt32();
                 obj.OutboundFromFixCourse = nr_OutboundFromFixCourse;
             }
             break;
@@ -392,7 +392,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                     obj = new FlightControl.Data.Database.ProcedureSegmentPi();
                     AqlaSerializer.ProtoReader.NoteObject(obj, reader);
                 }
-                double nr_OutboundFromFixDistance = (double)reader.ReadDouble();
+                double nr_OutboundFromFixDistance = reader.ReadDouble();
                 obj.OutboundFromFixDistance = nr_OutboundFromFixDistance;
             }
             break;
@@ -403,7 +403,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                     obj = new FlightControl.Data.Database.ProcedureSegmentPi();
                     AqlaSerializer.ProtoReader.NoteObject(obj, reader);
                 }
-                int nr_InboundCourse = (int)reader.ReadInt32();
+                int nr_InboundCourse = reader.ReadInt32();
                 obj.InboundCourse = nr_InboundCourse;
             }
             break;
@@ -414,7 +414,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                     obj = new FlightControl.Data.Database.ProcedureSegmentPi();
                     AqlaSerializer.ProtoReader.NoteObject(obj, reader);
                 }
-                double nr_LegDistance = (double)reader.ReadDouble();
+                double nr_LegDistance = reader.ReadDouble();
                 obj.LegDistance = nr_LegDistance;
             }
             break;
@@ -427,7 +427,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                 }
                 // The field exists in the data only when the flag was true, so reading it normally
                 // yields true.
-                bool nr_LegDistanceInSeconds = (bool)reader.ReadBoolean();
+                bool nr_LegDistanceInSeconds = reader.ReadBoolean();
                 obj.LegDistanceInSeconds = nr_LegDistanceInSeconds;
             }
             break;
@@ -537,7 +537,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                     obj = new FlightControl.Data.Database.ProcedureSegmentRf();
                     AqlaSerializer.ProtoReader.NoteObject(obj, reader);
                 }
-                int nr_TurnDirection = (int)reader.ReadInt32();
+                int nr_TurnDirection = reader.ReadInt32();
                 obj.TurnDirection = nr_TurnDirection;
             }
             break;
@@ -610,7 +610,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                     obj = new FlightControl.Data.Database.ProcedureSegmentRf();
                     AqlaSerializer.ProtoReader.NoteObject(obj, reader);
                 }
-                double nr_SweepAngle = (double)reader.ReadDouble();
+                double nr_SweepAngle = reader.ReadDouble();
                 obj.SweepAngle = nr_SweepAngle;
             }
             break;
@@ -621,7 +621,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                     obj = new FlightControl.Data.Database.ProcedureSegmentRf();
                     AqlaSerializer.ProtoReader.NoteObject(obj, reader);
                 }
-                double nr_Radius = (double)reader.ReadDouble();
+                double nr_Radius = reader.ReadDouble();
                 obj.Radius = nr_Radius;
             }
             break;

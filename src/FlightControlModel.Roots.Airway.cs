@@ -68,7 +68,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                             // NoteLateReference pair.
                             if(reader.WireType != global::AqlaSerializer.WireType.String)
                             {
-                                tag = (int)(reader.ReadInt32())-(int)1;
+                                tag = reader.ReadInt32()-1;
                                 if(instance is global::FlightControl.Data.Database.Airway)
                                 {
                                     if(instance == null)
@@ -124,7 +124,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                                     // The varint has to be consumed before EndSubItem so the
                                     // sub-item is fully read when it is closed. The value itself
                                     // is not used afterwards.
-                                    tag = (int)(reader.ReadInt32())-(int)1;
+                                    tag = reader.ReadInt32()-1;
                                     global::AqlaSerializer.ProtoReader.EndSubItem(token_, reader);
                                     if(instance is global::FlightControl.Data.Database.Airway)
                                     {
@@ -265,7 +265,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                                     // The local tag variable is reused to hold the enum number.
                                     // That is harmless because the loop condition reads a fresh
                                     // header on the next pass.
-                                    tag = (int)(reader.ReadInt32());
+                                    tag = reader.ReadInt32();
                                     if(tag == (int)0)
                                     {
                                         value = global::FlightControl.Data.Database.Airway.AirwayType.Hi;
@@ -369,7 +369,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                                                             // one higher than the value it carries, so a stored
                                                             // 1 gives 0. The result is not used after this
                                                             // point.
-                                                            tag = (int)(reader.ReadInt32())-(int)1;
+                                                            tag = reader.ReadInt32()-1;
                                                             if(tmpValue is global::FlightControl.Data.Database.Waypoint)
                                                             {
                                                                 if(tmpValue == null)
@@ -412,7 +412,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                                                             }
                                                             else 
                                                             {
-                                                                tag = (int)(reader.ReadInt32())-(int)1;
+                                                                tag = reader.ReadInt32()-1;
                                                                 global::AqlaSerializer.ProtoReader.EndSubItem(fieldToken, reader);
                                                                 if(tmpValue is global::FlightControl.Data.Database.Waypoint)
                                                                 {
@@ -474,7 +474,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                                                     {
                                                         if(reader.WireType != global::AqlaSerializer.WireType.String)
                                                         {
-                                                            tag = (int)(reader.ReadInt32())-(int)1;
+                                                            tag = reader.ReadInt32()-1;
                                                             if(tmpValue is global::FlightControl.Data.Database.Waypoint)
                                                             {
                                                                 if(tmpValue == null)
@@ -517,7 +517,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                                                             }
                                                             else 
                                                             {
-                                                                tag = (int)(reader.ReadInt32())-(int)1;
+                                                                tag = reader.ReadInt32()-1;
                                                                 global::AqlaSerializer.ProtoReader.EndSubItem(fieldToken, reader);
                                                                 if(tmpValue is global::FlightControl.Data.Database.Waypoint)
                                                                 {
@@ -612,7 +612,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                                                     {
                                                         if(reader.WireType != global::AqlaSerializer.WireType.String)
                                                         {
-                                                            tag = (int)(reader.ReadInt32())-(int)1;
+                                                            tag = reader.ReadInt32()-1;
                                                             if(tmpValue is global::FlightControl.Data.Database.Waypoint)
                                                             {
                                                                 if(tmpValue == null)
@@ -655,7 +655,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                                                             }
                                                             else 
                                                             {
-                                                                tag = (int)(reader.ReadInt32())-(int)1;
+                                                                tag = reader.ReadInt32()-1;
                                                                 global::AqlaSerializer.ProtoReader.EndSubItem(fieldToken, reader);
                                                                 if(tmpValue is global::FlightControl.Data.Database.Waypoint)
                                                                 {
@@ -713,7 +713,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                                                     {
                                                         if(reader.WireType != global::AqlaSerializer.WireType.String)
                                                         {
-                                                            tag = (int)(reader.ReadInt32())-(int)1;
+                                                            tag = reader.ReadInt32()-1;
                                                             if(tmpValue is global::FlightControl.Data.Database.Waypoint)
                                                             {
                                                                 if(tmpValue == null)
@@ -756,7 +756,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                                                             }
                                                             else 
                                                             {
-                                                                tag = (int)(reader.ReadInt32())-(int)1;
+                                                                tag = reader.ReadInt32()-1;
                                                                 global::AqlaSerializer.ProtoReader.EndSubItem(fieldToken, reader);
                                                                 if(tmpValue is global::FlightControl.Data.Database.Waypoint)
                                                                 {
@@ -892,7 +892,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
             throw new global::AqlaSerializer.ProtoException("Expected tag 1");
         }
         int ev;
-        ev = (int)(reader.ReadInt32());
+        ev = reader.ReadInt32();
         if(ev == (int)0)
         {
             result__ = global::FlightControl.Data.Database.Airway.AirwayType.Hi;

@@ -138,9 +138,8 @@ using AqlaSerializer.Meta;
         /// </summary>
         private static global::FlightControl.Data.Database.TaxiPath.PathType Read(global::FlightControl.Data.Database.TaxiPath.PathType value, global::AqlaSerializer.ProtoReader source)
         {
-            int rawValue4 = (int)source.ReadInt32();
-            int num4 = (int)rawValue4;
-            switch (num4)
+            int number = source.ReadInt32();
+            switch (number)
             {
             case 0:
                 return global::FlightControl.Data.Database.TaxiPath.PathType.Departure;
@@ -159,7 +158,7 @@ using AqlaSerializer.Meta;
             default:
                 // Unknown numbers raise an enum exception instead of producing an undefined
                 // PathType. The return after it only satisfies the compiler.
-                source.ThrowEnumException(typeof(global::FlightControl.Data.Database.TaxiPath.PathType), rawValue4);
+                source.ThrowEnumException(typeof(global::FlightControl.Data.Database.TaxiPath.PathType), number);
                 return default(global::FlightControl.Data.Database.TaxiPath.PathType);
             }
         }
