@@ -198,7 +198,7 @@ public sealed partial class FlightControlModel : TypeModel
                 // Normal body: the loop reads subtype fields. Each Read gets the current entry
                 // cast to that subtype, so a mismatched entry becomes null and a new instance is
                 // made.
-                SubItemToken lateToken = ProtoReader.StartSubItem(source);
+                SubItemToken subtypeToken = ProtoReader.StartSubItem(source);
                         while ((field = source.ReadFieldHeader()) > 0)
                         {
                         if(field == 1) { entry = Read(entry as FlightControl.Data.Database.Airport, source); continue; }
@@ -226,7 +226,7 @@ public sealed partial class FlightControlModel : TypeModel
                             ProtoReader.NoteObject(newEntry, source);
                             entry = newEntry;
                         }
-                ProtoReader.EndSubItem(lateToken, source);
+                ProtoReader.EndSubItem(subtypeToken, source);
                 value = entry;
                             }
         }
