@@ -508,18 +508,18 @@ namespace AqlaSerializer
             return ReadVarint(ReadRawByte());
         }
 
-        private ulong ReadVarint(int first)
+        private ulong ReadVarint(int currentByte)
         {
-            ulong value = (ulong)(first & 0x7F);
+            ulong value = (ulong)(currentByte & 0x7F);
             int shift = 7;
-            while ((first & 0x80) != 0)
+            while ((currentByte & 0x80) != 0)
             {
                 if (shift > 63)
                 {
                     throw new ProtoException("Malformed varint.");
                 }
-                first = ReadRawByte();
-                value |= (ulong)(first & 0x7F) << shift;
+                currentByte = ReadRawByte();
+                value |= (ulong)(currentByte & 0x7F) << shift;
                 shift += 7;
             }
             return value;

@@ -248,8 +248,8 @@ namespace AqlaSerializer
 
         public static void ThrowEnumException(ProtoWriter writer, object enumValue)
         {
-            string type = enumValue == null ? "enum" : enumValue.GetType().FullName;
-            throw new ProtoException("No wire value is mapped to the enum value " + enumValue + " of " + type + ".");
+            string typeName = enumValue == null ? "enum" : enumValue.GetType().FullName;
+            throw new ProtoException("No wire value is mapped to the enum value " + enumValue + " of " + typeName + ".");
         }
 
         /// <summary>True once half of the nesting limit is used: callers then write late references.</summary>

@@ -88,10 +88,10 @@ namespace FlightControl.Tests
         [Fact]
         public void KeyValuePairsWithNullAndZeroMembersComeBackAsRoots()
         {
-            var flap = new KeyValuePair<int, float>(0, 0f);
-            RoundTrip.AssertEqual(flap, RoundTrip.Copy(flap));
-            var aircraft = new KeyValuePair<string, Aircraft>(null, null);
-            RoundTrip.AssertEqual(aircraft, RoundTrip.Copy(aircraft));
+            var flapPair = new KeyValuePair<int, float>(0, 0f);
+            RoundTrip.AssertEqual(flapPair, RoundTrip.Copy(flapPair));
+            var aircraftPair = new KeyValuePair<string, Aircraft>(null, null);
+            RoundTrip.AssertEqual(aircraftPair, RoundTrip.Copy(aircraftPair));
         }
 
         private static object Load(System.Type type, byte[] data)

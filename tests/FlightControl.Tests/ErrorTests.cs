@@ -60,12 +60,12 @@ namespace FlightControl.Tests
         [Fact]
         public void WireNumberWithoutEnumValueIsRefusedOnRead()
         {
-            byte[] runway = WithByte(RoundTrip.Save(new Runway { Surface = SurfaceType.Ramp }), RoundTrip.Save(new Runway { Surface = SurfaceType.Cinder }), 5);
-            Assert.Contains("enum", Assert.Throws<ProtoException>(() => RoundTrip.Load<Runway>(runway)).Message);
-            byte[] vor = WithByte(RoundTrip.Save(new Vor { Type = Vor.VorType.VOR }), RoundTrip.Save(new Vor { Type = Vor.VorType.DME }), 99);
-            Assert.Contains("enum", Assert.Throws<ProtoException>(() => RoundTrip.Load<Vor>(vor)).Message);
-            byte[] surface = WithByte(RoundTrip.Save(SurfaceType.Ramp), RoundTrip.Save(SurfaceType.Cinder), 5);
-            Assert.Contains("enum", Assert.Throws<ProtoException>(() => RoundTrip.Load<SurfaceType>(surface)).Message);
+            byte[] runwayData = WithByte(RoundTrip.Save(new Runway { Surface = SurfaceType.Ramp }), RoundTrip.Save(new Runway { Surface = SurfaceType.Cinder }), 5);
+            Assert.Contains("enum", Assert.Throws<ProtoException>(() => RoundTrip.Load<Runway>(runwayData)).Message);
+            byte[] vorData = WithByte(RoundTrip.Save(new Vor { Type = Vor.VorType.VOR }), RoundTrip.Save(new Vor { Type = Vor.VorType.DME }), 99);
+            Assert.Contains("enum", Assert.Throws<ProtoException>(() => RoundTrip.Load<Vor>(vorData)).Message);
+            byte[] surfaceData = WithByte(RoundTrip.Save(SurfaceType.Ramp), RoundTrip.Save(SurfaceType.Cinder), 5);
+            Assert.Contains("enum", Assert.Throws<ProtoException>(() => RoundTrip.Load<SurfaceType>(surfaceData)).Message);
         }
 
         [Fact]

@@ -99,14 +99,14 @@ namespace FlightControl.Tests
         [Fact]
         public void StreamOfOneRootTypeIsNotReadAsAnother()
         {
-            byte[] database = RoundTrip.Save(new Database { DatabaseVersion = 7, FlightSimulatorName = "Sim" });
-            byte[] runway = RoundTrip.Save(new Runway { Latitude = 50.0, Ident1 = "07C" });
-            byte[] surface = RoundTrip.Save(SurfaceType.Ramp);
-            Assert.ThrowsAny<Exception>(() => RoundTrip.Load<Runway>(database));
-            Assert.ThrowsAny<Exception>(() => RoundTrip.Load<Helipad>(runway));
+            byte[] databaseData = RoundTrip.Save(new Database { DatabaseVersion = 7, FlightSimulatorName = "Sim" });
+            byte[] runwayData = RoundTrip.Save(new Runway { Latitude = 50.0, Ident1 = "07C" });
+            byte[] surfaceData = RoundTrip.Save(SurfaceType.Ramp);
+            Assert.ThrowsAny<Exception>(() => RoundTrip.Load<Runway>(databaseData));
+            Assert.ThrowsAny<Exception>(() => RoundTrip.Load<Helipad>(runwayData));
             Assert.ThrowsAny<Exception>(() => RoundTrip.Load<Runway>(RoundTrip.Save(new Vor { Ident = "FFM" })));
-            Assert.ThrowsAny<Exception>(() => RoundTrip.Load<SurfaceType>(runway));
-            Assert.ThrowsAny<Exception>(() => RoundTrip.Load<Runway>(surface));
+            Assert.ThrowsAny<Exception>(() => RoundTrip.Load<SurfaceType>(runwayData));
+            Assert.ThrowsAny<Exception>(() => RoundTrip.Load<Runway>(surfaceData));
             Assert.ThrowsAny<Exception>(() => RoundTrip.Load<Bitmap>(RoundTrip.Save(Color.Red)));
         }
 

@@ -16,8 +16,8 @@ namespace FlightControl.Tests
                 Type = typeof(ProcedureSegment),
                 Subtypes = new[] { waypointSegment, new SubtypeData { Type = typeof(ProcedureSegmentCa), FieldNumber = 2 }, null, new SubtypeData() },
             };
-            var database = new TypeData { Type = typeof(IDatabase), Subtypes = new[] { new SubtypeData { Type = typeof(Airport), FieldNumber = 1 }, waypointSegment } };
-            var relations = new ModelTypeRelationsData { Types = new[] { segment, database, null, segment, new TypeData() } };
+            var entryTypeData = new TypeData { Type = typeof(IDatabase), Subtypes = new[] { new SubtypeData { Type = typeof(Airport), FieldNumber = 1 }, waypointSegment } };
+            var relations = new ModelTypeRelationsData { Types = new[] { segment, entryTypeData, null, segment, new TypeData() } };
 
             ModelTypeRelationsData copy = RoundTrip.Copy(relations);
 
@@ -30,9 +30,9 @@ namespace FlightControl.Tests
         public void TypeDataAndSubtypeDataComeBackAsRoots()
         {
             var shared = new SubtypeData { Type = typeof(Vor), FieldNumber = 3 };
-            var type = new TypeData { Type = typeof(IDatabase), Subtypes = new[] { shared, null, shared } };
-            TypeData copy = RoundTrip.Copy(type);
-            RoundTrip.AssertEqual(type, copy);
+            var typeData = new TypeData { Type = typeof(IDatabase), Subtypes = new[] { shared, null, shared } };
+            TypeData copy = RoundTrip.Copy(typeData);
+            RoundTrip.AssertEqual(typeData, copy);
             Assert.Same(copy.Subtypes[0], copy.Subtypes[2]);
 
             var subtype = new SubtypeData { Type = typeof(ProcedureSegmentVr), FieldNumber = 8 };
