@@ -451,20 +451,20 @@ public sealed partial class FlightControlModel : TypeModel
 		// num and flag are shared by all three string fields; each WriteNetObject_Start call
 		// overwrites them before they are read.
 		int num = default(int);
-		SubItemToken val;
+		SubItemToken stringToken;
 		if (text == null)
 		{
 			ProtoWriter.WriteFieldHeaderComplete(WireType.Null, writer);
 		}
 		else
 		{
-			val = NetObjectHelpers.WriteNetObject_Start(text, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out num, out flag);
+			stringToken = NetObjectHelpers.WriteNetObject_Start(text, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out num, out flag);
 			if (flag)
 			{
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, writer);
 				ProtoWriter.WriteString(text, writer);
 			}
-			ProtoWriter.EndSubItem(val, writer);
+			ProtoWriter.EndSubItem(stringToken, writer);
 		}
 		ProtoWriter.WriteFieldHeaderBegin(2, writer);
 		text = instance.Icao;
@@ -474,13 +474,13 @@ public sealed partial class FlightControlModel : TypeModel
 		}
 		else
 		{
-			val = NetObjectHelpers.WriteNetObject_Start(text, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out num, out flag);
+			stringToken = NetObjectHelpers.WriteNetObject_Start(text, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out num, out flag);
 			if (flag)
 			{
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, writer);
 				ProtoWriter.WriteString(text, writer);
 			}
-			ProtoWriter.EndSubItem(val, writer);
+			ProtoWriter.EndSubItem(stringToken, writer);
 		}
 		ProtoWriter.WriteFieldHeaderBegin(3, writer);
 		text = instance.Region;
@@ -490,13 +490,13 @@ public sealed partial class FlightControlModel : TypeModel
 		}
 		else
 		{
-			val = NetObjectHelpers.WriteNetObject_Start(text, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out num, out flag);
+			stringToken = NetObjectHelpers.WriteNetObject_Start(text, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out num, out flag);
 			if (flag)
 			{
 				ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, writer);
 				ProtoWriter.WriteString(text, writer);
 			}
-			ProtoWriter.EndSubItem(val, writer);
+			ProtoWriter.EndSubItem(stringToken, writer);
 		}
 		ProtoWriter.WriteFieldHeaderBegin(4, writer);
 		double latitude = instance.Latitude;

@@ -693,13 +693,13 @@ public sealed partial class FlightControlModel : TypeModel
             }
             else
             {
-                bool __key = false;
-                int __biasedRef = 0;
-                // The waypoint is written by reference. The first time an object appears, __key is
+                bool writeBody = false;
+                int dynamicTypeKey = 0;
+                // The waypoint is written by reference. The first time an object appears, writeBody is
                 // set and its contents follow; later segments sharing the same waypoint write only
                 // the reference, so shared waypoints come back as one shared instance.
-                SubItemToken __sub = NetObjectHelpers.WriteNetObject_Start(tmp, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out __biasedRef, out __key);
-                if (__key)
+                SubItemToken __sub = NetObjectHelpers.WriteNetObject_Start(tmp, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out dynamicTypeKey, out writeBody);
+                if (writeBody)
                 {
                     // The body is written through the IDatabase overload, so that overload decides
                     // how the concrete waypoint type is encoded.

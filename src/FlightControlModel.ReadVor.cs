@@ -327,11 +327,11 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 						} else if (returnValue.IsLateReference) {
 							throw new global::AqlaSerializer.ProtoException("Late reference can't be deserialized for type List`1");
 						} else {
-							bool hasValue = default(bool);
+							bool appendToExisting = default(bool);
 							// A String wire type means the items arrive packed in one
 							// length-delimited block. Otherwise each item arrives under its own
 							// repeated field header 1.
-							bool isFixed = source.WireType == global::AqlaSerializer.WireType.String;
+							bool packed = source.WireType == global::AqlaSerializer.WireType.String;
 							global::AqlaSerializer.SubItemToken listToken = global::AqlaSerializer.ProtoReader.StartSubItem(source);
 							bool skipped;
 							// Fields other than 1 inside the list block are skipped until item
@@ -353,7 +353,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 								global::AqlaSerializer.ProtoReader.NoteObject(__obj, source);
 								tmpList = __obj;
 								global::AqlaSerializer.ProtoReader.NoteObject(tmpList, source);
-							} else if (!hasValue) {
+							} else if (!appendToExisting) {
 								global::AqlaSerializer.ProtoReader.NoteObject(tmpList, source);
 								tmpList.Clear();
 							}
@@ -364,13 +364,13 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 								int itemKey;
 								global::System.Type itemType;
 								global::AqlaSerializer.BclHelpers.NetObjectOptions itemOptions;
-								object itemObj, itemNext;
+								object oldItemValue, itemValue;
 								int lateKey;
-								global::AqlaSerializer.SubItemToken itemToken;
+								global::AqlaSerializer.SubItemToken lateToken;
 								// The packed and repeated loops are the same per item and differ
 								// only in how the next item is detected, so a change to one must
 								// be copied to the other.
-								if (isFixed) {
+								if (packed) {
 									packedWireType = source.WireType;
 									do {
 										item = null;
@@ -379,15 +379,15 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 										if (source.WireType == global::AqlaSerializer.WireType.Null) item = null;
 										else {
 											itemOptions = global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference;
-											itemNext = item;
+											itemValue = item;
 											// Key 70 identifies the SourceFile type in this model.
 											// It is passed in so that a reference to a SourceFile
 											// can be told apart from any other type at this
 											// position.
 											itemKey = 70;
 											itemType = typeof(global::FlightControl.Data.Database.SourceFile);
-											itemReturnValue = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref itemNext, source, ref itemType, itemOptions, ref itemKey, true);
-											itemObj = itemNext;
+											itemReturnValue = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref itemValue, source, ref itemType, itemOptions, ref itemKey, true);
+											oldItemValue = itemValue;
 											if (itemReturnValue.ShouldRead) {
 												if (itemKey >= 0) {
 													if (itemKey == 70) {
@@ -417,9 +417,9 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 																// sub-item, which may be empty. In both cases that
 																// sub-item is closed before the object is
 																// registered.
-																itemToken = global::AqlaSerializer.ProtoReader.StartSubItem(source);
+																lateToken = global::AqlaSerializer.ProtoReader.StartSubItem(source);
 																if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, source)) {
-																	global::AqlaSerializer.ProtoReader.EndSubItem(itemToken, source);
+																	global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, source);
 																	if (item as global::FlightControl.Data.Database.SourceFile != null) {
 																		if (item == null) throw new global::AqlaSerializer.ProtoException("Can't create an instance for late reference of type SourceFile; late references are not supported on surrogate serializers and tuples.");
 																		global::AqlaSerializer.ProtoReader.NoteObject(item, source);
@@ -432,7 +432,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 																	}
 																} else {
 																	lateKey = source.ReadInt32() - 1;
-																	global::AqlaSerializer.ProtoReader.EndSubItem(itemToken, source);
+																	global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, source);
 																	if (item as global::FlightControl.Data.Database.SourceFile != null) {
 																		if (item == null) throw new global::AqlaSerializer.ProtoException("Can't create an instance for late reference of type SourceFile; late references are not supported on surrogate serializers and tuples.");
 																		global::AqlaSerializer.ProtoReader.NoteObject(item, source);
@@ -445,26 +445,26 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 																	}
 																}
 															}
-															itemNext = item;
+															itemValue = item;
 														} else {
 															// The SourceFile is read inline through the matching
 															// Read overload for that type. Registration of its
 															// identity happens inside that call.
 															item = Read(item, source);
-															itemNext = item;
+															itemValue = item;
 														}
 													} else {
 														// Any other key means a subtype or a different
 														// registered type stands in this slot. The result is
 														// cast to SourceFile, so a type outside that
 														// hierarchy throws an invalid-cast exception.
-														itemNext = global::AqlaSerializer.ProtoReader.ReadObject(itemNext, itemKey, source);
-														item = (global::FlightControl.Data.Database.SourceFile)itemNext;
+														itemValue = global::AqlaSerializer.ProtoReader.ReadObject(itemValue, itemKey, source);
+														item = (global::FlightControl.Data.Database.SourceFile)itemValue;
 													}
 												} else if (itemReturnValue.IsDynamic) {
-													if (source.TryReadBuiltinType(ref itemNext, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(itemType), true)) {
+													if (source.TryReadBuiltinType(ref itemValue, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(itemType), true)) {
 														itemOptions = global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference;
-														item = (global::FlightControl.Data.Database.SourceFile)itemNext;
+														item = (global::FlightControl.Data.Database.SourceFile)itemValue;
 													} else throw new global::AqlaSerializer.ProtoException("Dynamic type is not a contract-type: " + itemType.Name);
 												} else if (itemReturnValue.IsLateReference) {
 													if (source.WireType != global::AqlaSerializer.WireType.String) {
@@ -480,9 +480,9 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 															global::AqlaSerializer.ProtoReader.NoteLateReference(70, item, source);
 														}
 													} else {
-														itemToken = global::AqlaSerializer.ProtoReader.StartSubItem(source);
+														lateToken = global::AqlaSerializer.ProtoReader.StartSubItem(source);
 														if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, source)) {
-															global::AqlaSerializer.ProtoReader.EndSubItem(itemToken, source);
+															global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, source);
 															if (item as global::FlightControl.Data.Database.SourceFile != null) {
 																if (item == null) throw new global::AqlaSerializer.ProtoException("Can't create an instance for late reference of type SourceFile; late references are not supported on surrogate serializers and tuples.");
 																global::AqlaSerializer.ProtoReader.NoteObject(item, source);
@@ -495,7 +495,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 															}
 														} else {
 															lateKey = source.ReadInt32() - 1;
-															global::AqlaSerializer.ProtoReader.EndSubItem(itemToken, source);
+															global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, source);
 															if (item as global::FlightControl.Data.Database.SourceFile != null) {
 																if (item == null) throw new global::AqlaSerializer.ProtoException("Can't create an instance for late reference of type SourceFile; late references are not supported on surrogate serializers and tuples.");
 																global::AqlaSerializer.ProtoReader.NoteObject(item, source);
@@ -508,11 +508,11 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 															}
 														}
 													}
-													itemNext = item;
+													itemValue = item;
 												} else throw new global::AqlaSerializer.ProtoException("Dynamic type expected but no type info was read");
 											}
-											global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(itemNext, itemReturnValue, source, itemObj, itemType, itemOptions);
-											if (!itemReturnValue.ShouldRead) item = (global::FlightControl.Data.Database.SourceFile)itemNext;
+											global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(itemValue, itemReturnValue, source, oldItemValue, itemType, itemOptions);
+											if (!itemReturnValue.ShouldRead) item = (global::FlightControl.Data.Database.SourceFile)itemValue;
 										}
 										tmpList.Add(item);
 									} while (global::AqlaSerializer.ProtoReader.HasSubValue(packedWireType, source));
@@ -522,11 +522,11 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 										if (source.WireType == global::AqlaSerializer.WireType.Null) item = null;
 										else {
 											itemOptions = global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference;
-											itemNext = item;
+											itemValue = item;
 											itemKey = 70;
 											itemType = typeof(global::FlightControl.Data.Database.SourceFile);
-											itemReturnValue = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref itemNext, source, ref itemType, itemOptions, ref itemKey, true);
-											itemObj = itemNext;
+											itemReturnValue = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref itemValue, source, ref itemType, itemOptions, ref itemKey, true);
+											oldItemValue = itemValue;
 											if (itemReturnValue.ShouldRead) {
 												if (itemKey >= 0) {
 													if (itemKey == 70) {
@@ -544,9 +544,9 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 																	global::AqlaSerializer.ProtoReader.NoteLateReference(70, item, source);
 																}
 															} else {
-																itemToken = global::AqlaSerializer.ProtoReader.StartSubItem(source);
+																lateToken = global::AqlaSerializer.ProtoReader.StartSubItem(source);
 																if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, source)) {
-																	global::AqlaSerializer.ProtoReader.EndSubItem(itemToken, source);
+																	global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, source);
 																	if (item as global::FlightControl.Data.Database.SourceFile != null) {
 																		if (item == null) throw new global::AqlaSerializer.ProtoException("Can't create an instance for late reference of type SourceFile; late references are not supported on surrogate serializers and tuples.");
 																		global::AqlaSerializer.ProtoReader.NoteObject(item, source);
@@ -559,7 +559,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 																	}
 																} else {
 																	lateKey = source.ReadInt32() - 1;
-																	global::AqlaSerializer.ProtoReader.EndSubItem(itemToken, source);
+																	global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, source);
 																	if (item as global::FlightControl.Data.Database.SourceFile != null) {
 																		if (item == null) throw new global::AqlaSerializer.ProtoException("Can't create an instance for late reference of type SourceFile; late references are not supported on surrogate serializers and tuples.");
 																		global::AqlaSerializer.ProtoReader.NoteObject(item, source);
@@ -572,19 +572,19 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 																	}
 																}
 															}
-															itemNext = item;
+															itemValue = item;
 														} else {
 															item = Read(item, source);
-															itemNext = item;
+															itemValue = item;
 														}
 													} else {
-														itemNext = global::AqlaSerializer.ProtoReader.ReadObject(itemNext, itemKey, source);
-														item = (global::FlightControl.Data.Database.SourceFile)itemNext;
+														itemValue = global::AqlaSerializer.ProtoReader.ReadObject(itemValue, itemKey, source);
+														item = (global::FlightControl.Data.Database.SourceFile)itemValue;
 													}
 												} else if (itemReturnValue.IsDynamic) {
-													if (source.TryReadBuiltinType(ref itemNext, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(itemType), true)) {
+													if (source.TryReadBuiltinType(ref itemValue, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(itemType), true)) {
 														itemOptions = global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference;
-														item = (global::FlightControl.Data.Database.SourceFile)itemNext;
+														item = (global::FlightControl.Data.Database.SourceFile)itemValue;
 													} else throw new global::AqlaSerializer.ProtoException("Dynamic type is not a contract-type: " + itemType.Name);
 												} else if (itemReturnValue.IsLateReference) {
 													if (source.WireType != global::AqlaSerializer.WireType.String) {
@@ -600,9 +600,9 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 															global::AqlaSerializer.ProtoReader.NoteLateReference(70, item, source);
 														}
 													} else {
-														itemToken = global::AqlaSerializer.ProtoReader.StartSubItem(source);
+														lateToken = global::AqlaSerializer.ProtoReader.StartSubItem(source);
 														if (!global::AqlaSerializer.ProtoReader.HasSubValue(global::AqlaSerializer.WireType.Variant, source)) {
-															global::AqlaSerializer.ProtoReader.EndSubItem(itemToken, source);
+															global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, source);
 															if (item as global::FlightControl.Data.Database.SourceFile != null) {
 																if (item == null) throw new global::AqlaSerializer.ProtoException("Can't create an instance for late reference of type SourceFile; late references are not supported on surrogate serializers and tuples.");
 																global::AqlaSerializer.ProtoReader.NoteObject(item, source);
@@ -615,7 +615,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 															}
 														} else {
 															lateKey = source.ReadInt32() - 1;
-															global::AqlaSerializer.ProtoReader.EndSubItem(itemToken, source);
+															global::AqlaSerializer.ProtoReader.EndSubItem(lateToken, source);
 															if (item as global::FlightControl.Data.Database.SourceFile != null) {
 																if (item == null) throw new global::AqlaSerializer.ProtoException("Can't create an instance for late reference of type SourceFile; late references are not supported on surrogate serializers and tuples.");
 																global::AqlaSerializer.ProtoReader.NoteObject(item, source);
@@ -628,11 +628,11 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 															}
 														}
 													}
-													itemNext = item;
+													itemValue = item;
 												} else throw new global::AqlaSerializer.ProtoException("Dynamic type expected but no type info was read");
 											}
-											global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(itemNext, itemReturnValue, source, itemObj, itemType, itemOptions);
-											if (!itemReturnValue.ShouldRead) item = (global::FlightControl.Data.Database.SourceFile)itemNext;
+											global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(itemValue, itemReturnValue, source, oldItemValue, itemType, itemOptions);
+											if (!itemReturnValue.ShouldRead) item = (global::FlightControl.Data.Database.SourceFile)itemValue;
 										}
 										tmpList.Add(item);
 									} while (source.TryReadFieldHeader(1));

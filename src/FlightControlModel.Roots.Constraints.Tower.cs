@@ -187,7 +187,7 @@ public sealed partial class FlightControlModel : TypeModel
 			var result = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref read, source, ref type, options, ref typeKey, true);
 			// Captured before `read` can be replaced below, so `ReadNetObject_End` still gets the
 			// value it reserved at the start and can match the two calls.
-			object reservedTrapToken = read;
+			object oldValue = read;
 			int field;
 			if (result.ShouldRead)
 			{ // maybe subtype
@@ -258,7 +258,7 @@ public sealed partial class FlightControlModel : TypeModel
 						// resolution.
 						if(source.WireType != AqlaSerializer.WireType.String)
 						{
-							int fieldNumber = source.ReadInt32() - 1;
+							int lateReferenceKey = source.ReadInt32() - 1;
 							if(value == null) { value = new FlightControl.Data.Database.Tower(); }
 							AqlaSerializer.ProtoReader.NoteObject(value, source);
 							AqlaSerializer.ProtoReader.NoteLateReference(67, value, source);
@@ -277,7 +277,7 @@ public sealed partial class FlightControlModel : TypeModel
 							}
 							else
 							{
-								int fieldNumber = source.ReadInt32() - 1;
+								int lateReferenceKey = source.ReadInt32() - 1;
 								AqlaSerializer.ProtoReader.EndSubItem(tok, source);
 								if(value == null) { value = new FlightControl.Data.Database.Tower(); }
 								AqlaSerializer.ProtoReader.NoteObject(value, source);
@@ -289,7 +289,7 @@ public sealed partial class FlightControlModel : TypeModel
 				}
 			}
 			AqlaSerializer.NetObjectHelpers.ReadNetObject_End(read,
-				result, source, reservedTrapToken, type, options);
+				result, source, oldValue, type, options);
 			// When `ShouldRead` is false the object was already seen earlier in the stream. `read`
 			// then holds that existing instance, and it is returned in place of a new copy, so
 			// shared references stay shared after a reload.

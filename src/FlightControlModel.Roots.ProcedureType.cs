@@ -36,30 +36,30 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
     /// </summary>
     private static FlightControl.Data.Database.Procedure.ProcedureType ReadRoot(FlightControl.Data.Database.Procedure.ProcedureType value, AqlaSerializer.ProtoReader source)
     {
-        FlightControl.Data.Database.Procedure.ProcedureType arg = default(FlightControl.Data.Database.Procedure.ProcedureType);
+        FlightControl.Data.Database.Procedure.ProcedureType result = default(FlightControl.Data.Database.Procedure.ProcedureType);
         AqlaSerializer.ProtoReader.ExpectRoot(source);
         // A stream whose first field header is not 1, including an empty root, is rejected here
         // rather than read as the default.
         if (source.ReadFieldHeader() != 1) {
             throw new AqlaSerializer.ProtoException("Expected tag 1");
         }
-        int result = source.ReadInt32();
-        if (result == 0) {
-            arg = FlightControl.Data.Database.Procedure.ProcedureType.Sid;
+        int number = source.ReadInt32();
+        if (number == 0) {
+            result = FlightControl.Data.Database.Procedure.ProcedureType.Sid;
         }
-        else if (result == 1) {
-            arg = FlightControl.Data.Database.Procedure.ProcedureType.Star;
+        else if (number == 1) {
+            result = FlightControl.Data.Database.Procedure.ProcedureType.Star;
         }
-        else if (result == 2) {
-            arg = FlightControl.Data.Database.Procedure.ProcedureType.Approach;
+        else if (number == 2) {
+            result = FlightControl.Data.Database.Procedure.ProcedureType.Approach;
         }
-        else if (result == 3) {
-            arg = FlightControl.Data.Database.Procedure.ProcedureType.Transition;
+        else if (number == 3) {
+            result = FlightControl.Data.Database.Procedure.ProcedureType.Transition;
         }
         else {
-            source.ThrowEnumException(typeof(FlightControl.Data.Database.Procedure.ProcedureType), result);
+            source.ThrowEnumException(typeof(FlightControl.Data.Database.Procedure.ProcedureType), number);
         }
-        return arg;
+        return result;
     }
 
     /// <summary>

@@ -8,7 +8,7 @@ public sealed partial class FlightControlModel : TypeModel {
 	private static TaxiPath ReadRoot(TaxiPath obj, ProtoReader source) {
             ProtoReader.ExpectRoot(source);
             SubItemToken subTokenRoot = ProtoReader.StartSubItem(source);
-            int hashRoot = RootHelpers.ReadOwnHeader(true, source);
+            int rootHeader = RootHelpers.ReadOwnHeader(true, source);
 
             if (source.WireType == WireType.Null)
             {
@@ -18,15 +18,15 @@ public sealed partial class FlightControlModel : TypeModel {
             {
                 BclHelpers.NetObjectOptions options1 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor;
                 object obj_wrapper_root = obj;
-                int __fieldTag = -1;
+                int typeKey = -1;
                 Type actualType = typeof(TaxiPath);
-                var r1 = NetObjectHelpers.ReadNetObject_Start(ref obj_wrapper_root, source, ref actualType, options1, ref __fieldTag, true);
-                object k = obj_wrapper_root;
+                var r1 = NetObjectHelpers.ReadNetObject_Start(ref obj_wrapper_root, source, ref actualType, options1, ref typeKey, true);
+                object origObj = obj_wrapper_root;
                 if (r1.ShouldRead)
                 {
-                    if (__fieldTag >= 0)
+                    if (typeKey >= 0)
                     {
-                        obj_wrapper_root = ProtoReader.ReadObject(obj_wrapper_root, __fieldTag, source);
+                        obj_wrapper_root = ProtoReader.ReadObject(obj_wrapper_root, typeKey, source);
                         obj = (TaxiPath)obj_wrapper_root;
                     }
                     else if (r1.IsDynamic)
@@ -92,23 +92,23 @@ public sealed partial class FlightControlModel : TypeModel {
                                     {
                                         BclHelpers.NetObjectOptions options141 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor;
                                         object obj_wrapper141 = tmp;
-                                        int __fieldTag141 = 51;
+                                        int typeKey141 = 51;
                                         Type actualType141 = typeof(TaxiPoint);
-                                        var r141 = NetObjectHelpers.ReadNetObject_Start(ref obj_wrapper141, source, ref actualType141, options141, ref __fieldTag141, true);
+                                        var r141 = NetObjectHelpers.ReadNetObject_Start(ref obj_wrapper141, source, ref actualType141, options141, ref typeKey141, true);
                                         object origObj141 = obj_wrapper141;
                                         if (r141.ShouldRead)
                                         {
-                                            if (__fieldTag141 >= 0 && __fieldTag141 != 51)
+                                            if (typeKey141 >= 0 && typeKey141 != 51)
                                             {
-                                                obj_wrapper141 = ProtoReader.ReadObject(obj_wrapper141, __fieldTag141, source);
+                                                obj_wrapper141 = ProtoReader.ReadObject(obj_wrapper141, typeKey141, source);
                                                 tmp = (TaxiPoint)obj_wrapper141;
                                             }
-                                            else if (__fieldTag141 >= 0 && !r141.IsLateReference)
+                                            else if (typeKey141 >= 0 && !r141.IsLateReference)
                                             {
                                                 tmp = Read(tmp, source);
                                                 obj_wrapper141 = tmp;
                                             }
-                                            else if (__fieldTag141 < 0 && r141.IsDynamic)
+                                            else if (typeKey141 < 0 && r141.IsDynamic)
                                             {
                                                 if (source.TryReadBuiltinType(ref obj_wrapper141, HelpersInternal.GetTypeCode(actualType141), true))
                                                 {
@@ -180,23 +180,23 @@ public sealed partial class FlightControlModel : TypeModel {
                                     {
                                         BclHelpers.NetObjectOptions options191 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor;
                                         object obj_wrapper191 = tmp;
-                                        int __fieldTag191 = 51;
+                                        int typeKey191 = 51;
                                         Type actualType191 = typeof(TaxiPoint);
-                                        var r191 = NetObjectHelpers.ReadNetObject_Start(ref obj_wrapper191, source, ref actualType191, options191, ref __fieldTag191, true);
+                                        var r191 = NetObjectHelpers.ReadNetObject_Start(ref obj_wrapper191, source, ref actualType191, options191, ref typeKey191, true);
                                         object origObj191 = obj_wrapper191;
                                         if (r191.ShouldRead)
                                         {
-                                            if (__fieldTag191 >= 0 && __fieldTag191 != 51)
+                                            if (typeKey191 >= 0 && typeKey191 != 51)
                                             {
-                                                obj_wrapper191 = ProtoReader.ReadObject(obj_wrapper191, __fieldTag191, source);
+                                                obj_wrapper191 = ProtoReader.ReadObject(obj_wrapper191, typeKey191, source);
                                                 tmp = (TaxiPoint)obj_wrapper191;
                                             }
-                                            else if (__fieldTag191 >= 0 && !r191.IsLateReference)
+                                            else if (typeKey191 >= 0 && !r191.IsLateReference)
                                             {
                                                 tmp = Read(tmp, source);
                                                 obj_wrapper191 = tmp;
                                             }
-                                            else if (__fieldTag191 < 0 && r191.IsDynamic)
+                                            else if (typeKey191 < 0 && r191.IsDynamic)
                                             {
                                                 if (source.TryReadBuiltinType(ref obj_wrapper191, HelpersInternal.GetTypeCode(actualType191), true))
                                                 {
@@ -336,23 +336,23 @@ public sealed partial class FlightControlModel : TypeModel {
                                     {
                                         BclHelpers.NetObjectOptions options215 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor;
                                         object obj_wrapper215 = tmp;
-                                        int __fieldTag215 = 53;
+                                        int typeKey215 = 53;
                                         Type actualType215 = typeof(TaxiName);
-                                        var r215 = NetObjectHelpers.ReadNetObject_Start(ref obj_wrapper215, source, ref actualType215, options215, ref __fieldTag215, true);
+                                        var r215 = NetObjectHelpers.ReadNetObject_Start(ref obj_wrapper215, source, ref actualType215, options215, ref typeKey215, true);
                                         object origObj215 = obj_wrapper215;
                                         if (r215.ShouldRead)
                                         {
-                                            if (__fieldTag215 >= 0 && __fieldTag215 != 53)
+                                            if (typeKey215 >= 0 && typeKey215 != 53)
                                             {
-                                                obj_wrapper215 = ProtoReader.ReadObject(obj_wrapper215, __fieldTag215, source);
+                                                obj_wrapper215 = ProtoReader.ReadObject(obj_wrapper215, typeKey215, source);
                                                 tmp = (TaxiName)obj_wrapper215;
                                             }
-                                            else if (__fieldTag215 >= 0 && !r215.IsLateReference)
+                                            else if (typeKey215 >= 0 && !r215.IsLateReference)
                                             {
                                                 tmp = Read(tmp, source);
                                                 obj_wrapper215 = tmp;
                                             }
-                                            else if (__fieldTag215 < 0 && r215.IsDynamic)
+                                            else if (typeKey215 < 0 && r215.IsDynamic)
                                             {
                                                 if (source.TryReadBuiltinType(ref obj_wrapper215, HelpersInternal.GetTypeCode(actualType215), true))
                                                 {
@@ -430,13 +430,13 @@ public sealed partial class FlightControlModel : TypeModel {
                         obj_wrapper_root = obj;
                     }
                 }
-                NetObjectHelpers.ReadNetObject_End(obj_wrapper_root, r1, source, k, actualType, options1);
+                NetObjectHelpers.ReadNetObject_End(obj_wrapper_root, r1, source, origObj, actualType, options1);
                 if (!r1.ShouldRead)
                 {
                     obj = (TaxiPath)obj_wrapper_root;
                 }
             }
-            RootHelpers.ReadOwnFooter(true, hashRoot, source);
+            RootHelpers.ReadOwnFooter(true, rootHeader, source);
             ProtoReader.EndSubItem(subTokenRoot, true, source);
             return obj;
         }

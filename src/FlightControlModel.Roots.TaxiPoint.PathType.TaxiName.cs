@@ -9,37 +9,37 @@ public sealed partial class FlightControlModel : TypeModel {
         ProtoWriter.ExpectRoot(writer);
         SubItemToken tok0 = ProtoWriter.StartSubItem(null, false, writer);
         RootHelpers.WriteOwnHeader(writer);
-        bool oh0; int idx0;
+        bool writeBody; int dynamicTypeKey;
         // With AsReference, a TaxiPoint already written earlier in the same stream is emitted as a
-        // reference, and oh0 comes back false. The field body is then skipped, so shared points
+        // reference, and writeBody comes back false. The field body is then skipped, so shared points
         // are stored once.
-        SubItemToken tok1 = NetObjectHelpers.WriteNetObject_Start(obj, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out idx0, out oh0);
+        SubItemToken tok1 = NetObjectHelpers.WriteNetObject_Start(obj, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out dynamicTypeKey, out writeBody);
         // The body is written only on the first sighting of this instance. Later sightings write
         // only the reference inside tok1.
-        if(oh0) {
-            SubItemToken to1 = ProtoWriter.StartSubItem(obj, true, writer);
+        if(writeBody) {
+            SubItemToken bodyToken = ProtoWriter.StartSubItem(obj, true, writer);
             // Only the exact TaxiPoint type is accepted; a derived instance throws here rather
             // than being written with only the base fields.
             if (!ReferenceEquals(obj.GetType(), typeof(FlightControl.Data.Database.TaxiPoint))) { ThrowUnexpectedSubtype(typeof(FlightControl.Data.Database.TaxiPoint), obj.GetType()); }
             ProtoWriter.WriteFieldHeaderBegin(1, writer);
-            double f0 = obj.Latitude;
+            double latitude = obj.Latitude;
             // A zero latitude is not written at all. The reader leaves the field at whatever the
             // constructor set, so this round-trips only while the default is 0.
-            if (f0 != 0D) {
-                ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64, writer);  ProtoWriter.WriteDouble(f0, writer);
+            if (latitude != 0D) {
+                ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64, writer);  ProtoWriter.WriteDouble(latitude, writer);
             } else {
                 // Cancelling the begun header drops field 1 entirely, so a point with both
                 // coordinates at 0 still produces an empty but valid sub-item.
                 ProtoWriter.WriteFieldHeaderCancelBegin(writer);
             }
             ProtoWriter.WriteFieldHeaderBegin(2, writer);
-            double f1 = obj.Longitude;
-            if (f1 != 0D) {
-                ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64, writer);  ProtoWriter.WriteDouble(f1, writer);
+            double longitude = obj.Longitude;
+            if (longitude != 0D) {
+                ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed64, writer);  ProtoWriter.WriteDouble(longitude, writer);
             } else {
                 ProtoWriter.WriteFieldHeaderCancelBegin(writer);
             }
-            ProtoWriter.EndSubItem(to1, writer);
+            ProtoWriter.EndSubItem(bodyToken, writer);
         }
         ProtoWriter.EndSubItem(tok1, writer);
         RootHelpers.WriteOwnFooter(writer);
@@ -56,23 +56,23 @@ public sealed partial class FlightControlModel : TypeModel {
         if (reader.WireType == WireType.Null) {
             obj = null;
         } else {
-            NetObjectHelpers.ReadReturnValue rNet0;
+            NetObjectHelpers.ReadReturnValue readResult;
             BclHelpers.NetObjectOptions options = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor;
-            object typedObj2 = obj;
+            object boxed = obj;
             key = -1;
             actualType = typeof(FlightControl.Data.Database.TaxiPoint);
             // This resolves whether the stream holds a new object, a reference to one already
-            // read, or a late reference. On a back-reference ShouldRead is false and typedObj2
+            // read, or a late reference. On a back-reference ShouldRead is false and boxed
             // already holds the shared instance.
-            rNet0 = NetObjectHelpers.ReadNetObject_Start(ref typedObj2, reader, ref actualType, options, ref key, true);
-            object oldTypedValue3 = typedObj2;
-            if (rNet0.ShouldRead) {
+            readResult = NetObjectHelpers.ReadNetObject_Start(ref boxed, reader, ref actualType, options, ref key, true);
+            object oldValue = boxed;
+            if (readResult.ShouldRead) {
                 if (key >= 0) {
-                    typedObj2 = ProtoReader.ReadObject(typedObj2, key, reader); obj = (FlightControl.Data.Database.TaxiPoint)typedObj2;
+                    boxed = ProtoReader.ReadObject(boxed, key, reader); obj = (FlightControl.Data.Database.TaxiPoint)boxed;
                 }
-                else if (rNet0.IsDynamic) {
-                    if (reader.TryReadBuiltinType(ref typedObj2, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(actualType), true)) {
-                        options = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;  obj = (FlightControl.Data.Database.TaxiPoint)typedObj2;
+                else if (readResult.IsDynamic) {
+                    if (reader.TryReadBuiltinType(ref boxed, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(actualType), true)) {
+                        options = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;  obj = (FlightControl.Data.Database.TaxiPoint)boxed;
                     }
                     else {
                         throw new ProtoException("Dynamic type is not a contract-type: " + actualType.Name);
@@ -83,7 +83,7 @@ public sealed partial class FlightControlModel : TypeModel {
                     // A late reference stores only an object key here, and the real contents are
                     // filled in after the graph is read. A placeholder instance must be registered
                     // now so that later references resolve to the same object.
-                    if (rNet0.IsLateReference) {
+                    if (readResult.IsLateReference) {
                         // The key can be a bare varint or wrapped in a length-delimited sub-item;
                         // both layouts are accepted.
                         if (reader.WireType != WireType.String)
@@ -133,7 +133,7 @@ public sealed partial class FlightControlModel : TypeModel {
                                 }
                             }
                         }
-                        typedObj2 = obj;
+                        boxed = obj;
                     }
                     else {
                         SubItemToken subTok4 = ProtoReader.StartSubItem(reader);
@@ -175,17 +175,17 @@ public sealed partial class FlightControlModel : TypeModel {
                             obj = o10;
                         }
                         ProtoReader.EndSubItem(subTok4, reader);
-                        typedObj2 = obj;
+                        boxed = obj;
                     }
                 }
             }
             // This must run on every non-null path. It finishes the reference bookkeeping,
             // including late-set handling when options were switched to LateSet.
-            NetObjectHelpers.ReadNetObject_End(typedObj2, rNet0, reader, oldTypedValue3, actualType, options);
+            NetObjectHelpers.ReadNetObject_End(boxed, readResult, reader, oldValue, actualType, options);
             // When nothing was read, the value is a previously seen instance, and it is taken from
-            // typedObj2.
-            if (!rNet0.ShouldRead) {
-                obj = (FlightControl.Data.Database.TaxiPoint)typedObj2;
+            // boxed.
+            if (!readResult.ShouldRead) {
+                obj = (FlightControl.Data.Database.TaxiPoint)boxed;
             }
         }
         // The footer must match the header's field number. It is read before closing tok0 so that
@@ -283,28 +283,28 @@ public sealed partial class FlightControlModel : TypeModel {
         ProtoWriter.ExpectRoot(writer);
         SubItemToken tok0 = ProtoWriter.StartSubItem(null, false, writer);
         RootHelpers.WriteOwnHeader(writer);
-        bool oh0; int idx0;
-        SubItemToken tok1 = NetObjectHelpers.WriteNetObject_Start(obj, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out idx0, out oh0);
-        if(oh0) {
-            SubItemToken to1 = ProtoWriter.StartSubItem(obj, true, writer);
+        bool writeBody; int dynamicTypeKey;
+        SubItemToken tok1 = NetObjectHelpers.WriteNetObject_Start(obj, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out dynamicTypeKey, out writeBody);
+        if(writeBody) {
+            SubItemToken bodyToken = ProtoWriter.StartSubItem(obj, true, writer);
             // As with TaxiPoint, subclasses are refused so no data is silently lost.
             if (!ReferenceEquals(obj.GetType(), typeof(FlightControl.Data.Database.TaxiName))) { ThrowUnexpectedSubtype(typeof(FlightControl.Data.Database.TaxiName), obj.GetType()); }
             ProtoWriter.WriteFieldHeaderBegin(1, writer);
-            string f0 = obj.Name;
+            string name = obj.Name;
             // A null name is written as an explicit Null wire type, not omitted, so the reader can
             // distinguish null from an absent field.
-            if (f0 == null) {
+            if (name == null) {
                 ProtoWriter.WriteFieldHeaderComplete(WireType.Null, writer);
             }
             else {
                 // Strings are also tracked by reference with LateSet, so equal string instances
                 // shared between names are written once. Later occurrences carry only the
-                // reference, and oh1 is false.
-                SubItemToken to2 = NetObjectHelpers.WriteNetObject_Start(f0, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out int idx1, out bool oh1);
-                if (oh1) { ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, writer);  ProtoWriter.WriteString(f0, writer); }
+                // reference, and writeString is false.
+                SubItemToken to2 = NetObjectHelpers.WriteNetObject_Start(name, writer, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out int idx1, out bool writeString);
+                if (writeString) { ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, writer);  ProtoWriter.WriteString(name, writer); }
                 ProtoWriter.EndSubItem(to2, writer);
             }
-            ProtoWriter.EndSubItem(to1, writer);
+            ProtoWriter.EndSubItem(bodyToken, writer);
         }
         ProtoWriter.EndSubItem(tok1, writer);
         RootHelpers.WriteOwnFooter(writer);
@@ -321,28 +321,28 @@ public sealed partial class FlightControlModel : TypeModel {
         if (reader.WireType == WireType.Null) {
             obj = null;
         } else {
-            NetObjectHelpers.ReadReturnValue rNet0;
+            NetObjectHelpers.ReadReturnValue readResult;
             BclHelpers.NetObjectOptions options = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor;
-            object typedObj2 = obj;
+            object boxed = obj;
             key = -1;
             actualType = typeof(FlightControl.Data.Database.TaxiName);
-            rNet0 = NetObjectHelpers.ReadNetObject_Start(ref typedObj2, reader, ref actualType, options, ref key, true);
-            object oldTypedValue3 = typedObj2;
-            if (rNet0.ShouldRead) {
+            readResult = NetObjectHelpers.ReadNetObject_Start(ref boxed, reader, ref actualType, options, ref key, true);
+            object oldValue = boxed;
+            if (readResult.ShouldRead) {
                 if (key >= 0) {
                     // A positive key means the type is handled by a registered serializer, which
                     // fills or creates the instance.
-                    typedObj2 = ProtoReader.ReadObject(typedObj2, key, reader); obj = (FlightControl.Data.Database.TaxiName)typedObj2;
+                    boxed = ProtoReader.ReadObject(boxed, key, reader); obj = (FlightControl.Data.Database.TaxiName)boxed;
                 }
-                else if (rNet0.IsDynamic) {
-                    if (reader.TryReadBuiltinType(ref typedObj2, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(actualType), true)) {
-                        options = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;  obj = (FlightControl.Data.Database.TaxiName)typedObj2;
+                else if (readResult.IsDynamic) {
+                    if (reader.TryReadBuiltinType(ref boxed, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(actualType), true)) {
+                        options = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;  obj = (FlightControl.Data.Database.TaxiName)boxed;
                     }
                     else {
                         throw new ProtoException("Dynamic type is not a contract-type: " + actualType.Name);
                     }
                 }
-                else if (rNet0.IsLateReference) {
+                else if (readResult.IsLateReference) {
                         if (reader.WireType != WireType.String)
                         {
                             var sk1 = reader.ReadInt32() - 1;
@@ -386,7 +386,7 @@ public sealed partial class FlightControlModel : TypeModel {
                                 }
                             }
                         }
-                        typedObj2 = obj;
+                        boxed = obj;
                 }
                 else {
                     SubItemToken subTok4 = ProtoReader.StartSubItem(reader);
@@ -402,20 +402,20 @@ public sealed partial class FlightControlModel : TypeModel {
                                     if (obj == null || (object)(obj as FlightControl.Data.Database.TaxiName) == null) {
                                         var o7 = new FlightControl.Data.Database.TaxiName(); ProtoReader.NoteObject(o7, reader); obj = o7;
                                     }
-                                    System.String fn1 = null;
+                                    System.String name = null;
                                     // An explicit Null wire type restores a null Name, matching
                                     // the writer.
-                                    if (reader.WireType == WireType.Null) { fn1 = default(System.String); }
+                                    if (reader.WireType == WireType.Null) { name = default(System.String); }
                                     else
                                     {
-                                        NetObjectHelpers.ReadReturnValue rNet2;
+                                        NetObjectHelpers.ReadReturnValue nameResult;
                                         BclHelpers.NetObjectOptions opt2 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;
                                         object obj2 = default(System.String);
                                         var key2 = -1;
-                                        System.Type at2 = typeof(System.String);
-                                        rNet2 = NetObjectHelpers.ReadNetObject_Start(ref obj2, reader, ref at2, opt2, ref key2, true);
+                                        System.Type stringType = typeof(System.String);
+                                        nameResult = NetObjectHelpers.ReadNetObject_Start(ref obj2, reader, ref stringType, opt2, ref key2, true);
                                         object oldObj2 = obj2;
-                                        if (rNet2.ShouldRead)
+                                        if (nameResult.ShouldRead)
                                         {
                                             if (key2 >= 0)
                                             {
@@ -423,39 +423,39 @@ public sealed partial class FlightControlModel : TypeModel {
                                                 // registered serializer, so the end step does not
                                                 // treat it as late-set.
                                                 opt2 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor;
-                                                obj2 = ProtoReader.ReadObject(obj2, key2, reader); fn1 = (System.String)obj2;
+                                                obj2 = ProtoReader.ReadObject(obj2, key2, reader); name = (System.String)obj2;
                                             }
-                                            else if (rNet2.IsDynamic)
+                                            else if (nameResult.IsDynamic)
                                             {
-                                                if (reader.TryReadBuiltinType(ref obj2, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(at2), true))
+                                                if (reader.TryReadBuiltinType(ref obj2, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(stringType), true))
                                                 {
-                                                    opt2 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet; fn1 = (System.String)obj2;
+                                                    opt2 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet; name = (System.String)obj2;
                                                 }
                                                 else
                                                 {
-                                                    throw new ProtoException("Dynamic type is not a contract-type: " + at2.Name);
+                                                    throw new ProtoException("Dynamic type is not a contract-type: " + stringType.Name);
                                                 }
                                             }
                                             else
                                             {
                                                 // A string cannot be a late reference, so the writer
                                                 // is never expected to produce one for the name.
-                                                if (rNet2.IsLateReference) { throw new ProtoException("Late reference can't be deserialized for type String"); };
-                                                fn1 = reader.ReadString(); obj2 = fn1;
+                                                if (nameResult.IsLateReference) { throw new ProtoException("Late reference can't be deserialized for type String"); };
+                                                name = reader.ReadString(); obj2 = name;
                                             }
                                         }
                                         // This records the string in the reference table, so later
                                         // fields that point back to it resolve to this same
                                         // instance.
-                                        NetObjectHelpers.ReadNetObject_End(obj2, rNet2, reader, oldObj2, at2, opt2);
+                                        NetObjectHelpers.ReadNetObject_End(obj2, nameResult, reader, oldObj2, stringType, opt2);
                                         // For a back-reference, the shared string instance is
                                         // taken from obj2 instead of reading new text.
-                                        if (!rNet2.ShouldRead)
+                                        if (!nameResult.ShouldRead)
                                         {
-                                            fn1 = (System.String)obj2;
+                                            name = (System.String)obj2;
                                         }
                                     }
-                                    var f0 = fn1;
+                                    var f0 = name;
                                         obj.Name = f0;
                                 break;
                             default:
@@ -479,12 +479,12 @@ public sealed partial class FlightControlModel : TypeModel {
                         obj = o9;
                     }
                     ProtoReader.EndSubItem(subTok4, reader);
-                    typedObj2 = obj;
+                    boxed = obj;
                 }
             }
-            NetObjectHelpers.ReadNetObject_End(typedObj2, rNet0, reader, oldTypedValue3, actualType, options);
-            if (!rNet0.ShouldRead) {
-                obj = (FlightControl.Data.Database.TaxiName)typedObj2;
+            NetObjectHelpers.ReadNetObject_End(boxed, readResult, reader, oldValue, actualType, options);
+            if (!readResult.ShouldRead) {
+                obj = (FlightControl.Data.Database.TaxiName)boxed;
             }
         }
         // The flag and field number must match what ReadOwnHeader consumed, or the closing

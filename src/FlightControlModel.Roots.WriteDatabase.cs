@@ -14,14 +14,14 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
         /// </summary>
         private static void WriteRoot(FlightControl.Data.Database.Database obj, ProtoWriter dest){ 
             ProtoWriter.ExpectRoot(dest); 
-            SubItemToken ret_ = ProtoWriter.StartSubItem(null, false, dest);
+            SubItemToken rootToken = ProtoWriter.StartSubItem(null, false, dest);
             RootHelpers.WriteOwnHeader(dest);
-            bool isHandled = false; int typeKey = 0;
+            bool writeBody = false; int typeKey = 0;
             // With AsReferenceDefault, a Database instance already written in this stream leaves
-            // isHandled false, so only a reference goes out and the field block below is skipped;
-            // EndSubItem(ret) at the end must still run in both cases.
-            SubItemToken ret = NetObjectHelpers.WriteNetObject_Start(obj, dest, BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out typeKey, out isHandled);
-            if (isHandled)
+            // writeBody false, so only a reference goes out and the field block below is skipped;
+            // EndSubItem(netObjectToken) at the end must still run in both cases.
+            SubItemToken netObjectToken = NetObjectHelpers.WriteNetObject_Start(obj, dest, BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out typeKey, out writeBody);
+            if (writeBody)
             {
                     SubItemToken token;
                     token = ProtoWriter.StartSubItem(obj, true, dest); 
@@ -64,12 +64,12 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
                             ProtoWriter.WriteFieldHeaderComplete(WireType.Null, dest);
                         } else {
                             SubItemToken tokenn38;
-                            bool tmpIsHandled38 = false; int tmpTypeKey38 = 0;
+                            bool writeString = false; int tmpTypeKey38 = 0;
                             // Strings are tracked as references too: a string instance already
-                            // written gets only a reference, so tmpIsHandled38 is false and
+                            // written gets only a reference, so writeString is false and
                             // WriteString is skipped.
-                            tokenn38 = NetObjectHelpers.WriteNetObject_Start(tmp37, dest, BclHelpers.NetObjectOptions.DynamicType | BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey38, out tmpIsHandled38);
-                            if (tmpIsHandled38)
+                            tokenn38 = NetObjectHelpers.WriteNetObject_Start(tmp37, dest, BclHelpers.NetObjectOptions.DynamicType | BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey38, out writeString);
+                            if (writeString)
                             {
                                 ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, dest);            
                                 ProtoWriter.WriteString(tmp37, dest);
@@ -88,9 +88,9 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
                             ProtoWriter.WriteFieldHeaderComplete(WireType.Null, dest);
                         } else {
                             SubItemToken tokenn38;
-                            bool tmpIsHandled38 = false; int tmpTypeKey38 = 0;
-                            tokenn38 = NetObjectHelpers.WriteNetObject_Start(tmp37, dest, BclHelpers.NetObjectOptions.DynamicType | BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey38, out tmpIsHandled38);
-                            if (tmpIsHandled38)
+                            bool writeString = false; int tmpTypeKey38 = 0;
+                            tokenn38 = NetObjectHelpers.WriteNetObject_Start(tmp37, dest, BclHelpers.NetObjectOptions.DynamicType | BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey38, out writeString);
+                            if (writeString)
                             {
                                 ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, dest);            
                                 ProtoWriter.WriteString(tmp37, dest);
@@ -105,9 +105,9 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
                             ProtoWriter.WriteFieldHeaderComplete(WireType.Null, dest);
                         } else {
                             SubItemToken tokenn38;
-                            bool tmpIsHandled38 = false; int tmpTypeKey38 = 0;
-                            tokenn38 = NetObjectHelpers.WriteNetObject_Start(tmp37, dest, BclHelpers.NetObjectOptions.DynamicType | BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey38, out tmpIsHandled38);
-                            if (tmpIsHandled38)
+                            bool writeString = false; int tmpTypeKey38 = 0;
+                            tokenn38 = NetObjectHelpers.WriteNetObject_Start(tmp37, dest, BclHelpers.NetObjectOptions.DynamicType | BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey38, out writeString);
+                            if (writeString)
                             {
                                 ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, dest);            
                                 ProtoWriter.WriteString(tmp37, dest);
@@ -122,9 +122,9 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
                             ProtoWriter.WriteFieldHeaderComplete(WireType.Null, dest);
                         } else {
                             SubItemToken tokenn38;
-                            bool tmpIsHandled38 = false; int tmpTypeKey38 = 0;
-                            tokenn38 = NetObjectHelpers.WriteNetObject_Start(tmp37, dest, BclHelpers.NetObjectOptions.DynamicType | BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey38, out tmpIsHandled38);
-                            if (tmpIsHandled38)
+                            bool writeString = false; int tmpTypeKey38 = 0;
+                            tokenn38 = NetObjectHelpers.WriteNetObject_Start(tmp37, dest, BclHelpers.NetObjectOptions.DynamicType | BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey38, out writeString);
+                            if (writeString)
                             {
                                 ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, dest);            
                                 ProtoWriter.WriteString(tmp37, dest);
@@ -139,9 +139,9 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
                             ProtoWriter.WriteFieldHeaderComplete(WireType.Null, dest);
                         } else {
                             SubItemToken tokenn38;
-                            bool tmpIsHandled38 = false; int tmpTypeKey38 = 0;
-                            tokenn38 = NetObjectHelpers.WriteNetObject_Start(tmp37, dest, BclHelpers.NetObjectOptions.DynamicType | BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey38, out tmpIsHandled38);
-                            if (tmpIsHandled38)
+                            bool writeString = false; int tmpTypeKey38 = 0;
+                            tokenn38 = NetObjectHelpers.WriteNetObject_Start(tmp37, dest, BclHelpers.NetObjectOptions.DynamicType | BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey38, out writeString);
+                            if (writeString)
                             {
                                 ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, dest);            
                                 ProtoWriter.WriteString(tmp37, dest);
@@ -156,9 +156,9 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
                             ProtoWriter.WriteFieldHeaderComplete(WireType.Null, dest);
                         } else {
                             SubItemToken tokenn38;
-                            bool tmpIsHandled38 = false; int tmpTypeKey38 = 0;
-                            tokenn38 = NetObjectHelpers.WriteNetObject_Start(tmp37, dest, BclHelpers.NetObjectOptions.DynamicType | BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey38, out tmpIsHandled38);
-                            if (tmpIsHandled38)
+                            bool writeString = false; int tmpTypeKey38 = 0;
+                            tokenn38 = NetObjectHelpers.WriteNetObject_Start(tmp37, dest, BclHelpers.NetObjectOptions.DynamicType | BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey38, out writeString);
+                            if (writeString)
                             {
                                 ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, dest);            
                                 ProtoWriter.WriteString(tmp37, dest);
@@ -193,15 +193,15 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
                         DatabaseMain tmp39 = obj.Main;
                         
                         SubItemToken tokenn40;
-                        bool tmpIsHandled40 = false; int tmpTypeKey40 = 0;
+                        bool writeObject = false; int tmpTypeKey40 = 0;
                         if ((object)tmp39 == null) {                            
                             ProtoWriter.WriteFieldHeaderComplete(WireType.Null, dest);
                         } else {
                         // Main is written through the reference wrapper, so if the same
                         // DatabaseMain instance appears again later only a reference is written
                         // for it.
-                        tokenn40 = NetObjectHelpers.WriteNetObject_Start(tmp39, dest, BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey40, out tmpIsHandled40);
-                        if (tmpIsHandled40)
+                        tokenn40 = NetObjectHelpers.WriteNetObject_Start(tmp39, dest, BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey40, out writeObject);
+                        if (writeObject)
                         {
                         Write(tmp39, dest);
                         }
@@ -213,12 +213,12 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
                         Int32[] tmp41 = obj.MagneticVariation;
                         
                         SubItemToken tokenn40;
-                        bool tmpIsHandled40 = false; int tmpTypeKey40 = 0;
+                        bool writeObject = false; int tmpTypeKey40 = 0;
                         if (tmp41 == (Int32[]) null) {                            
                             ProtoWriter.WriteFieldHeaderComplete(WireType.Null, dest);
                         } else {
-                        tokenn40 = NetObjectHelpers.WriteNetObject_Start(tmp41, dest, BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey40, out tmpIsHandled40);
-                        if (tmpIsHandled40)
+                        tokenn40 = NetObjectHelpers.WriteNetObject_Start(tmp41, dest, BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey40, out writeObject);
+                        if (writeObject)
                         {
                             SubItemToken token42;
                         // Arrays and collections get a second sub-item inside the reference
@@ -265,12 +265,12 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
                         List<String> tmp45 = obj.AircraftsOld;
                         
                         SubItemToken tokenn40;
-                        bool tmpIsHandled40 = false; int tmpTypeKey40 = 0;
+                        bool writeObject = false; int tmpTypeKey40 = 0;
                         if (tmp45 == (List<String>) null) {                            
                             ProtoWriter.WriteFieldHeaderComplete(WireType.Null, dest);
                         } else {
-                        tokenn40 = NetObjectHelpers.WriteNetObject_Start(tmp45, dest, BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey40, out tmpIsHandled40);
-                        if (tmpIsHandled40)
+                        tokenn40 = NetObjectHelpers.WriteNetObject_Start(tmp45, dest, BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey40, out writeObject);
+                        if (writeObject)
                         {
                             SubItemToken token42;
                         token42 = ProtoWriter.StartSubItem(null, true, dest);        
@@ -294,12 +294,12 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
                                 }
                                 String tmp35 = tmp43[i44];
                                 {
-                                    int typeKey46 = 0; bool tmpIsHandled = false;
+                                    int typeKey46 = 0; bool writeItem = false;
                                     // Each string element goes through its own reference wrapper,
                                     // so a name repeated in the list is stored once and referenced
                                     // after that.
-                                    SubItemToken tokenn46 = NetObjectHelpers.WriteNetObject_Start(tmp35, dest, BclHelpers.NetObjectOptions.DynamicType | BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out typeKey46, out tmpIsHandled);
-                                    if (tmpIsHandled)
+                                    SubItemToken tokenn46 = NetObjectHelpers.WriteNetObject_Start(tmp35, dest, BclHelpers.NetObjectOptions.DynamicType | BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out typeKey46, out writeItem);
+                                    if (writeItem)
                                     {
                                         ProtoWriter.WriteFieldHeaderCompleteAnyType( WireType.String,dest);            
                                         ProtoWriter.WriteString(tmp35, dest);
@@ -322,12 +322,12 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
                         Dictionary<string, FlightControl.Data.Database.Aircraft> tmp47 = obj.Aircrafts;
                         
                         SubItemToken tokenn40;
-                        bool tmpIsHandled40 = false; int tmpTypeKey40 = 0;
+                        bool writeObject = false; int tmpTypeKey40 = 0;
                         if (tmp47 == (Dictionary<string, FlightControl.Data.Database.Aircraft>) null) {                            
                             ProtoWriter.WriteFieldHeaderComplete(WireType.Null, dest);
                         } else {
-                        tokenn40 = NetObjectHelpers.WriteNetObject_Start(tmp47, dest, BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey40, out tmpIsHandled40);
-                        if (tmpIsHandled40)
+                        tokenn40 = NetObjectHelpers.WriteNetObject_Start(tmp47, dest, BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey40, out writeObject);
+                        if (writeObject)
                         {
                             SubItemToken token42;
                         token42 = ProtoWriter.StartSubItem(null, true, dest);        
@@ -368,12 +368,12 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
                         List<FlightControl.Data.Database.WeatherTheme> tmp50 = obj.WeatherThemes;
                         
                         SubItemToken tokenn40;
-                        bool tmpIsHandled40 = false; int tmpTypeKey40 = 0;
+                        bool writeObject = false; int tmpTypeKey40 = 0;
                         if (tmp50 == (List<FlightControl.Data.Database.WeatherTheme>) null) {                            
                             ProtoWriter.WriteFieldHeaderComplete(WireType.Null, dest);
                         } else {
-                        tokenn40 = NetObjectHelpers.WriteNetObject_Start(tmp50, dest, BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey40, out tmpIsHandled40);
-                        if (tmpIsHandled40)
+                        tokenn40 = NetObjectHelpers.WriteNetObject_Start(tmp50, dest, BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey40, out writeObject);
+                        if (writeObject)
                         {
                             SubItemToken token42;
                         token42 = ProtoWriter.StartSubItem(null, true, dest);        
@@ -396,12 +396,12 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
                                 FlightControl.Data.Database.WeatherTheme tmp37 = tmp51[i52];
                                 {                                    
                         SubItemToken tokenn53;
-                        bool tmpIsHandled53 = false; int tmpTypeKey53 = 0;
+                        bool writeItem = false; int tmpTypeKey53 = 0;
                         // Each WeatherTheme is reference-tracked individually, so a theme that
                         // appears several times in the list, or was written elsewhere earlier,
                         // goes out only once in full.
-                        tokenn53 = NetObjectHelpers.WriteNetObject_Start(tmp37, dest, BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey53, out tmpIsHandled53);
-                        if (tmpIsHandled53)
+                        tokenn53 = NetObjectHelpers.WriteNetObject_Start(tmp37, dest, BclHelpers.NetObjectOptions.AsReferenceDefault | BclHelpers.NetObjectOptions.AfterConstructor | BclHelpers.NetObjectOptions.UseConstructor, out tmpTypeKey53, out writeItem);
+                        if (writeItem)
                         {
                         Write(tmp37, dest);
                         }
@@ -419,10 +419,10 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
                     // already written as a reference.
                     ProtoWriter.EndSubItem(token, dest);
             }
-            ProtoWriter.EndSubItem(ret, dest);
+            ProtoWriter.EndSubItem(netObjectToken, dest);
             // The footer is written inside the root frame, after the reference wrapper closes, to
             // mirror the header written at the start.
             RootHelpers.WriteOwnFooter(dest);
-            ProtoWriter.EndSubItem(ret_, dest);
+            ProtoWriter.EndSubItem(rootToken, dest);
         }
 }
