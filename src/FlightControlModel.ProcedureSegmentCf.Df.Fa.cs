@@ -33,7 +33,7 @@ public sealed partial class FlightControlModel : TypeModel
 		{
 			ProtoWriter.WriteFieldHeaderBegin((int)2, writer);
 			String tmp = value.NavaidIdent;
-			bool skip = default(bool);
+			bool shouldWrite = default(bool);
 			int key = default(int);
 			// A null identifier is written as an explicit Null wire type rather than omitted, so
 			// the reader can set NavaidIdent back to null instead of leaving whatever the instance
@@ -45,10 +45,10 @@ public sealed partial class FlightControlModel : TypeModel
 			else
 			{
 				// Strings are tracked as references: a repeated identifier instance is written
-				// once and later occurrences become a key, so skip is true only when the string
+				// once and later occurrences become a key, so shouldWrite is true only when the string
 				// body itself must be emitted here.
-				SubItemToken _sub = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp, writer,BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet,out key,out skip);
-				if(skip)
+				SubItemToken _sub = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp, writer,BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet,out key,out shouldWrite);
+				if(shouldWrite)
 				{
 					ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, writer);
 					ProtoWriter.WriteString(tmp, writer);
@@ -150,21 +150,21 @@ public sealed partial class FlightControlModel : TypeModel
 				{
 					BclHelpers.NetObjectOptions netObjectOptions = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;
 					object obj2 = default(object);
-					int tmpnoIdx = -1;
+					int typeKey = -1;
 					System.Type type = typeof(System.String);
 					// Decides whether the string body follows inline, is a back-reference to an
-					// already-read string, or carries a type tag; tmpnoIdx is set only when a
+					// already-read string, or carries a type tag; typeKey is set only when a
 					// nested object must be read by index.
-					AqlaSerializer.NetObjectHelpers.ReadReturnValue netObjectOut = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref obj2, source,ref type,netObjectOptions,ref tmpnoIdx, true);
-					object ___msg__0 = obj2;
+					AqlaSerializer.NetObjectHelpers.ReadReturnValue netObjectOut = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref obj2, source,ref type,netObjectOptions,ref typeKey, true);
+					object oldValue = obj2;
 					if (netObjectOut.ShouldRead)
 					{
 						// Late setting is dropped on this path because the object is read
 						// immediately and assigned directly.
-						if(tmpnoIdx>=0) 
+						if(typeKey>=0) 
 						{
 							netObjectOptions = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor;
-							obj2 = ProtoReader.ReadObject(obj2, tmpnoIdx, source);
+							obj2 = ProtoReader.ReadObject(obj2, typeKey, source);
 							value.NavaidIdent = (String)obj2;
 						}
 						else
@@ -194,7 +194,7 @@ public sealed partial class FlightControlModel : TypeModel
 					}
 					// Must run on every path to close the sub-item and record the string for later
 					// back-references; skipping it would desynchronise the reader.
-					AqlaSerializer.NetObjectHelpers.ReadNetObject_End(obj2, netObjectOut, source, ___msg__0, type, netObjectOptions);
+					AqlaSerializer.NetObjectHelpers.ReadNetObject_End(obj2, netObjectOut, source, oldValue, type, netObjectOptions);
 					// A back-reference carries no body; the resolved string comes out of
 					// ReadNetObject_End in obj2.
 					if (!netObjectOut.ShouldRead)
@@ -280,7 +280,7 @@ public sealed partial class FlightControlModel : TypeModel
 		{
 			ProtoWriter.WriteFieldHeaderBegin((int)2, writer);
 			String tmp = value.NavaidIdent;
-			bool skip = default(bool);
+			bool shouldWrite = default(bool);
 			int key = default(int);
 			if(tmp == null)
 			{
@@ -288,8 +288,8 @@ public sealed partial class FlightControlModel : TypeModel
 			}
 			else
 			{
-				SubItemToken _sub = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp, writer,BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet,out key,out skip);
-				if(skip)
+				SubItemToken _sub = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp, writer,BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet,out key,out shouldWrite);
+				if(shouldWrite)
 				{
 					ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, writer);
 					ProtoWriter.WriteString(tmp, writer);
@@ -355,16 +355,16 @@ public sealed partial class FlightControlModel : TypeModel
 				{
 					BclHelpers.NetObjectOptions netObjectOptions = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;
 					object obj2 = default(object);
-					int tmpnoIdx = -1;
+					int typeKey = -1;
 					System.Type type = typeof(System.String);
-					AqlaSerializer.NetObjectHelpers.ReadReturnValue netObjectOut = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref obj2, source,ref type,netObjectOptions,ref tmpnoIdx, true);
-					object ___msg__0 = obj2;
+					AqlaSerializer.NetObjectHelpers.ReadReturnValue netObjectOut = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref obj2, source,ref type,netObjectOptions,ref typeKey, true);
+					object oldValue = obj2;
 					if (netObjectOut.ShouldRead)
 					{
-						if(tmpnoIdx>=0) 
+						if(typeKey>=0) 
 						{
 							netObjectOptions = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor;
-							obj2 = ProtoReader.ReadObject(obj2, tmpnoIdx, source);
+							obj2 = ProtoReader.ReadObject(obj2, typeKey, source);
 							value.NavaidIdent = (String)obj2;
 						}
 						else
@@ -390,7 +390,7 @@ public sealed partial class FlightControlModel : TypeModel
 							obj2 =value.NavaidIdent;
 						}
 					}
-					AqlaSerializer.NetObjectHelpers.ReadNetObject_End(obj2, netObjectOut, source, ___msg__0, type, netObjectOptions);
+					AqlaSerializer.NetObjectHelpers.ReadNetObject_End(obj2, netObjectOut, source, oldValue, type, netObjectOptions);
 					if (!netObjectOut.ShouldRead)
 					{
 						value.NavaidIdent = (String)obj2;
@@ -450,7 +450,7 @@ public sealed partial class FlightControlModel : TypeModel
 		{
 			ProtoWriter.WriteFieldHeaderBegin((int)2, writer);
 			String tmp = value.NavaidIdent;
-			bool skip = default(bool);
+			bool shouldWrite = default(bool);
 			int key = default(int);
 			if(tmp == null)
 			{
@@ -458,8 +458,8 @@ public sealed partial class FlightControlModel : TypeModel
 			}
 			else
 			{
-				SubItemToken _sub = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp, writer,BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet,out key,out skip);
-				if(skip)
+				SubItemToken _sub = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp, writer,BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet,out key,out shouldWrite);
+				if(shouldWrite)
 				{
 					ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, writer);
 					ProtoWriter.WriteString(tmp, writer);
@@ -537,16 +537,16 @@ public sealed partial class FlightControlModel : TypeModel
 				{
 					BclHelpers.NetObjectOptions netObjectOptions = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;
 					object obj2 = default(object);
-					int tmpnoIdx = -1;
+					int typeKey = -1;
 					System.Type type = typeof(System.String);
-					AqlaSerializer.NetObjectHelpers.ReadReturnValue netObjectOut = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref obj2, source,ref type,netObjectOptions,ref tmpnoIdx, true);
-					object ___msg__0 = obj2;
+					AqlaSerializer.NetObjectHelpers.ReadReturnValue netObjectOut = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref obj2, source,ref type,netObjectOptions,ref typeKey, true);
+					object oldValue = obj2;
 					if (netObjectOut.ShouldRead)
 					{
-						if(tmpnoIdx>=0) 
+						if(typeKey>=0) 
 						{
 							netObjectOptions = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor;
-							obj2 = ProtoReader.ReadObject(obj2, tmpnoIdx, source);
+							obj2 = ProtoReader.ReadObject(obj2, typeKey, source);
 							value.NavaidIdent = (String)obj2;
 						}
 						else
@@ -572,7 +572,7 @@ public sealed partial class FlightControlModel : TypeModel
 							obj2 =value.NavaidIdent;
 						}
 					}
-					AqlaSerializer.NetObjectHelpers.ReadNetObject_End(obj2, netObjectOut, source, ___msg__0, type, netObjectOptions);
+					AqlaSerializer.NetObjectHelpers.ReadNetObject_End(obj2, netObjectOut, source, oldValue, type, netObjectOptions);
 					if (!netObjectOut.ShouldRead)
 					{
 						value.NavaidIdent = (String)obj2;
@@ -642,7 +642,7 @@ public sealed partial class FlightControlModel : TypeModel
 		{
 			ProtoWriter.WriteFieldHeaderBegin((int)2, writer);
 			String tmp = value.NavaidIdent;
-			bool skip = default(bool);
+			bool shouldWrite = default(bool);
 			int key = default(int);
 			if(tmp == null)
 			{
@@ -650,8 +650,8 @@ public sealed partial class FlightControlModel : TypeModel
 			}
 			else
 			{
-				SubItemToken _sub = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp, writer,BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet,out key,out skip);
-				if(skip)
+				SubItemToken _sub = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp, writer,BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet,out key,out shouldWrite);
+				if(shouldWrite)
 				{
 					ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, writer);
 					ProtoWriter.WriteString(tmp, writer);

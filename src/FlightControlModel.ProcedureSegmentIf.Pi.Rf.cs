@@ -43,24 +43,24 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                 {
                     var netOpts = AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
                     object tmp = null;
-                    int field = -1;
+                    int typeKey = -1;
                     var dynType = typeof(string);
                     // The string was written as a reference. ReadNetObject_Start either says the
                     // text follows (ShouldRead) or hands back an instance already read earlier in
                     // the stream.
-                    var tok = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref tmp, reader, ref dynType, netOpts, ref field, true);
+                    var readResult = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref tmp, reader, ref dynType, netOpts, ref typeKey, true);
                     var tmp2 = tmp;
-                    if(tok.ShouldRead)
+                    if(readResult.ShouldRead)
                     {
-                        // A non-negative field means the payload is a nested object in that field,
+                        // A non-negative typeKey means the payload is a nested object in that field,
                         // read through the model rather than as raw text.
-                        if(field >= 0)
+                        if(typeKey >= 0)
                         {
                             netOpts = AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor;
-                            tmp = AqlaSerializer.ProtoReader.ReadObject((object)(tmp), field, reader);
+                            tmp = AqlaSerializer.ProtoReader.ReadObject((object)(tmp), typeKey, reader);
                             val = (string)tmp;
                         }
-                        else if(tok.IsDynamic)
+                        else if(readResult.IsDynamic)
                         {
                             // A dynamic type is accepted only when it is a built-in type the
                             // reader knows. Anything else is rejected, because this model has no
@@ -79,7 +79,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                         {
                             // A late reference cannot be filled in for a string after the fact, so
                             // it is refused outright.
-                            if(tok.IsLateReference)
+                            if(readResult.IsLateReference)
                             {
                                 throw new AqlaSerializer.ProtoException("Late reference can't be deserialized for type String");
                             }
@@ -92,10 +92,10 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                     }
                     // This call must run on every path, including when nothing was read, because
                     // it records the value against its reference id for later repeats.
-                    AqlaSerializer.NetObjectHelpers.ReadNetObject_End(tmp, tok, reader, tmp2, dynType, netOpts);
+                    AqlaSerializer.NetObjectHelpers.ReadNetObject_End(tmp, readResult, reader, tmp2, dynType, netOpts);
                     // When ShouldRead is false, the string is the earlier instance returned in
                     // tmp.
-                    if(!tok.ShouldRead) val = (string)tmp;
+                    if(!readResult.ShouldRead) val = (string)tmp;
                 }
                 string nr_NavaidIdent = val;
                 obj.NavaidIdent = nr_NavaidIdent;
@@ -184,13 +184,13 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
         else
         {
             var netOpts = AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
-            int ptr = 0;
-            bool isStartGroup = false;
-            // The string is written as a reference. isStartGroup is true only the first time this
+            int dynamicTypeKey = 0;
+            bool shouldWrite = false;
+            // The string is written as a reference. shouldWrite is true only the first time this
             // instance appears in the stream. Later repeats emit just a pointer to the first copy,
             // so the text is stored once.
-            var tok = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp, writer, netOpts, out ptr, out isStartGroup);
-            if(isStartGroup)
+            var tok = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp, writer, netOpts, out dynamicTypeKey, out shouldWrite);
+            if(shouldWrite)
             {
                 AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.String, writer);
                 AqlaSerializer.ProtoWriter.WriteString(tmp, writer);
@@ -304,21 +304,21 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                 {
                     var netOpts = AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
                     object tmp = null;
-                    int field = -1;
+                    int typeKey = -1;
                     var dynType = typeof(string);
                     // This is the same reference-aware string read as for the other segment types.
                     // A repeated FixIdent comes back as the earlier instance.
-                    var tok = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref tmp, reader, ref dynType, netOpts, ref field, true);
+                    var readResult = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref tmp, reader, ref dynType, netOpts, ref typeKey, true);
                     var tmp2 = tmp;
-                    if(tok.ShouldRead)
+                    if(readResult.ShouldRead)
                     {
-                        if(field >= 0)
+                        if(typeKey >= 0)
                         {
                             netOpts = AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor;
-                            tmp = AqlaSerializer.ProtoReader.ReadObject((object)(tmp), field, reader);
+                            tmp = AqlaSerializer.ProtoReader.ReadObject((object)(tmp), typeKey, reader);
                             val = (string)tmp;
                         }
-                        else if(tok.IsDynamic)
+                        else if(readResult.IsDynamic)
                         {
                             if(reader.TryReadBuiltinType(ref tmp, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(dynType), true))
                             {
@@ -332,7 +332,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                         }
                         else
                         {
-                            if(tok.IsLateReference)
+                            if(readResult.IsLateReference)
                             {
                                 throw new AqlaSerializer.ProtoException("Late reference can't be deserialized for type String");
                             }
@@ -345,8 +345,8 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                     }
                     // This must run even when ShouldRead is false, so the reference table stays
                     // consistent for later fields.
-                    AqlaSerializer.NetObjectHelpers.ReadNetObject_End(tmp, tok, reader, tmp2, dynType, netOpts);
-                    if(!tok.ShouldRead) val = (string)tmp;
+                    AqlaSerializer.NetObjectHelpers.ReadNetObject_End(tmp, readResult, reader, tmp2, dynType, netOpts);
+                    if(!readResult.ShouldRead) val = (string)tmp;
                 }
                 string nr_FixIdent = val;
                 obj.FixIdent = nr_FixIdent;
@@ -485,12 +485,12 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
         else
         {
             var netOpts = AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
-            int ptr = 0;
-            bool isStartGroup = false;
+            int dynamicTypeKey = 0;
+            bool shouldWrite = false;
             // The first occurrence of an identifier writes its text. Repeats write only a
             // reference to it.
-            var tok = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp, writer, netOpts, out ptr, out isStartGroup);
-            if(isStartGroup)
+            var tok = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp, writer, netOpts, out dynamicTypeKey, out shouldWrite);
+            if(shouldWrite)
             {
                 AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.String, writer);
                 AqlaSerializer.ProtoWriter.WriteString(tmp, writer);
@@ -555,21 +555,21 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                 {
                     var netOpts = AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
                     object tmp = null;
-                    int field = -1;
+                    int typeKey = -1;
                     var dynType = typeof(string);
                     // This is a reference-aware read. A repeated ArcCenterIdent returns the same
                     // instance that was read earlier.
-                    var tok = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref tmp, reader, ref dynType, netOpts, ref field, true);
+                    var readResult = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref tmp, reader, ref dynType, netOpts, ref typeKey, true);
                     var tmp2 = tmp;
-                    if(tok.ShouldRead)
+                    if(readResult.ShouldRead)
                     {
-                        if(field >= 0)
+                        if(typeKey >= 0)
                         {
                             netOpts = AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor;
-                            tmp = AqlaSerializer.ProtoReader.ReadObject((object)(tmp), field, reader);
+                            tmp = AqlaSerializer.ProtoReader.ReadObject((object)(tmp), typeKey, reader);
                             val = (string)tmp;
                         }
-                        else if(tok.IsDynamic)
+                        else if(readResult.IsDynamic)
                         {
                             if(reader.TryReadBuiltinType(ref tmp, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(dynType), true))
                             {
@@ -583,7 +583,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                         }
                         else
                         {
-                            if(tok.IsLateReference)
+                            if(readResult.IsLateReference)
                             {
                                 throw new AqlaSerializer.ProtoException("Late reference can't be deserialized for type String");
                             }
@@ -596,8 +596,8 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                     }
                     // This must run on every path so the reference id maps to the string for later
                     // repeats.
-                    AqlaSerializer.NetObjectHelpers.ReadNetObject_End(tmp, tok, reader, tmp2, dynType, netOpts);
-                    if(!tok.ShouldRead) val = (string)tmp;
+                    AqlaSerializer.NetObjectHelpers.ReadNetObject_End(tmp, readResult, reader, tmp2, dynType, netOpts);
+                    if(!readResult.ShouldRead) val = (string)tmp;
                 }
                 string nr_ArcCenterIdent = val;
                 obj.ArcCenterIdent = nr_ArcCenterIdent;
@@ -677,11 +677,11 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
         else
         {
             var netOpts = AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
-            int ptr = 0;
-            bool isStartGroup = false;
+            int dynamicTypeKey = 0;
+            bool shouldWrite = false;
             // Shared identifier strings are stored once. Later uses point back to the first copy.
-            var tok = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp, writer, netOpts, out ptr, out isStartGroup);
-            if(isStartGroup)
+            var tok = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(tmp, writer, netOpts, out dynamicTypeKey, out shouldWrite);
+            if(shouldWrite)
             {
                 AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.String, writer);
                 AqlaSerializer.ProtoWriter.WriteString(tmp, writer);

@@ -27,7 +27,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 		global::FlightControl.Data.Database.Airspace.AltitudeType altitudeTypeMin = default(global::FlightControl.Data.Database.Airspace.AltitudeType);
 		// The whole Airspace is one length-delimited sub-item. EndSubItem at the bottom must match
 		// this token, and any early return would leave the reader misaligned.
-		global::AqlaSerializer.SubItemToken key = global::AqlaSerializer.ProtoReader.StartSubItem(reader);
+		global::AqlaSerializer.SubItemToken token = global::AqlaSerializer.ProtoReader.StartSubItem(reader);
 		int fieldNumber;
 		// ReadFieldHeader returns zero at the end of the sub-item, which ends the loop. Fields may
 		// arrive in any order, and a repeated field number overwrites or re-reads that property.
@@ -55,22 +55,22 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 					{
 						global::AqlaSerializer.BclHelpers.NetObjectOptions options = ReferenceLateSetOptions;
 						object arg = null;
-						int area = -1;
+						int nameKey = -1;
 						Type type = typeof(string);
 						// ReadNetObject_Start decides whether the string is a back-reference to an
 						// already-read value or an inline value. When it resolves a reference,
 						// ShouldRead is false and arg already holds the shared string.
-						global::AqlaSerializer.NetObjectHelpers.ReadReturnValue readReturnValue = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref arg, reader, ref type, options, ref area, true);
-						object value = arg;
+						global::AqlaSerializer.NetObjectHelpers.ReadReturnValue readReturnValue = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref arg, reader, ref type, options, ref nameKey, true);
+						object nameOriginal = arg;
 						if (readReturnValue.ShouldRead)
 						{
-							// A non-negative area means a registered model type was signalled. In
+							// A non-negative nameKey means a registered model type was signalled. In
 							// that case the value goes through ReadObject with plain reference
 							// options rather than LateSet.
-							if (area >= 0)
+							if (nameKey >= 0)
 							{
 								options = ReferenceOptions;
-								arg = global::AqlaSerializer.ProtoReader.ReadObject(arg, area, reader);
+								arg = global::AqlaSerializer.ProtoReader.ReadObject(arg, nameKey, reader);
 								name = (string)arg;
 							}
 							else if (readReturnValue.IsDynamic)
@@ -101,7 +101,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 						// ReadNetObject_End must run on every path so the reference table records
 						// this value. It is given both the final arg and the original value, which
 						// lets it map the id to the right object.
-						global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(arg, readReturnValue, reader, value, type, options);
+						global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(arg, readReturnValue, reader, nameOriginal, type, options);
 						// When the value came from the reference table, it is read back from arg
 						// because no inline string was consumed.
 						if (!readReturnValue.ShouldRead)
@@ -1342,7 +1342,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
 			global::AqlaSerializer.ProtoReader.NoteObject(newInstance16, reader);
 			instance = newInstance16;
 		}
-		global::AqlaSerializer.ProtoReader.EndSubItem(key, reader);
+		global::AqlaSerializer.ProtoReader.EndSubItem(token, reader);
 		return instance;
 	}
 }

@@ -331,7 +331,7 @@ public sealed partial class FlightControlModel : TypeModel
                     // The pair's reference slot is reserved before its contents are read, so it
                     // keeps its place ahead of the key string and aircraft noted inside it.
                     // NoteReservedTrappedObject fills that slot once the pair is built.
-                    int reservedObject = ProtoReader.ReserveNoteObject(reader);
+                    int reservedIndex = ProtoReader.ReserveNoteObject(reader);
                     SubItemToken token = ProtoReader.StartSubItem(reader);
                     // Fields absent from the data keep what the passed-in pair held. For example,
                     // data with only field 2 yields the incoming key with the aircraft that was
@@ -463,7 +463,7 @@ public sealed partial class FlightControlModel : TypeModel
                     // The pair is immutable, so it is built only after the sub-item ends, from
                     // whatever key and aircraft the fields left.
                     value = new KeyValuePair<string, FlightControl.Data.Database.Aircraft>(key, aircraft);
-                    ProtoReader.NoteReservedTrappedObject(reservedObject, value, reader);
+                    ProtoReader.NoteReservedTrappedObject(reservedIndex, value, reader);
                     obj = value;
                 }
             }

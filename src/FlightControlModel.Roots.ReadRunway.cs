@@ -12,10 +12,10 @@
 			AqlaSerializer.ProtoReader.ExpectRoot(source);
 			// The whole root sits inside an outer sub-item. It must be closed at the end with the
 			// same token, after the footer, or the reader's position is left inside it.
-			AqlaSerializer.SubItemToken metaStart = AqlaSerializer.ProtoReader.StartSubItem(source);
+			AqlaSerializer.SubItemToken rootToken = AqlaSerializer.ProtoReader.StartSubItem(source);
 			// The header read here is handed back to ReadOwnFooter at the end, so the two calls
 			// must stay paired around everything read in between.
-			int metaStateHeader = AqlaSerializer.RootHelpers.ReadOwnHeader(true, source);
+			int rootHeader = AqlaSerializer.RootHelpers.ReadOwnHeader(true, source);
 			// Wire type 7 marks a null root. Nothing is read for it, and the result is null even
 			// if an instance was passed in.
 			if (source.WireType == global::AqlaSerializer.WireType.Null) {
@@ -27,21 +27,21 @@
 				// Options start as 5 and are reported to ReadNetObject_End. Only the dynamic
 				// builtin branch changes them, to 13.
 				AqlaSerializer.BclHelpers.NetObjectOptions netObjectOptions = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor;
-				AqlaSerializer.NetObjectHelpers.ReadReturnValue ctor_return;
+				AqlaSerializer.NetObjectHelpers.ReadReturnValue readResult;
 				// Decides how the root is stored: as a back-reference to an object already read
 				// (key >= 0), as a dynamic type, as a late reference, or inline. When ShouldRead
 				// is false the object was already resolved, and netObjectValue holds it.
-				ctor_return = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref netObjectValue, source, ref actualType, netObjectOptions, ref netObjectKey, true);
+				readResult = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref netObjectValue, source, ref actualType, netObjectOptions, ref netObjectKey, true);
 				// This keeps the instance as it was before reading. ReadNetObject_End compares
 				// against it, so it must be taken right after the start call.
-				object hasInstanceValue = netObjectValue;
-				if (ctor_return.ShouldRead) {
+				object originalValue = netObjectValue;
+				if (readResult.ShouldRead) {
 					// A non-negative key points at a previously seen object. That object is
 					// fetched by key instead of reading fields.
 					if (netObjectKey >= 0) {
 						netObjectValue = AqlaSerializer.ProtoReader.ReadObject(netObjectValue, netObjectKey, source);
 						value = (FlightControl.Data.Database.Runway)netObjectValue;
-					} else if (ctor_return.IsDynamic) {
+					} else if (readResult.IsDynamic) {
 						// A dynamic root is accepted only as a builtin type. Any other type ends
 						// the read with an exception.
 						if (source.TryReadBuiltinType(ref netObjectValue, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(actualType), true)) {
@@ -56,7 +56,7 @@
 						// For a late reference only a field number is read now. The Runway is
 						// created and registered so later references can resolve to it. Its
 						// contents are filled when the late reference under key 44 is processed.
-						if (ctor_return.IsLateReference) {
+						if (readResult.IsLateReference) {
 							// The field number arrives either bare or, with wire type 2, wrapped
 							// in a sub-item. The bare form subtracts 1 from the stored number.
 							if (source.WireType != global::AqlaSerializer.WireType.String) {
@@ -318,22 +318,22 @@
 											// ReadNetObject_End, so repeated strings resolve to
 											// the same instance.
 											AqlaSerializer.BclHelpers.NetObjectOptions netObjectOptions1 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
-											AqlaSerializer.NetObjectHelpers.ReadReturnValue ctor_return1;
-											ctor_return1 = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref netObjectValue1, source, ref actualType1, netObjectOptions1, ref netObjectKey1, true);
-											object hasInstanceValue1 = netObjectValue1;
-											if (ctor_return1.ShouldRead) {
+											AqlaSerializer.NetObjectHelpers.ReadReturnValue readResult1;
+											readResult1 = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref netObjectValue1, source, ref actualType1, netObjectOptions1, ref netObjectKey1, true);
+											object originalValue1 = netObjectValue1;
+											if (readResult1.ShouldRead) {
 												if (netObjectKey1 >= 0) {
 													netObjectOptions1 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor;
 													netObjectValue1 = AqlaSerializer.ProtoReader.ReadObject(netObjectValue1, netObjectKey1, source);
 													scratch9 = (string)netObjectValue1;
-												} else if (ctor_return1.IsDynamic) {
+												} else if (readResult1.IsDynamic) {
 													if (source.TryReadBuiltinType(ref netObjectValue1, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(actualType1), true)) {
 														netObjectOptions1 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
 														scratch9 = (string)netObjectValue1;
 													} else {
 														throw new AqlaSerializer.ProtoException("Dynamic type is not a contract-type: " + actualType1.Name);
 													}
-												} else if (ctor_return1.IsLateReference) {
+												} else if (readResult1.IsLateReference) {
 													// Strings cannot be late references. Such data is
 													// rejected instead of being left unfilled.
 													throw new AqlaSerializer.ProtoException("Late reference can't be deserialized for type String");
@@ -345,11 +345,11 @@
 											// ReadNetObject_End must run for every non-null
 											// string, including back-references, so the reader's
 											// reference table stays in step with the writer's.
-											AqlaSerializer.NetObjectHelpers.ReadNetObject_End(netObjectValue1, ctor_return1, source, hasInstanceValue1, actualType1, netObjectOptions1);
+											AqlaSerializer.NetObjectHelpers.ReadNetObject_End(netObjectValue1, readResult1, source, originalValue1, actualType1, netObjectOptions1);
 											// When ShouldRead is false the string was resolved
 											// inside ReadNetObject_Start and is taken from
 											// netObjectValue.
-											if (!ctor_return1.ShouldRead) {
+											if (!readResult1.ShouldRead) {
 												scratch9 = (string)netObjectValue1;
 											}
 										}
@@ -371,30 +371,30 @@
 											int netObjectKey2 = -1;
 											Type actualType2 = typeof(string);
 											AqlaSerializer.BclHelpers.NetObjectOptions netObjectOptions2 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
-											AqlaSerializer.NetObjectHelpers.ReadReturnValue ctor_return2;
-											ctor_return2 = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref netObjectValue2, source, ref actualType2, netObjectOptions2, ref netObjectKey2, true);
-											object hasInstanceValue2 = netObjectValue2;
-											if (ctor_return2.ShouldRead) {
+											AqlaSerializer.NetObjectHelpers.ReadReturnValue readResult2;
+											readResult2 = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref netObjectValue2, source, ref actualType2, netObjectOptions2, ref netObjectKey2, true);
+											object originalValue2 = netObjectValue2;
+											if (readResult2.ShouldRead) {
 												if (netObjectKey2 >= 0) {
 													netObjectOptions2 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor;
 													netObjectValue2 = AqlaSerializer.ProtoReader.ReadObject(netObjectValue2, netObjectKey2, source);
 													scratch11 = (string)netObjectValue2;
-												} else if (ctor_return2.IsDynamic) {
+												} else if (readResult2.IsDynamic) {
 													if (source.TryReadBuiltinType(ref netObjectValue2, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(actualType2), true)) {
 														netObjectOptions2 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
 														scratch11 = (string)netObjectValue2;
 													} else {
 														throw new AqlaSerializer.ProtoException("Dynamic type is not a contract-type: " + actualType2.Name);
 													}
-												} else if (ctor_return2.IsLateReference) {
+												} else if (readResult2.IsLateReference) {
 													throw new AqlaSerializer.ProtoException("Late reference can't be deserialized for type String");
 												} else {
 													scratch11 = source.ReadString();
 													netObjectValue2 = scratch11;
 												}
 											}
-											AqlaSerializer.NetObjectHelpers.ReadNetObject_End(netObjectValue2, ctor_return2, source, hasInstanceValue2, actualType2, netObjectOptions2);
-											if (!ctor_return2.ShouldRead) {
+											AqlaSerializer.NetObjectHelpers.ReadNetObject_End(netObjectValue2, readResult2, source, originalValue2, actualType2, netObjectOptions2);
+											if (!readResult2.ShouldRead) {
 												scratch11 = (string)netObjectValue2;
 											}
 										}
@@ -416,30 +416,30 @@
 											int netObjectKey3 = -1;
 											Type actualType3 = typeof(string);
 											AqlaSerializer.BclHelpers.NetObjectOptions netObjectOptions3 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
-											AqlaSerializer.NetObjectHelpers.ReadReturnValue ctor_return3;
-											ctor_return3 = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref netObjectValue3, source, ref actualType3, netObjectOptions3, ref netObjectKey3, true);
-											object hasInstanceValue3 = netObjectValue3;
-											if (ctor_return3.ShouldRead) {
+											AqlaSerializer.NetObjectHelpers.ReadReturnValue readResult3;
+											readResult3 = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref netObjectValue3, source, ref actualType3, netObjectOptions3, ref netObjectKey3, true);
+											object originalValue3 = netObjectValue3;
+											if (readResult3.ShouldRead) {
 												if (netObjectKey3 >= 0) {
 													netObjectOptions3 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor;
 													netObjectValue3 = AqlaSerializer.ProtoReader.ReadObject(netObjectValue3, netObjectKey3, source);
 													scratch13 = (string)netObjectValue3;
-												} else if (ctor_return3.IsDynamic) {
+												} else if (readResult3.IsDynamic) {
 													if (source.TryReadBuiltinType(ref netObjectValue3, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(actualType3), true)) {
 														netObjectOptions3 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
 														scratch13 = (string)netObjectValue3;
 													} else {
 														throw new AqlaSerializer.ProtoException("Dynamic type is not a contract-type: " + actualType3.Name);
 													}
-												} else if (ctor_return3.IsLateReference) {
+												} else if (readResult3.IsLateReference) {
 													throw new AqlaSerializer.ProtoException("Late reference can't be deserialized for type String");
 												} else {
 													scratch13 = source.ReadString();
 													netObjectValue3 = scratch13;
 												}
 											}
-											AqlaSerializer.NetObjectHelpers.ReadNetObject_End(netObjectValue3, ctor_return3, source, hasInstanceValue3, actualType3, netObjectOptions3);
-											if (!ctor_return3.ShouldRead) {
+											AqlaSerializer.NetObjectHelpers.ReadNetObject_End(netObjectValue3, readResult3, source, originalValue3, actualType3, netObjectOptions3);
+											if (!readResult3.ShouldRead) {
 												scratch13 = (string)netObjectValue3;
 											}
 										}
@@ -493,30 +493,30 @@
 											int netObjectKey4 = -1;
 											Type actualType4 = typeof(string);
 											AqlaSerializer.BclHelpers.NetObjectOptions netObjectOptions4 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
-											AqlaSerializer.NetObjectHelpers.ReadReturnValue ctor_return4;
-											ctor_return4 = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref netObjectValue4, source, ref actualType4, netObjectOptions4, ref netObjectKey4, true);
-											object hasInstanceValue4 = netObjectValue4;
-											if (ctor_return4.ShouldRead) {
+											AqlaSerializer.NetObjectHelpers.ReadReturnValue readResult4;
+											readResult4 = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref netObjectValue4, source, ref actualType4, netObjectOptions4, ref netObjectKey4, true);
+											object originalValue4 = netObjectValue4;
+											if (readResult4.ShouldRead) {
 												if (netObjectKey4 >= 0) {
 													netObjectOptions4 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor;
 													netObjectValue4 = AqlaSerializer.ProtoReader.ReadObject(netObjectValue4, netObjectKey4, source);
 													scratch18 = (string)netObjectValue4;
-												} else if (ctor_return4.IsDynamic) {
+												} else if (readResult4.IsDynamic) {
 													if (source.TryReadBuiltinType(ref netObjectValue4, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(actualType4), true)) {
 														netObjectOptions4 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
 														scratch18 = (string)netObjectValue4;
 													} else {
 														throw new AqlaSerializer.ProtoException("Dynamic type is not a contract-type: " + actualType4.Name);
 													}
-												} else if (ctor_return4.IsLateReference) {
+												} else if (readResult4.IsLateReference) {
 													throw new AqlaSerializer.ProtoException("Late reference can't be deserialized for type String");
 												} else {
 													scratch18 = source.ReadString();
 													netObjectValue4 = scratch18;
 												}
 											}
-											AqlaSerializer.NetObjectHelpers.ReadNetObject_End(netObjectValue4, ctor_return4, source, hasInstanceValue4, actualType4, netObjectOptions4);
-											if (!ctor_return4.ShouldRead) {
+											AqlaSerializer.NetObjectHelpers.ReadNetObject_End(netObjectValue4, readResult4, source, originalValue4, actualType4, netObjectOptions4);
+											if (!readResult4.ShouldRead) {
 												scratch18 = (string)netObjectValue4;
 											}
 										}
@@ -538,30 +538,30 @@
 											int netObjectKey5 = -1;
 											Type actualType5 = typeof(string);
 											AqlaSerializer.BclHelpers.NetObjectOptions netObjectOptions5 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
-											AqlaSerializer.NetObjectHelpers.ReadReturnValue ctor_return5;
-											ctor_return5 = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref netObjectValue5, source, ref actualType5, netObjectOptions5, ref netObjectKey5, true);
-											object hasInstanceValue5 = netObjectValue5;
-											if (ctor_return5.ShouldRead) {
+											AqlaSerializer.NetObjectHelpers.ReadReturnValue readResult5;
+											readResult5 = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref netObjectValue5, source, ref actualType5, netObjectOptions5, ref netObjectKey5, true);
+											object originalValue5 = netObjectValue5;
+											if (readResult5.ShouldRead) {
 												if (netObjectKey5 >= 0) {
 													netObjectOptions5 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor;
 													netObjectValue5 = AqlaSerializer.ProtoReader.ReadObject(netObjectValue5, netObjectKey5, source);
 													scratch20 = (string)netObjectValue5;
-												} else if (ctor_return5.IsDynamic) {
+												} else if (readResult5.IsDynamic) {
 													if (source.TryReadBuiltinType(ref netObjectValue5, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(actualType5), true)) {
 														netObjectOptions5 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
 														scratch20 = (string)netObjectValue5;
 													} else {
 														throw new AqlaSerializer.ProtoException("Dynamic type is not a contract-type: " + actualType5.Name);
 													}
-												} else if (ctor_return5.IsLateReference) {
+												} else if (readResult5.IsLateReference) {
 													throw new AqlaSerializer.ProtoException("Late reference can't be deserialized for type String");
 												} else {
 													scratch20 = source.ReadString();
 													netObjectValue5 = scratch20;
 												}
 											}
-											AqlaSerializer.NetObjectHelpers.ReadNetObject_End(netObjectValue5, ctor_return5, source, hasInstanceValue5, actualType5, netObjectOptions5);
-											if (!ctor_return5.ShouldRead) {
+											AqlaSerializer.NetObjectHelpers.ReadNetObject_End(netObjectValue5, readResult5, source, originalValue5, actualType5, netObjectOptions5);
+											if (!readResult5.ShouldRead) {
 												scratch20 = (string)netObjectValue5;
 											}
 										}
@@ -583,30 +583,30 @@
 											int netObjectKey6 = -1;
 											Type actualType6 = typeof(string);
 											AqlaSerializer.BclHelpers.NetObjectOptions netObjectOptions6 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
-											AqlaSerializer.NetObjectHelpers.ReadReturnValue ctor_return6;
-											ctor_return6 = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref netObjectValue6, source, ref actualType6, netObjectOptions6, ref netObjectKey6, true);
-											object hasInstanceValue6 = netObjectValue6;
-											if (ctor_return6.ShouldRead) {
+											AqlaSerializer.NetObjectHelpers.ReadReturnValue readResult6;
+											readResult6 = AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref netObjectValue6, source, ref actualType6, netObjectOptions6, ref netObjectKey6, true);
+											object originalValue6 = netObjectValue6;
+											if (readResult6.ShouldRead) {
 												if (netObjectKey6 >= 0) {
 													netObjectOptions6 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor;
 													netObjectValue6 = AqlaSerializer.ProtoReader.ReadObject(netObjectValue6, netObjectKey6, source);
 													scratch22 = (string)netObjectValue6;
-												} else if (ctor_return6.IsDynamic) {
+												} else if (readResult6.IsDynamic) {
 													if (source.TryReadBuiltinType(ref netObjectValue6, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(actualType6), true)) {
 														netObjectOptions6 = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
 														scratch22 = (string)netObjectValue6;
 													} else {
 														throw new AqlaSerializer.ProtoException("Dynamic type is not a contract-type: " + actualType6.Name);
 													}
-												} else if (ctor_return6.IsLateReference) {
+												} else if (readResult6.IsLateReference) {
 													throw new AqlaSerializer.ProtoException("Late reference can't be deserialized for type String");
 												} else {
 													scratch22 = source.ReadString();
 													netObjectValue6 = scratch22;
 												}
 											}
-											AqlaSerializer.NetObjectHelpers.ReadNetObject_End(netObjectValue6, ctor_return6, source, hasInstanceValue6, actualType6, netObjectOptions6);
-											if (!ctor_return6.ShouldRead) {
+											AqlaSerializer.NetObjectHelpers.ReadNetObject_End(netObjectValue6, readResult6, source, originalValue6, actualType6, netObjectOptions6);
+											if (!readResult6.ShouldRead) {
 												scratch22 = (string)netObjectValue6;
 											}
 										}
@@ -673,18 +673,18 @@
 				}
 				// This runs for every non-null outcome: back-reference, dynamic, late or inline.
 				// It completes the reference bookkeeping begun by ReadNetObject_Start.
-				AqlaSerializer.NetObjectHelpers.ReadNetObject_End(netObjectValue, ctor_return, source, hasInstanceValue, actualType, netObjectOptions);
+				AqlaSerializer.NetObjectHelpers.ReadNetObject_End(netObjectValue, readResult, source, originalValue, actualType, netObjectOptions);
 				// A root already resolved by ReadNetObject_Start is returned as that object,
 				// replacing any instance the caller passed in.
-				if (!ctor_return.ShouldRead) {
+				if (!readResult.ShouldRead) {
 					value = (FlightControl.Data.Database.Runway)netObjectValue;
 				}
 			}
 			value = value;
 			// The footer is checked against the header read at the start. Only after that is the
 			// outer sub-item closed.
-			AqlaSerializer.RootHelpers.ReadOwnFooter(true, metaStateHeader, source);
-			AqlaSerializer.ProtoReader.EndSubItem(metaStart, true, source);
+			AqlaSerializer.RootHelpers.ReadOwnFooter(true, rootHeader, source);
+			AqlaSerializer.ProtoReader.EndSubItem(rootToken, true, source);
 			return value;
 		}
 	}

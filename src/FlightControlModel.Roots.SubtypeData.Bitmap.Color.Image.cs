@@ -22,8 +22,8 @@
             BclHelpers.NetObjectOptions options2_ = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.LateSet;
             // AsReference means an instance already written in this stream is written only as a
             // reference, and shouldWrite1_ comes back false. In that case no body is emitted, but
-            // key3_ must still be closed below.
-            SubItemToken key3_ = NetObjectHelpers.WriteNetObject_Start(value, dest, options2_, out dynamicKey3_, out shouldWrite1_);
+            // objectToken must still be closed below.
+            SubItemToken objectToken = NetObjectHelpers.WriteNetObject_Start(value, dest, options2_, out dynamicKey3_, out shouldWrite1_);
             if (shouldWrite1_) {
                 SubItemToken bodyToken = ProtoWriter.StartSubItem(value, true, dest);
                 // Only the exact SubtypeData type is accepted here, and any derived instance
@@ -45,11 +45,11 @@
                     ProtoWriter.WriteFieldHeaderCancelBegin(dest);
                 }
                 ProtoWriter.WriteFieldHeaderBegin(2, dest);
-                Type str2_ = value.Type;
+                Type type = value.Type;
                 // A null Type is written as a header with WireType.Null. The reader checks for
                 // that wire type to restore null, so null and an omitted field stay
                 // distinguishable.
-                if ((str2_ == null)) {
+                if ((type == null)) {
                     ProtoWriter.WriteFieldHeaderComplete(WireType.Null, dest);
                 }
                 else {
@@ -58,16 +58,16 @@
                     // DynamicType is added for the Type field, so the value is written with its
                     // own type information rather than assumed from the declared type.
                     BclHelpers.NetObjectOptions options4_ = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.LateSet | BclHelpers.NetObjectOptions.DynamicType;
-                    SubItemToken key5_ = NetObjectHelpers.WriteNetObject_Start(str2_, dest, options4_, out dynamicKey5_, out shouldWrite3_);
+                    SubItemToken fieldToken = NetObjectHelpers.WriteNetObject_Start(type, dest, options4_, out dynamicKey5_, out shouldWrite3_);
                     if (shouldWrite3_) {
                         ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, dest);
-                        ProtoWriter.WriteType(str2_, dest);
+                        ProtoWriter.WriteType(type, dest);
                     }
-                    ProtoWriter.EndSubItem(key5_, dest);
+                    ProtoWriter.EndSubItem(fieldToken, dest);
                 }
                 ProtoWriter.EndSubItem(bodyToken, dest);
             }
-            ProtoWriter.EndSubItem(key3_, dest);
+            ProtoWriter.EndSubItem(objectToken, dest);
             RootHelpers.WriteOwnFooter(dest);
             ProtoWriter.EndSubItem(token0_, dest);
         }
@@ -81,7 +81,7 @@
             int num0_;
             ProtoReader.ExpectRoot(source);
             SubItemToken token0_ = ProtoReader.StartSubItem(source);
-            int tupleOwner0_ = RootHelpers.ReadOwnHeader(true, source);
+            int rootHeader = RootHelpers.ReadOwnHeader(true, source);
             if ((source.WireType == WireType.Null)) {
                 value = null;
             }
@@ -243,7 +243,7 @@
                     value = ((SubtypeData)(new13_));
                 }
             }
-            RootHelpers.ReadOwnFooter(true, tupleOwner0_, source);
+            RootHelpers.ReadOwnFooter(true, rootHeader, source);
             ProtoReader.EndSubItem(token0_, true, source);
             return value;
         }
@@ -259,7 +259,7 @@
             bool shouldWrite1_;
             int dynamicKey3_;
             BclHelpers.NetObjectOptions options2_ = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.LateSet;
-            SubItemToken key3_ = NetObjectHelpers.WriteNetObject_Start(value, dest, options2_, out dynamicKey3_, out shouldWrite1_);
+            SubItemToken objectToken = NetObjectHelpers.WriteNetObject_Start(value, dest, options2_, out dynamicKey3_, out shouldWrite1_);
             if (shouldWrite1_) {
                 FlightControl.Data.Surrogate.BitmapSurrogate surrogate4_ = ((FlightControl.Data.Surrogate.BitmapSurrogate)(value));
                 SubItemToken bodyToken = ProtoWriter.StartSubItem(null, true, dest);
@@ -276,16 +276,16 @@
                     // The byte array is tracked by reference too, so the same array shared by two
                     // images is stored once.
                     BclHelpers.NetObjectOptions options6_ = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.LateSet;
-                    SubItemToken key7_ = NetObjectHelpers.WriteNetObject_Start(field6val_, dest, options6_, out dynamicKey7_, out shouldWrite5_);
+                    SubItemToken fieldToken = NetObjectHelpers.WriteNetObject_Start(field6val_, dest, options6_, out dynamicKey7_, out shouldWrite5_);
                     if (shouldWrite5_) {
                         ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, dest);
                         ProtoWriter.WriteBytes(field6val_, dest);
                     }
-                    ProtoWriter.EndSubItem(key7_, dest);
+                    ProtoWriter.EndSubItem(fieldToken, dest);
                 }
                 ProtoWriter.EndSubItem(bodyToken, dest);
             }
-            ProtoWriter.EndSubItem(key3_, dest);
+            ProtoWriter.EndSubItem(objectToken, dest);
             RootHelpers.WriteOwnFooter(dest);
             ProtoWriter.EndSubItem(token0_, dest);
         }
@@ -298,7 +298,7 @@
             int num8_;
             ProtoReader.ExpectRoot(source);
             SubItemToken token8_ = ProtoReader.StartSubItem(source);
-            int tupleOwner8_ = RootHelpers.ReadOwnHeader(false, source);
+            int rootHeader = RootHelpers.ReadOwnHeader(false, source);
             if ((source.WireType == WireType.Null)) {
                 value = null;
             }
@@ -410,7 +410,7 @@
                     value = ((System.Drawing.Bitmap)(new21_));
                 }
             }
-            RootHelpers.ReadOwnFooter(false, tupleOwner8_, source);
+            RootHelpers.ReadOwnFooter(false, rootHeader, source);
             ProtoReader.EndSubItem(token8_, true, source);
             return value;
         }
@@ -426,7 +426,7 @@
             bool shouldWrite1_;
             int dynamicKey3_;
             BclHelpers.NetObjectOptions options2_ = BclHelpers.NetObjectOptions.LateSet;
-            SubItemToken key3_ = NetObjectHelpers.WriteNetObject_Start(value, dest, options2_, out dynamicKey3_, out shouldWrite1_);
+            SubItemToken objectToken = NetObjectHelpers.WriteNetObject_Start(value, dest, options2_, out dynamicKey3_, out shouldWrite1_);
             if (shouldWrite1_) {
                 FlightControl.Data.Surrogate.ColorSurrogate surrogate4_ = ((FlightControl.Data.Surrogate.ColorSurrogate)(value));
                 SubItemToken bodyToken = ProtoWriter.StartSubItem(null, true, dest);
@@ -443,7 +443,7 @@
                 }
                 ProtoWriter.EndSubItem(bodyToken, dest);
             }
-            ProtoWriter.EndSubItem(key3_, dest);
+            ProtoWriter.EndSubItem(objectToken, dest);
             RootHelpers.WriteOwnFooter(dest);
             ProtoWriter.EndSubItem(token0_, dest);
         }
@@ -456,7 +456,7 @@
             int num7_;
             ProtoReader.ExpectRoot(source);
             SubItemToken token7_ = ProtoReader.StartSubItem(source);
-            int tupleOwner7_ = RootHelpers.ReadOwnHeader(false, source);
+            int rootHeader = RootHelpers.ReadOwnHeader(false, source);
             if ((source.WireType == WireType.Null)) {
                 value = new System.Drawing.Color();
             }
@@ -520,7 +520,7 @@
                     }
                 }
             }
-            RootHelpers.ReadOwnFooter(false, tupleOwner7_, source);
+            RootHelpers.ReadOwnFooter(false, rootHeader, source);
             ProtoReader.EndSubItem(token7_, true, source);
             return value;
         }
@@ -536,7 +536,7 @@
             bool shouldWrite1_;
             int dynamicKey3_;
             BclHelpers.NetObjectOptions options2_ = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.LateSet;
-            SubItemToken key3_ = NetObjectHelpers.WriteNetObject_Start(value, dest, options2_, out dynamicKey3_, out shouldWrite1_);
+            SubItemToken objectToken = NetObjectHelpers.WriteNetObject_Start(value, dest, options2_, out dynamicKey3_, out shouldWrite1_);
             if (shouldWrite1_) {
                 FlightControl.Data.Surrogate.ImageSurrogate surrogate4_ = ((FlightControl.Data.Surrogate.ImageSurrogate)(value));
                 SubItemToken bodyToken = ProtoWriter.StartSubItem(null, true, dest);
@@ -549,16 +549,16 @@
                     bool shouldWrite5_;
                     int dynamicKey7_;
                     BclHelpers.NetObjectOptions options6_ = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.LateSet;
-                    SubItemToken key7_ = NetObjectHelpers.WriteNetObject_Start(field6val_, dest, options6_, out dynamicKey7_, out shouldWrite5_);
+                    SubItemToken fieldToken = NetObjectHelpers.WriteNetObject_Start(field6val_, dest, options6_, out dynamicKey7_, out shouldWrite5_);
                     if (shouldWrite5_) {
                         ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, dest);
                         ProtoWriter.WriteBytes(field6val_, dest);
                     }
-                    ProtoWriter.EndSubItem(key7_, dest);
+                    ProtoWriter.EndSubItem(fieldToken, dest);
                 }
                 ProtoWriter.EndSubItem(bodyToken, dest);
             }
-            ProtoWriter.EndSubItem(key3_, dest);
+            ProtoWriter.EndSubItem(objectToken, dest);
             RootHelpers.WriteOwnFooter(dest);
             ProtoWriter.EndSubItem(token0_, dest);
         }
@@ -571,7 +571,7 @@
             int num8_;
             ProtoReader.ExpectRoot(source);
             SubItemToken token8_ = ProtoReader.StartSubItem(source);
-            int tupleOwner8_ = RootHelpers.ReadOwnHeader(false, source);
+            int rootHeader = RootHelpers.ReadOwnHeader(false, source);
             if ((source.WireType == WireType.Null)) {
                 value = null;
             }
@@ -674,7 +674,7 @@
                     value = ((System.Drawing.Image)(new21_));
                 }
             }
-            RootHelpers.ReadOwnFooter(false, tupleOwner8_, source);
+            RootHelpers.ReadOwnFooter(false, rootHeader, source);
             ProtoReader.EndSubItem(token8_, true, source);
             return value;
         }

@@ -16,11 +16,11 @@ public sealed partial class FlightControlModel : TypeModel
         // ReadRoot expects this exact framing.
         global::AqlaSerializer.SubItemToken _st_01_00_0 = global::AqlaSerializer.ProtoWriter.StartSubItem(null, false, dest);
         RootHelpers.WriteOwnHeader(dest);
-        bool _write_01_00_0; int _fieldNumber_01_00_0;
+        bool _write_01_00_0; int dynamicTypeKey;
         // With AsReference, the first visit of an object writes its body. A repeat visit of the
         // same instance writes only a reference id, so shared WeatherTheme instances are restored
         // as one object.
-        AqlaSerializer.SubItemToken _oneof_01_00_0 = NetObjectHelpers.WriteNetObject_Start(obj, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out _fieldNumber_01_00_0, out _write_01_00_0);
+        AqlaSerializer.SubItemToken objectToken = NetObjectHelpers.WriteNetObject_Start(obj, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out dynamicTypeKey, out _write_01_00_0);
         if (_write_01_00_0)
         {
             global::AqlaSerializer.SubItemToken _st_01_01_0 = ProtoWriter.StartSubItem(obj, true, dest);
@@ -32,7 +32,7 @@ public sealed partial class FlightControlModel : TypeModel
             ProtoWriter.WriteFieldHeaderBegin(1, dest);
             // The same token variable is reused for each field. It starts as default, so
             // EndSubItem is reached only on the non-null paths, which set it first.
-            AqlaSerializer.SubItemToken _oneof_01_01_0 = default(AqlaSerializer.SubItemToken);
+            AqlaSerializer.SubItemToken fieldToken = default(AqlaSerializer.SubItemToken);
             // A null Name is written as an explicit Null wire type rather than omitted. On
             // reading, it becomes null rather than keeping a constructor default.
             if (i01_00_01 == null)
@@ -44,13 +44,13 @@ public sealed partial class FlightControlModel : TypeModel
                 // Strings are shared by reference with LateSet. A Name that equals, by reference,
                 // a string written earlier becomes a back-reference, and _write_01_00_0 is false.
                 // In that case only the reference is written, and the field body is skipped.
-                _oneof_01_01_0 = NetObjectHelpers.WriteNetObject_Start(i01_00_01, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out _fieldNumber_01_00_0, out _write_01_00_0);
+                fieldToken = NetObjectHelpers.WriteNetObject_Start(i01_00_01, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out dynamicTypeKey, out _write_01_00_0);
                 if (_write_01_00_0)
                 {
                     ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, dest);
                     ProtoWriter.WriteString(i01_00_01, dest);
                 }
-                ProtoWriter.EndSubItem(_oneof_01_01_0, dest);
+                ProtoWriter.EndSubItem(fieldToken, dest);
             }
             global::System.String i01_00_02 = obj.Title;
             ProtoWriter.WriteFieldHeaderBegin(2, dest);
@@ -60,13 +60,13 @@ public sealed partial class FlightControlModel : TypeModel
             }
             else
             {
-                _oneof_01_01_0 = NetObjectHelpers.WriteNetObject_Start(i01_00_02, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out _fieldNumber_01_00_0, out _write_01_00_0);
+                fieldToken = NetObjectHelpers.WriteNetObject_Start(i01_00_02, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out dynamicTypeKey, out _write_01_00_0);
                 if (_write_01_00_0)
                 {
                     ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, dest);
                     ProtoWriter.WriteString(i01_00_02, dest);
                 }
-                ProtoWriter.EndSubItem(_oneof_01_01_0, dest);
+                ProtoWriter.EndSubItem(fieldToken, dest);
             }
             global::System.Drawing.Image i01_00_03 = obj.Image;
             ProtoWriter.WriteFieldHeaderBegin(3, dest);
@@ -78,19 +78,19 @@ public sealed partial class FlightControlModel : TypeModel
             }
             else
             {
-                _oneof_01_01_0 = NetObjectHelpers.WriteNetObject_Start(i01_00_03, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out _fieldNumber_01_00_0, out _write_01_00_0);
+                fieldToken = NetObjectHelpers.WriteNetObject_Start(i01_00_03, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out dynamicTypeKey, out _write_01_00_0);
                 if (_write_01_00_0)
                 {
                     global::FlightControlModel.Write(i01_00_03, dest);
                 }
-                ProtoWriter.EndSubItem(_oneof_01_01_0, dest);
+                ProtoWriter.EndSubItem(fieldToken, dest);
             }
             ProtoWriter.EndSubItem(_st_01_01_0, dest);
         }
         // The sub-item tokens close in reverse order of opening: the object, then the reference
         // wrapper, then the footer, then the root item. Reordering them breaks the length
         // prefixes.
-        ProtoWriter.EndSubItem(_oneof_01_00_0, dest);
+        ProtoWriter.EndSubItem(objectToken, dest);
         RootHelpers.WriteOwnFooter(dest);
         ProtoWriter.EndSubItem(_st_01_00_0, dest);
     }
@@ -98,7 +98,7 @@ public sealed partial class FlightControlModel : TypeModel
     {
         ProtoReader.ExpectRoot(source);
         AqlaSerializer.SubItemToken _st_02_00_0 = ProtoReader.StartSubItem(source);
-        int _fieldNumber_02_00_0 = RootHelpers.ReadOwnHeader(true, source);
+        int rootHeader = RootHelpers.ReadOwnHeader(true, source);
         // A root written as null comes back as null. No instance is created, and any obj that was
         // passed in is discarded.
         if (source.WireType == WireType.Null)
@@ -494,7 +494,7 @@ public sealed partial class FlightControlModel : TypeModel
         }
         // The footer is checked against the field number from the header, so a stream whose root
         // wrapper does not match fails here.
-        RootHelpers.ReadOwnFooter(true, _fieldNumber_02_00_0, source);
+        RootHelpers.ReadOwnFooter(true, rootHeader, source);
         ProtoReader.EndSubItem(_st_02_00_0, true, source);
         return obj;
     }
@@ -503,8 +503,8 @@ public sealed partial class FlightControlModel : TypeModel
         ProtoWriter.ExpectRoot(dest);
         global::AqlaSerializer.SubItemToken _st_03_00_0 = global::AqlaSerializer.ProtoWriter.StartSubItem(null, false, dest);
         RootHelpers.WriteOwnHeader(dest);
-        bool _write_03_00_0; int _fieldNumber_03_00_0;
-        AqlaSerializer.SubItemToken _oneof_03_00_0 = NetObjectHelpers.WriteNetObject_Start(obj, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out _fieldNumber_03_00_0, out _write_03_00_0);
+        bool _write_03_00_0; int dynamicTypeKey;
+        AqlaSerializer.SubItemToken objectToken = NetObjectHelpers.WriteNetObject_Start(obj, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out dynamicTypeKey, out _write_03_00_0);
         if (_write_03_00_0)
         {
             global::AqlaSerializer.SubItemToken _st_03_01_0 = ProtoWriter.StartSubItem(obj, true, dest);
@@ -513,7 +513,7 @@ public sealed partial class FlightControlModel : TypeModel
             if ((object)(obj.GetType()) != (object)(typeof(global::FlightControl.Data.Database.Aircraft))) { TypeModel.ThrowUnexpectedSubtype(typeof(global::FlightControl.Data.Database.Aircraft), (obj).GetType()); }
             global::System.Collections.Generic.Dictionary<global::System.Int32, global::System.Single> i03_00_01 = obj.FlapPositions;
             ProtoWriter.WriteFieldHeaderBegin(1, dest);
-            AqlaSerializer.SubItemToken _oneof_03_01_0 = default(AqlaSerializer.SubItemToken);
+            AqlaSerializer.SubItemToken fieldToken = default(AqlaSerializer.SubItemToken);
             // A null FlapPositions is written as Null, and it is distinct from an empty
             // dictionary, which writes an empty sub-item.
             if (i03_00_01 == null)
@@ -522,7 +522,7 @@ public sealed partial class FlightControlModel : TypeModel
             }
             else
             {
-                _oneof_03_01_0 = NetObjectHelpers.WriteNetObject_Start(i03_00_01, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out _fieldNumber_03_00_0, out _write_03_00_0);
+                fieldToken = NetObjectHelpers.WriteNetObject_Start(i03_00_01, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out dynamicTypeKey, out _write_03_00_0);
                 if (_write_03_00_0)
                 {
                     // Dictionary layout: an optional count under field 3, then every entry. Only
@@ -561,7 +561,7 @@ public sealed partial class FlightControlModel : TypeModel
                     }
                     ProtoWriter.EndSubItem(_st_03_01_0_so_0, dest);
                 }
-                ProtoWriter.EndSubItem(_oneof_03_01_0, dest);
+                ProtoWriter.EndSubItem(fieldToken, dest);
             }
             global::System.Int32 i03_00_02 = obj.AfterburnerStagesAvailable;
             // Field numbers 1, 11, 12, 21 and 102 define the wire contract. Renumbering any of
@@ -603,13 +603,13 @@ public sealed partial class FlightControlModel : TypeModel
             {
                 // Category follows the same rule as the WeatherTheme strings: a reference-tracked
                 // string, with null written explicitly as the Null wire type.
-                _oneof_03_01_0 = NetObjectHelpers.WriteNetObject_Start(i03_00_04, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out _fieldNumber_03_00_0, out _write_03_00_0);
+                fieldToken = NetObjectHelpers.WriteNetObject_Start(i03_00_04, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out dynamicTypeKey, out _write_03_00_0);
                 if (_write_03_00_0)
                 {
                     ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, dest);
                     ProtoWriter.WriteString(i03_00_04, dest);
                 }
-                ProtoWriter.EndSubItem(_oneof_03_01_0, dest);
+                ProtoWriter.EndSubItem(fieldToken, dest);
             }
             global::System.Collections.Generic.List<global::FlightControl.Data.Database.SourceFile> i03_00_05 = obj.SourceFiles;
             ProtoWriter.WriteFieldHeaderBegin(102, dest);
@@ -621,7 +621,7 @@ public sealed partial class FlightControlModel : TypeModel
             }
             else
             {
-                _oneof_03_01_0 = NetObjectHelpers.WriteNetObject_Start(i03_00_05, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out _fieldNumber_03_00_0, out _write_03_00_0);
+                fieldToken = NetObjectHelpers.WriteNetObject_Start(i03_00_05, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out dynamicTypeKey, out _write_03_00_0);
                 if (_write_03_00_0)
                 {
                     global::AqlaSerializer.SubItemToken _st_03_01_0_so_0 = ProtoWriter.StartSubItem(null, true, dest);
@@ -652,12 +652,12 @@ public sealed partial class FlightControlModel : TypeModel
                                 ProtoWriter.WriteFieldHeaderBeginIgnored(dest);
                             }
                             var _current03_01_01 = _items03_01_01[_i03_00];
-                            AqlaSerializer.SubItemToken _token03_01_01; int _fieldNumber03_01_01 = default(int);
+                            AqlaSerializer.SubItemToken _token03_01_01; int itemTypeKey = default(int);
                             // Each SourceFile goes through the reference helper on its own. If the
                             // same instance appears twice in the list, or elsewhere in the graph,
                             // the full body is written only once. Later occurrences write only a
                             // reference, and then _write_03_00_0 is false.
-                            _token03_01_01 = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(_current03_01_01, dest, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out _fieldNumber03_01_01, out _write_03_00_0);
+                            _token03_01_01 = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(_current03_01_01, dest, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out itemTypeKey, out _write_03_00_0);
                             if (_write_03_00_0)
                             {
                                 global::FlightControlModel.Write(_current03_01_01, dest);
@@ -667,11 +667,11 @@ public sealed partial class FlightControlModel : TypeModel
                     }
                     ProtoWriter.EndSubItem(_st_03_01_0_so_0, dest);
                 }
-                ProtoWriter.EndSubItem(_oneof_03_01_0, dest);
+                ProtoWriter.EndSubItem(fieldToken, dest);
             }
             ProtoWriter.EndSubItem(_st_03_01_0, dest);
         }
-        ProtoWriter.EndSubItem(_oneof_03_00_0, dest);
+        ProtoWriter.EndSubItem(objectToken, dest);
         RootHelpers.WriteOwnFooter(dest);
         ProtoWriter.EndSubItem(_st_03_00_0, dest);
     }

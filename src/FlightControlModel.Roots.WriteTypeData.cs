@@ -20,14 +20,14 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
         global::AqlaSerializer.RootHelpers.WriteOwnHeader(dest);
         
         bool shouldWrite_FlightControlModel = false;
-        int refId_FlightControlModel = 0;
+        int dynamicTypeKey = 0;
         
-        var tupleNetObject_FlightControlModel = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(value, dest, global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference, out refId_FlightControlModel, out shouldWrite_FlightControlModel);
+        var objectToken = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(value, dest, global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference, out dynamicTypeKey, out shouldWrite_FlightControlModel);
         // When this is false, the same TypeData was already written earlier in this stream, so
         // only its reference goes out and the body is skipped.
         if (shouldWrite_FlightControlModel)
         {
-            global::AqlaSerializer.SubItemToken token_Type = global::AqlaSerializer.ProtoWriter.StartSubItem((object)value, true, dest);
+            global::AqlaSerializer.SubItemToken bodyToken = global::AqlaSerializer.ProtoWriter.StartSubItem((object)value, true, dest);
             // The runtime type must equal TypeData exactly, so a subclass is rejected here even
             // though it would fit the declared parameter type.
             if (((object)value).GetType() != (object)typeof(global::AqlaSerializer.Meta.Data.TypeData)) TypeModel.ThrowUnexpectedSubtype(typeof(global::AqlaSerializer.Meta.Data.TypeData),((object)value).GetType());
@@ -41,7 +41,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
             }
             else
             {
-                global::AqlaSerializer.SubItemToken token_Subtypes = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(val_1_FlightControlModel, dest, global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference, out int refId_val_1_FlightControlModel, out bool shouldWrite_val_1_FlightControlModel);
+                global::AqlaSerializer.SubItemToken token_Subtypes = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(val_1_FlightControlModel, dest, global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference, out int subtypesTypeKey, out bool shouldWrite_val_1_FlightControlModel);
                 if (shouldWrite_val_1_FlightControlModel)
                 {
                     global::AqlaSerializer.SubItemToken token_rep_3 = global::AqlaSerializer.ProtoWriter.StartSubItem(null, true, dest);
@@ -68,7 +68,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                             var item_FlightControlModel = rep_FlightControlModel[i_FlightControlModel];
                             // Each element is tracked by reference, so an element repeated in the
                             // array or seen elsewhere is written in full only once.
-                            var token_item_FlightControlModel = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(item_FlightControlModel, dest, global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference, out int refId_item_FlightControlModel, out bool shouldWrite_item_FlightControlModel);
+                            var token_item_FlightControlModel = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(item_FlightControlModel, dest, global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference, out int itemTypeKey, out bool shouldWrite_item_FlightControlModel);
                             if (shouldWrite_item_FlightControlModel)
                             {
                                 FlightControlModel.Write(item_FlightControlModel,dest);
@@ -95,7 +95,7 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
             {
                 // Unlike the other members, the Type reference also carries LateSet along with
                 // AsReference and UseConstructor.
-                var token_val_2_FlightControlModel = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(val_2_FlightControlModel, dest, global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet, out int refId_val_2_FlightControlModel, out bool shouldWrite_val_2_FlightControlModel);
+                var token_val_2_FlightControlModel = global::AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(val_2_FlightControlModel, dest, global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet, out int typeTypeKey, out bool shouldWrite_val_2_FlightControlModel);
                 if (shouldWrite_val_2_FlightControlModel)
                 {
                     global::AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.String,dest);
@@ -104,10 +104,10 @@ global::AqlaSerializer.ProtoWriter.WriteType(val_2_FlightControlModel,dest);
                 global::AqlaSerializer.ProtoWriter.EndSubItem(token_val_2_FlightControlModel, dest);
             }
             
-            global::AqlaSerializer.ProtoWriter.EndSubItem(token_Type, dest);
+            global::AqlaSerializer.ProtoWriter.EndSubItem(bodyToken, dest);
         }
         // This token is ended even when the body was skipped as an earlier reference.
-        global::AqlaSerializer.ProtoWriter.EndSubItem(tupleNetObject_FlightControlModel, dest);
+        global::AqlaSerializer.ProtoWriter.EndSubItem(objectToken, dest);
 
         // The footer is written before the outer sub-item closes, mirroring where the header went.
         global::AqlaSerializer.RootHelpers.WriteOwnFooter(dest);

@@ -228,12 +228,12 @@ using AqlaSerializer.Meta;
                         object newRefValue0_raw = null;
                         int newRefValue0_typeKey = -1;
                         global::System.Type newRefValue0_type = typeof(string);
-                        global::AqlaSerializer.BclHelpers.NetObjectOptions dynamicTypeOptions = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
+                        global::AqlaSerializer.BclHelpers.NetObjectOptions options = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
                         // Resolves whether this entry is a new string, a back-reference to one
                         // already read, or a dynamically typed value. For a back-reference
                         // ShouldRead is false and the raw object is filled from the reference
                         // table.
-                        global::AqlaSerializer.NetObjectHelpers.ReadReturnValue newRefValue0_returnValue = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref newRefValue0_raw, source, ref newRefValue0_type, dynamicTypeOptions, ref newRefValue0_typeKey, true);
+                        global::AqlaSerializer.NetObjectHelpers.ReadReturnValue newRefValue0_returnValue = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref newRefValue0_raw, source, ref newRefValue0_type, options, ref newRefValue0_typeKey, true);
                         object oldValue0 = newRefValue0_raw;
                         if (newRefValue0_returnValue.ShouldRead)
                         {
@@ -242,7 +242,7 @@ using AqlaSerializer.Meta;
                             // another type makes that cast throw.
                             if (newRefValue0_typeKey >= 0)
                             {
-                                dynamicTypeOptions = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor;
+                                options = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor;
                                 newRefValue0_raw = global::AqlaSerializer.ProtoReader.ReadObject(newRefValue0_raw, newRefValue0_typeKey, source);
                                 newRefValue0 = (string)newRefValue0_raw;
                             }
@@ -250,7 +250,7 @@ using AqlaSerializer.Meta;
                             {
                                 if (source.TryReadBuiltinType(ref newRefValue0_raw, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(newRefValue0_type), true))
                                 {
-                                    dynamicTypeOptions = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
+                                    options = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | global::AqlaSerializer.BclHelpers.NetObjectOptions.LateSet;
                                     newRefValue0 = (string)newRefValue0_raw;
                                 }
                                 else
@@ -273,7 +273,7 @@ using AqlaSerializer.Meta;
                         // ReadNetObject_End records the value that was read, so that later
                         // back-references in the stream resolve to it. It must run before the next
                         // field is read.
-                        global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(newRefValue0_raw, newRefValue0_returnValue, source, oldValue0, newRefValue0_type, dynamicTypeOptions);
+                        global::AqlaSerializer.NetObjectHelpers.ReadNetObject_End(newRefValue0_raw, newRefValue0_returnValue, source, oldValue0, newRefValue0_type, options);
                         // For a back-reference the string comes only from the resolved raw object,
                         // since nothing was read from the stream.
                         if (!(newRefValue0_returnValue.ShouldRead)) newRefValue0 = (string)newRefValue0_raw;
