@@ -157,34 +157,34 @@
           continue;
         case 2:
           if (obj == null || !(obj is FlightControl.Data.Database.ProcedureSegmentCi)) { { FlightControl.Data.Database.ProcedureSegmentCi _row1004 = new FlightControl.Data.Database.ProcedureSegmentCi(); ProtoReader.NoteObject(_row1004, source); obj = _row1004; } }
-          var value0 = source.WireType; string tmp3 = null;
+          var wireType0 = source.WireType; string tmp3 = null;
           // Null wire type mirrors the writer's explicit null marker; the reference machinery is
           // bypassed and NavaidIdent is set to null.
-          if (value0 == WireType.Null) { tmp3 = null; }
+          if (wireType0 == WireType.Null) { tmp3 = null; }
           else
           {
-            BclHelpers.NetObjectOptions dynamicType0 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;
+            BclHelpers.NetObjectOptions options0 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;
             object newObj0;
-            object newObjKey0 = null;
+            object current0 = null;
             int key0 = -1;
             Type actualType0 = typeof(string);
             // The final true argument and the LateSet option must match what the writer used; if
             // the writer's options change, these must change with them or references written by
             // one side will not resolve on the other.
-            NetObjectHelpers.ReadReturnValue _rvReadNetObject0 = NetObjectHelpers.ReadNetObject_Start(ref newObjKey0, source, ref actualType0, dynamicType0, ref key0, true);
-            newObj0 = newObjKey0;
+            NetObjectHelpers.ReadReturnValue _rvReadNetObject0 = NetObjectHelpers.ReadNetObject_Start(ref current0, source, ref actualType0, options0, ref key0, true);
+            newObj0 = current0;
             if (_rvReadNetObject0.ShouldRead)
             {
               // A non-negative key means the payload is an object already tracked under that key,
               // so it is fetched through ReadObject rather than read as raw string bytes.
               if (key0 >= 0)
               {
-                dynamicType0 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor;
-                newObjKey0 = ProtoReader.ReadObject(newObjKey0, key0, source); tmp3 = (string)newObjKey0;
+                options0 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor;
+                current0 = ProtoReader.ReadObject(current0, key0, source); tmp3 = (string)current0;
               }
               else if (_rvReadNetObject0.IsDynamic)
               {
-                if (source.TryReadBuiltinType(ref newObjKey0, Internal.HelpersInternal.GetTypeCode(actualType0), true)) { dynamicType0 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet; tmp3 = (string)newObjKey0; }
+                if (source.TryReadBuiltinType(ref current0, Internal.HelpersInternal.GetTypeCode(actualType0), true)) { options0 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet; tmp3 = (string)current0; }
                 else throw new ProtoException("Dynamic type is not a contract-type: " + actualType0.Name);
               }
               else
@@ -193,17 +193,17 @@
                 // this field is rejected rather than left unresolved.
                 if (_rvReadNetObject0.IsLateReference) throw new ProtoException("Late reference can't be deserialized for type String");
                 tmp3 = source.ReadString();
-                newObjKey0 = tmp3;
+                current0 = tmp3;
               }
             }
             // ReadNetObject_End must run on every non-null path, including the reused-reference
             // path, so the reader's reference table and sub-item nesting stay balanced for later
             // fields.
-            NetObjectHelpers.ReadNetObject_End(newObjKey0, _rvReadNetObject0, source, newObj0, actualType0, dynamicType0);
+            NetObjectHelpers.ReadNetObject_End(current0, _rvReadNetObject0, source, newObj0, actualType0, options0);
             // When ShouldRead is false the identifier was already read earlier in the stream, and
-            // newObjKey0 now holds that earlier instance, so the segment shares it instead of
+            // current0 now holds that earlier instance, so the segment shares it instead of
             // receiving a copy.
-            if (!_rvReadNetObject0.ShouldRead) tmp3 = (string)newObjKey0;
+            if (!_rvReadNetObject0.ShouldRead) tmp3 = (string)current0;
           }
           string tmp2 = tmp3;
           obj.NavaidIdent = tmp2;
@@ -310,38 +310,38 @@
           continue;
         case 2:
           if (obj == null || !(obj is FlightControl.Data.Database.ProcedureSegmentCr)) { { FlightControl.Data.Database.ProcedureSegmentCr _row1009 = new FlightControl.Data.Database.ProcedureSegmentCr(); ProtoReader.NoteObject(_row1009, source); obj = _row1009; } }
-          var value0 = source.WireType; string tmp3 = null;
-          if (value0 == WireType.Null) { tmp3 = null; }
+          var wireType0 = source.WireType; string tmp3 = null;
+          if (wireType0 == WireType.Null) { tmp3 = null; }
           else
           {
-            BclHelpers.NetObjectOptions dynamicType0 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;
+            BclHelpers.NetObjectOptions options0 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;
             object newObj0;
-            object newObjKey0 = null;
+            object current0 = null;
             int key0 = -1;
             Type actualType0 = typeof(string);
-            NetObjectHelpers.ReadReturnValue _rvReadNetObject0 = NetObjectHelpers.ReadNetObject_Start(ref newObjKey0, source, ref actualType0, dynamicType0, ref key0, true);
-            newObj0 = newObjKey0;
+            NetObjectHelpers.ReadReturnValue _rvReadNetObject0 = NetObjectHelpers.ReadNetObject_Start(ref current0, source, ref actualType0, options0, ref key0, true);
+            newObj0 = current0;
             if (_rvReadNetObject0.ShouldRead)
             {
               if (key0 >= 0)
               {
-                dynamicType0 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor;
-                newObjKey0 = ProtoReader.ReadObject(newObjKey0, key0, source); tmp3 = (string)newObjKey0;
+                options0 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor;
+                current0 = ProtoReader.ReadObject(current0, key0, source); tmp3 = (string)current0;
               }
               else if (_rvReadNetObject0.IsDynamic)
               {
-                if (source.TryReadBuiltinType(ref newObjKey0, Internal.HelpersInternal.GetTypeCode(actualType0), true)) { dynamicType0 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet; tmp3 = (string)newObjKey0; }
+                if (source.TryReadBuiltinType(ref current0, Internal.HelpersInternal.GetTypeCode(actualType0), true)) { options0 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet; tmp3 = (string)current0; }
                 else throw new ProtoException("Dynamic type is not a contract-type: " + actualType0.Name);
               }
               else
               {
                 if (_rvReadNetObject0.IsLateReference) throw new ProtoException("Late reference can't be deserialized for type String");
                 tmp3 = source.ReadString();
-                newObjKey0 = tmp3;
+                current0 = tmp3;
               }
             }
-            NetObjectHelpers.ReadNetObject_End(newObjKey0, _rvReadNetObject0, source, newObj0, actualType0, dynamicType0);
-            if (!_rvReadNetObject0.ShouldRead) tmp3 = (string)newObjKey0;
+            NetObjectHelpers.ReadNetObject_End(current0, _rvReadNetObject0, source, newObj0, actualType0, options0);
+            if (!_rvReadNetObject0.ShouldRead) tmp3 = (string)current0;
           }
           string tmp2 = tmp3;
           obj.NavaidIdent = tmp2;
@@ -502,38 +502,38 @@
           continue;
         case 2:
           if (obj == null || !(obj is FlightControl.Data.Database.ProcedureSegmentVi)) { { FlightControl.Data.Database.ProcedureSegmentVi _row1015 = new FlightControl.Data.Database.ProcedureSegmentVi(); ProtoReader.NoteObject(_row1015, source); obj = _row1015; } }
-          var value0 = source.WireType; string tmp3 = null;
-          if (value0 == WireType.Null) { tmp3 = null; }
+          var wireType0 = source.WireType; string tmp3 = null;
+          if (wireType0 == WireType.Null) { tmp3 = null; }
           else
           {
-            BclHelpers.NetObjectOptions dynamicType0 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;
+            BclHelpers.NetObjectOptions options0 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;
             object newObj0;
-            object newObjKey0 = null;
+            object current0 = null;
             int key0 = -1;
             Type actualType0 = typeof(string);
-            NetObjectHelpers.ReadReturnValue _rvReadNetObject0 = NetObjectHelpers.ReadNetObject_Start(ref newObjKey0, source, ref actualType0, dynamicType0, ref key0, true);
-            newObj0 = newObjKey0;
+            NetObjectHelpers.ReadReturnValue _rvReadNetObject0 = NetObjectHelpers.ReadNetObject_Start(ref current0, source, ref actualType0, options0, ref key0, true);
+            newObj0 = current0;
             if (_rvReadNetObject0.ShouldRead)
             {
               if (key0 >= 0)
               {
-                dynamicType0 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor;
-                newObjKey0 = ProtoReader.ReadObject(newObjKey0, key0, source); tmp3 = (string)newObjKey0;
+                options0 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor;
+                current0 = ProtoReader.ReadObject(current0, key0, source); tmp3 = (string)current0;
               }
               else if (_rvReadNetObject0.IsDynamic)
               {
-                if (source.TryReadBuiltinType(ref newObjKey0, Internal.HelpersInternal.GetTypeCode(actualType0), true)) { dynamicType0 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet; tmp3 = (string)newObjKey0; }
+                if (source.TryReadBuiltinType(ref current0, Internal.HelpersInternal.GetTypeCode(actualType0), true)) { options0 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet; tmp3 = (string)current0; }
                 else throw new ProtoException("Dynamic type is not a contract-type: " + actualType0.Name);
               }
               else
               {
                 if (_rvReadNetObject0.IsLateReference) throw new ProtoException("Late reference can't be deserialized for type String");
                 tmp3 = source.ReadString();
-                newObjKey0 = tmp3;
+                current0 = tmp3;
               }
             }
-            NetObjectHelpers.ReadNetObject_End(newObjKey0, _rvReadNetObject0, source, newObj0, actualType0, dynamicType0);
-            if (!_rvReadNetObject0.ShouldRead) tmp3 = (string)newObjKey0;
+            NetObjectHelpers.ReadNetObject_End(current0, _rvReadNetObject0, source, newObj0, actualType0, options0);
+            if (!_rvReadNetObject0.ShouldRead) tmp3 = (string)current0;
           }
           string tmp2 = tmp3;
           obj.NavaidIdent = tmp2;

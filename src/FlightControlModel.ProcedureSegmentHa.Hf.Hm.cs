@@ -31,7 +31,7 @@ public sealed partial class FlightControlModel : TypeModel
                         Type NavaidIdent__expectedType;
                         BclHelpers.NetObjectOptions NavaidIdent__objectOptions;
                         object NavaidIdent_reserved, NavaidIdent_value;
-                        int source_index;
+                        int typeKey;
                         string NavaidIdent = null;
                         if ((object)value != null && (object)value is FlightControl.Data.Database.ProcedureSegmentHa) { } else {var newValue = new FlightControl.Data.Database.ProcedureSegmentHa(); ProtoReader.NoteObject(newValue, source); value = newValue; }
                         // Null wire type means the writer saw a null identifier; the property is
@@ -49,14 +49,14 @@ public sealed partial class FlightControlModel : TypeModel
                                         // Minus one means no type-specific reader was chosen;
                                         // ReadNetObject_Start sets a non-negative index only when
                                         // a registered type reader should handle the value.
-                                        source_index = -1;
+                                        typeKey = -1;
                                         NavaidIdent__expectedType = typeof(string);
                                         NavaidIdent_ReadReturnValue = NetObjectHelpers.ReadNetObject_Start(
                                             ref NavaidIdent_reserved,
                                             source,
                                             ref NavaidIdent__expectedType,
                                             NavaidIdent__objectOptions,
-                                            ref source_index,
+                                            ref typeKey,
                                             true
                                         );
                                         // The initial state is kept so ReadNetObject_End can tell
@@ -68,12 +68,12 @@ public sealed partial class FlightControlModel : TypeModel
                                         // back from ReadNetObject_End instead.
                                         if (NavaidIdent_ReadReturnValue.ShouldRead)
                                         {
-                                            if (source_index >= 0)
+                                            if (typeKey >= 0)
                                             {
                                                 NavaidIdent__objectOptions = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor;
                                                 // LateSet is dropped first because the object is
                                                 // read at once through the type reader.
-                                                NavaidIdent_reserved = ProtoReader.ReadObject(NavaidIdent_reserved, source_index, source);
+                                                NavaidIdent_reserved = ProtoReader.ReadObject(NavaidIdent_reserved, typeKey, source);
                                                 NavaidIdent = (string)NavaidIdent_reserved;
                                             }
                                             else if (NavaidIdent_ReadReturnValue.IsDynamic)
@@ -185,7 +185,7 @@ public sealed partial class FlightControlModel : TypeModel
                     else ProtoWriter.WriteFieldHeaderCancelBegin(dest);
             ProtoWriter.WriteFieldHeaderBegin(2, dest);
             string NavaidIdent = value.NavaidIdent;
-                        bool NavaidIdent__isDynamicType = default(bool);
+                        bool NavaidIdent__shouldWrite = default(bool);
                         int NavaidIdent__typeNameKey = default(int);
                         // A null identifier is written as an explicit null wire type so the reader
                         // can tell it apart from a field that was never written.
@@ -199,12 +199,12 @@ public sealed partial class FlightControlModel : TypeModel
                             // a string repeated across records can be stored once and later
                             // written as a reference key.
                             SubItemToken NavaidIdent__token__ = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(
-                                NavaidIdent, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out NavaidIdent__typeNameKey, out NavaidIdent__isDynamicType
+                                NavaidIdent, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out NavaidIdent__typeNameKey, out NavaidIdent__shouldWrite
                             );
                             // The payload is written here only when the helper reports a dynamic
                             // type; otherwise the helper has already emitted what it needs, and
                             // writing again would duplicate the value.
-                            if (NavaidIdent__isDynamicType)
+                            if (NavaidIdent__shouldWrite)
                             {
                                 ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, dest);
                                 ProtoWriter.WriteString(NavaidIdent, dest);
@@ -262,7 +262,7 @@ public sealed partial class FlightControlModel : TypeModel
                         Type NavaidIdent__expectedType;
                         BclHelpers.NetObjectOptions NavaidIdent__objectOptions;
                         object NavaidIdent_reserved, NavaidIdent_value;
-                        int source_index;
+                        int typeKey;
                         string NavaidIdent = null;
                         if ((object)value != null && (object)value is FlightControl.Data.Database.ProcedureSegmentHf) { } else {var newValue = new FlightControl.Data.Database.ProcedureSegmentHf(); ProtoReader.NoteObject(newValue, source); value = newValue; }
                         // The explicit null wire type clears the identifier rather than leaving it
@@ -275,14 +275,14 @@ public sealed partial class FlightControlModel : TypeModel
                         {
                                         NavaidIdent__objectOptions = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;
                                         NavaidIdent_reserved = null;
-                                        source_index = -1;
+                                        typeKey = -1;
                                         NavaidIdent__expectedType = typeof(string);
                                         NavaidIdent_ReadReturnValue = NetObjectHelpers.ReadNetObject_Start(
                                             ref NavaidIdent_reserved,
                                             source,
                                             ref NavaidIdent__expectedType,
                                             NavaidIdent__objectOptions,
-                                            ref source_index,
+                                            ref typeKey,
                                             true
                                         );
                                         NavaidIdent_value = NavaidIdent_reserved;
@@ -290,10 +290,10 @@ public sealed partial class FlightControlModel : TypeModel
                                         {
                                             // A non-negative index hands the value to the
                                             // registered type reader.
-                                            if (source_index >= 0)
+                                            if (typeKey >= 0)
                                             {
                                                 NavaidIdent__objectOptions = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor;
-                                                NavaidIdent_reserved = ProtoReader.ReadObject(NavaidIdent_reserved, source_index, source);
+                                                NavaidIdent_reserved = ProtoReader.ReadObject(NavaidIdent_reserved, typeKey, source);
                                                 NavaidIdent = (string)NavaidIdent_reserved;
                                             }
                                             else if (NavaidIdent_ReadReturnValue.IsDynamic)
@@ -386,7 +386,7 @@ public sealed partial class FlightControlModel : TypeModel
                     else ProtoWriter.WriteFieldHeaderCancelBegin(dest);
             ProtoWriter.WriteFieldHeaderBegin(2, dest);
             string NavaidIdent = value.NavaidIdent;
-                        bool NavaidIdent__isDynamicType = default(bool);
+                        bool NavaidIdent__shouldWrite = default(bool);
                         int NavaidIdent__typeNameKey = default(int);
                         // Null is sent as its own wire type, which the reader maps back to null.
                         if (NavaidIdent == null)
@@ -396,9 +396,9 @@ public sealed partial class FlightControlModel : TypeModel
                         else
                         {
                             SubItemToken NavaidIdent__token__ = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(
-                                NavaidIdent, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out NavaidIdent__typeNameKey, out NavaidIdent__isDynamicType
+                                NavaidIdent, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out NavaidIdent__typeNameKey, out NavaidIdent__shouldWrite
                             );
-                            if (NavaidIdent__isDynamicType)
+                            if (NavaidIdent__shouldWrite)
                             {
                                 ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, dest);
                                 ProtoWriter.WriteString(NavaidIdent, dest);
@@ -449,7 +449,7 @@ public sealed partial class FlightControlModel : TypeModel
                         Type NavaidIdent__expectedType;
                         BclHelpers.NetObjectOptions NavaidIdent__objectOptions;
                         object NavaidIdent_reserved, NavaidIdent_value;
-                        int source_index;
+                        int typeKey;
                         string NavaidIdent = null;
                         if ((object)value != null && (object)value is FlightControl.Data.Database.ProcedureSegmentHm) { } else {var newValue = new FlightControl.Data.Database.ProcedureSegmentHm(); ProtoReader.NoteObject(newValue, source); value = newValue; }
                         if (source.WireType == WireType.Null)
@@ -460,14 +460,14 @@ public sealed partial class FlightControlModel : TypeModel
                         {
                                         NavaidIdent__objectOptions = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;
                                         NavaidIdent_reserved = null;
-                                        source_index = -1;
+                                        typeKey = -1;
                                         NavaidIdent__expectedType = typeof(string);
                                         NavaidIdent_ReadReturnValue = NetObjectHelpers.ReadNetObject_Start(
                                             ref NavaidIdent_reserved,
                                             source,
                                             ref NavaidIdent__expectedType,
                                             NavaidIdent__objectOptions,
-                                            ref source_index,
+                                            ref typeKey,
                                             true
                                         );
                                         NavaidIdent_value = NavaidIdent_reserved;
@@ -475,10 +475,10 @@ public sealed partial class FlightControlModel : TypeModel
                                         // an earlier string, resolved by ReadNetObject_End.
                                         if (NavaidIdent_ReadReturnValue.ShouldRead)
                                         {
-                                            if (source_index >= 0)
+                                            if (typeKey >= 0)
                                             {
                                                 NavaidIdent__objectOptions = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor;
-                                                NavaidIdent_reserved = ProtoReader.ReadObject(NavaidIdent_reserved, source_index, source);
+                                                NavaidIdent_reserved = ProtoReader.ReadObject(NavaidIdent_reserved, typeKey, source);
                                                 NavaidIdent = (string)NavaidIdent_reserved;
                                             }
                                             else if (NavaidIdent_ReadReturnValue.IsDynamic)
@@ -563,7 +563,7 @@ public sealed partial class FlightControlModel : TypeModel
         if ((object)value.GetType() != (object)typeof(FlightControl.Data.Database.ProcedureSegmentIf)) TypeModel.ThrowUnexpectedSubtype(typeof(FlightControl.Data.Database.ProcedureSegmentIf), value.GetType()); {
                                     ProtoWriter.WriteFieldHeaderBegin(1, dest);
             string NavaidIdent = value.NavaidIdent;
-                        bool NavaidIdent__isDynamicType = default(bool);
+                        bool NavaidIdent__shouldWrite = default(bool);
                         int NavaidIdent__typeNameKey = default(int);
                         // A null identifier is written as an explicit null wire type, the same as
                         // in the H records.
@@ -574,9 +574,9 @@ public sealed partial class FlightControlModel : TypeModel
                         else
                         {
                             SubItemToken NavaidIdent__token__ = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(
-                                NavaidIdent, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out NavaidIdent__typeNameKey, out NavaidIdent__isDynamicType
+                                NavaidIdent, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet, out NavaidIdent__typeNameKey, out NavaidIdent__shouldWrite
                             );
-                            if (NavaidIdent__isDynamicType)
+                            if (NavaidIdent__shouldWrite)
                             {
                                 ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, dest);
                                 ProtoWriter.WriteString(NavaidIdent, dest);

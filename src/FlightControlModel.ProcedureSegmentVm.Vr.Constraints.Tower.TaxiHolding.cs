@@ -108,15 +108,15 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
     AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(2, dest);
     var __val2 = obj.NavaidIdent;
     if (__val2 != default(string)) {
-      var hasValue = default(bool);
+      var shouldWrite = default(bool);
       var netObjectKey = default(int);
       // The identifier is written by reference, so equal text shared by several segments goes out
-      // once and later uses carry only its key. hasValue comes back false when the key was already
+      // once and later uses carry only its key. shouldWrite comes back false when the key was already
       // emitted. In that case only the key is written.
-      var sub_token = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(__val2, dest, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | AqlaSerializer.BclHelpers.NetObjectOptions.LateSet, out netObjectKey, out hasValue);
+      var sub_token = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(__val2, dest, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | AqlaSerializer.BclHelpers.NetObjectOptions.LateSet, out netObjectKey, out shouldWrite);
       // The string body is written only on the first occurrence of this reference. Writing it
       // again would break the key-to-object mapping the reader builds.
-      if (hasValue) {
+      if (shouldWrite) {
         AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.String, dest);
         AqlaSerializer.ProtoWriter.WriteString(__val2, dest);
       }
@@ -440,12 +440,12 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
     AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(1, dest);
     var __val1 = obj.TaxiPoint;
     if (__val1 != default(FlightControl.Data.Database.TaxiPoint)) {
-      var hasValue = default(bool);
+      var shouldWrite = default(bool);
       var netObjectKey = default(int);
       // The taxi point is written by reference without LateSet, so holdings that share one point
       // write it once. The reader can then restore the same shared instance.
-      var sub_token = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(__val1, dest, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out netObjectKey, out hasValue);
-      if (hasValue) {
+      var sub_token = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(__val1, dest, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out netObjectKey, out shouldWrite);
+      if (shouldWrite) {
         // The nested Write is called only on the first occurrence. Repeated points contribute just
         // their key.
         Write(__val1, dest);
@@ -557,10 +557,10 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
     AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(1, dest);
     var __val1 = obj.Path;
     if (__val1 != null) {
-      var hasValue = default(bool);
+      var shouldWrite = default(bool);
       var netObjectKey = default(int);
-      var sub_token = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(__val1, dest, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | AqlaSerializer.BclHelpers.NetObjectOptions.LateSet, out netObjectKey, out hasValue);
-      if (hasValue) {
+      var sub_token = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(__val1, dest, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | AqlaSerializer.BclHelpers.NetObjectOptions.LateSet, out netObjectKey, out shouldWrite);
+      if (shouldWrite) {
         AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.String, dest);
         AqlaSerializer.ProtoWriter.WriteString(__val1, dest);
       }
@@ -595,7 +595,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
   /// </summary>
   private static void Write(FlightControl.Data.Database.Marker obj, AqlaSerializer.ProtoWriter dest)
   {
-    var hasValue = default(bool);
+    var shouldWrite = default(bool);
     var netObjectKey = default(int);
     var actual_token = AqlaSerializer.ProtoWriter.StartSubItem(obj, true, dest);
     if (obj.GetType() != typeof(FlightControl.Data.Database.Marker)) AqlaSerializer.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(FlightControl.Data.Database.Marker), obj.GetType());
@@ -641,8 +641,8 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
     AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(101, dest);
     var __val101 = obj.SourceFile;
     if (__val101 != null) {
-      var sub_token = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(__val101, dest, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | AqlaSerializer.BclHelpers.NetObjectOptions.LateSet, out netObjectKey, out hasValue);
-      if (hasValue) {
+      var sub_token = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(__val101, dest, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor | AqlaSerializer.BclHelpers.NetObjectOptions.LateSet, out netObjectKey, out shouldWrite);
+      if (shouldWrite) {
         AqlaSerializer.ProtoWriter.WriteFieldHeaderCompleteAnyType(AqlaSerializer.WireType.String, dest);
         AqlaSerializer.ProtoWriter.WriteString(__val101, dest);
       }
@@ -655,8 +655,8 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
     if (__val102 != null) {
       // The list is a reference-tracked sub-item holding the count as field 3 and the items under
       // one field 1, as in Write(Airport).
-      var sub_token = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(__val102, dest, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out netObjectKey, out hasValue);
-      if (hasValue) {
+      var sub_token = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(__val102, dest, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out netObjectKey, out shouldWrite);
+      if (shouldWrite) {
         var list_token = AqlaSerializer.ProtoWriter.StartSubItem(null, true, dest);
         if (__val102.Count > 0) {
           AqlaSerializer.ProtoWriter.WriteFieldHeader(3, AqlaSerializer.WireType.Variant, dest);
@@ -665,8 +665,8 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
         for (int i = 0; i < __val102.Count; i++) {
           if (i == 0) AqlaSerializer.ProtoWriter.WriteFieldHeaderBegin(1, dest);
           else AqlaSerializer.ProtoWriter.WriteFieldHeaderBeginIgnored(dest);
-          var item_token = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(__val102[i], dest, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out netObjectKey, out hasValue);
-          if (hasValue) {
+          var item_token = AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(__val102[i], dest, AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor, out netObjectKey, out shouldWrite);
+          if (shouldWrite) {
             Write(__val102[i], dest);
           }
           AqlaSerializer.ProtoWriter.EndSubItem(item_token, dest);

@@ -492,7 +492,7 @@ public sealed partial class FlightControlModel : TypeModel
     {
         // The reference slot is reserved before reading the sub-item so its index matches the
         // writer's order even though the pair only exists afterwards.
-        int reservedNoteObject = ProtoReader.ReserveNoteObject(source);
+        int reservedKey = ProtoReader.ReserveNoteObject(source);
         SubItemToken token = ProtoReader.StartSubItem(source);
         int key = old.Key;
         float value = old.Value;
@@ -521,7 +521,7 @@ public sealed partial class FlightControlModel : TypeModel
         object newObjectValue = old;
         // The completed pair is stored in the reserved slot, so references to it resolve to the
         // finished value instead of the default.
-        ProtoReader.NoteReservedTrappedObject(reservedNoteObject, newObjectValue, source);
+        ProtoReader.NoteReservedTrappedObject(reservedKey, newObjectValue, source);
         return old;
     }
 

@@ -744,10 +744,10 @@ using NetObjectOptions = AqlaSerializer.BclHelpers.NetObjectOptions;
                                         int index = 0;
                                         System.Nullable<int> length = default(System.Nullable<int>);
                                         int reservedKey = -1;
-                                        // expectRepeated is captured before StartSubItem, while
+                                        // packed is captured before StartSubItem, while
                                         // WireType still describes the outer field rather than the
                                         // first field inside it.
-                                        bool expectRepeated = source.WireType == AqlaSerializer.WireType.String;
+                                        bool packed = source.WireType == AqlaSerializer.WireType.String;
                                         // This token is paired with the EndSubItem that follows
                                         // the item loops. Both must run even when no items are
                                         // present.
@@ -823,7 +823,7 @@ using NetObjectOptions = AqlaSerializer.BclHelpers.NetObjectOptions;
                                         // preallocated one.
                                         if (source.FieldNumber == 1)
                                         {
-                                            if (expectRepeated)
+                                            if (packed)
                                             {
                                                 // packedWireType is taken from the first item.
                                                 // HasSubValue continues while more values of that
@@ -944,7 +944,7 @@ using NetObjectOptions = AqlaSerializer.BclHelpers.NetObjectOptions;
                                         }
                                         // Captured before StartSubItem, while WireType still
                                         // describes the outer field.
-                                        bool expectRepeated = source.WireType == AqlaSerializer.WireType.String;
+                                        bool packed = source.WireType == AqlaSerializer.WireType.String;
                                         AqlaSerializer.SubItemToken listToken = AqlaSerializer.ProtoReader.StartSubItem(source);
                                         bool readMore;
                                         do
@@ -983,7 +983,7 @@ using NetObjectOptions = AqlaSerializer.BclHelpers.NetObjectOptions;
                                         // header.
                                         if (source.FieldNumber == 1)
                                         {
-                                            if (expectRepeated)
+                                            if (packed)
                                             {
                                                 AqlaSerializer.WireType packedWireType = source.WireType;
                                                 do
@@ -1163,7 +1163,7 @@ using NetObjectOptions = AqlaSerializer.BclHelpers.NetObjectOptions;
                                         {
                                             throw new AqlaSerializer.ProtoException("Late reference can't be deserialized for type Dictionary`2");
                                         }
-                                        bool expectRepeated = source.WireType == AqlaSerializer.WireType.String;
+                                        bool packed = source.WireType == AqlaSerializer.WireType.String;
                                         AqlaSerializer.SubItemToken dictionaryToken = AqlaSerializer.ProtoReader.StartSubItem(source);
                                         bool readMore;
                                         do
@@ -1192,7 +1192,7 @@ using NetObjectOptions = AqlaSerializer.BclHelpers.NetObjectOptions;
                                             // default before each read, so nothing carries over
                                             // from the previous entry.
                                             System.Collections.Generic.KeyValuePair<string, FlightControl.Data.Database.Aircraft> entry;
-                                            if (expectRepeated)
+                                            if (packed)
                                             {
                                                 AqlaSerializer.WireType packedWireType = source.WireType;
                                                 do
@@ -1291,7 +1291,7 @@ using NetObjectOptions = AqlaSerializer.BclHelpers.NetObjectOptions;
                                         {
                                             throw new AqlaSerializer.ProtoException("Late reference can't be deserialized for type List`1");
                                         }
-                                        bool expectRepeated = source.WireType == AqlaSerializer.WireType.String;
+                                        bool packed = source.WireType == AqlaSerializer.WireType.String;
                                         AqlaSerializer.SubItemToken listToken = AqlaSerializer.ProtoReader.StartSubItem(source);
                                         bool readMore;
                                         do
@@ -1326,7 +1326,7 @@ using NetObjectOptions = AqlaSerializer.BclHelpers.NetObjectOptions;
                                         }
                                         if (source.FieldNumber == 1)
                                         {
-                                            if (expectRepeated)
+                                            if (packed)
                                             {
                                                 AqlaSerializer.WireType packedWireType = source.WireType;
                                                 do

@@ -32,43 +32,43 @@ public sealed partial class FlightControlModel : TypeModel
                 // A Null wire type stands for a missing identifier and is kept as null rather than
                 // as an empty string.
                 if (source.WireType == WireType.Null) f2 = null;
-                else { BclHelpers.NetObjectOptions nfp = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet; object newObj = null;
+                else { BclHelpers.NetObjectOptions options = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet; object newObj = null;
                     int newObjKey = -1; var expectedType = typeof(string);
                     // Strings are read as tracked references. A repeated identifier in the stream
                     // is restored as the same string instance instead of a copy.
-                    var r = NetObjectHelpers.ReadNetObject_Start(ref newObj, source, ref expectedType, nfp, ref newObjKey, true);
+                    var r = NetObjectHelpers.ReadNetObject_Start(ref newObj, source, ref expectedType, options, ref newObjKey, true);
                     object oldObj = newObj;
                     // For a string, late references are never valid. Any other unexpected shape
                     // also raises ProtoException, so a malformed record fails loudly instead of
                     // being silently skipped.
-                    if (r.ShouldRead) { if (newObjKey >= 0) { nfp = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor; newObj = ProtoReader.ReadObject(newObj, newObjKey, source); f2 = (string)newObj; } else if (r.IsDynamic) { if (source.TryReadBuiltinType(ref newObj, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(expectedType), true)) { nfp = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet; f2 = (string)newObj; } else throw new ProtoException("Dynamic type is not a contract-type: " + expectedType.Name); } else if (r.IsLateReference) throw new ProtoException("Late reference can't be deserialized for type String"); else { f2 = source.ReadString(); newObj = f2; } }
+                    if (r.ShouldRead) { if (newObjKey >= 0) { options = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor; newObj = ProtoReader.ReadObject(newObj, newObjKey, source); f2 = (string)newObj; } else if (r.IsDynamic) { if (source.TryReadBuiltinType(ref newObj, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(expectedType), true)) { options = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet; f2 = (string)newObj; } else throw new ProtoException("Dynamic type is not a contract-type: " + expectedType.Name); } else if (r.IsLateReference) throw new ProtoException("Late reference can't be deserialized for type String"); else { f2 = source.ReadString(); newObj = f2; } }
                     // When ShouldRead is false, the value was already resolved from an earlier
                     // reference, and the result is taken from newObj.
-                    NetObjectHelpers.ReadNetObject_End(newObj, r, source, oldObj, expectedType, nfp); if (!r.ShouldRead) f2 = (string)newObj; };
+                    NetObjectHelpers.ReadNetObject_End(newObj, r, source, oldObj, expectedType, options); if (!r.ShouldRead) f2 = (string)newObj; };
                 f1 = f2;
                 value.Ident = f1;
                 break;
             case 2:
                 if (value == null || !(value is global::FlightControl.Data.Database.Waypoint)) { global::FlightControl.Data.Database.Waypoint newValue = new global::FlightControl.Data.Database.Waypoint(); ProtoReader.NoteObject(newValue, source); value = newValue; };
                 if (source.WireType == WireType.Null) f1 = null;
-                else { BclHelpers.NetObjectOptions nfp = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet; object newObj = null;
+                else { BclHelpers.NetObjectOptions options = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet; object newObj = null;
                     int newObjKey = -1; var expectedType = typeof(string);
-                    var r = NetObjectHelpers.ReadNetObject_Start(ref newObj, source, ref expectedType, nfp, ref newObjKey, true);
+                    var r = NetObjectHelpers.ReadNetObject_Start(ref newObj, source, ref expectedType, options, ref newObjKey, true);
                     object oldObj = newObj;
-                    if (r.ShouldRead) { if (newObjKey >= 0) { nfp = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor; newObj = ProtoReader.ReadObject(newObj, newObjKey, source); f1 = (string)newObj; } else if (r.IsDynamic) { if (source.TryReadBuiltinType(ref newObj, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(expectedType), true)) { nfp = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet; f1 = (string)newObj; } else throw new ProtoException("Dynamic type is not a contract-type: " + expectedType.Name); } else if (r.IsLateReference) throw new ProtoException("Late reference can't be deserialized for type String"); else { f1 = source.ReadString(); newObj = f1; } }
-                    NetObjectHelpers.ReadNetObject_End(newObj, r, source, oldObj, expectedType, nfp); if (!r.ShouldRead) f1 = (string)newObj; };
+                    if (r.ShouldRead) { if (newObjKey >= 0) { options = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor; newObj = ProtoReader.ReadObject(newObj, newObjKey, source); f1 = (string)newObj; } else if (r.IsDynamic) { if (source.TryReadBuiltinType(ref newObj, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(expectedType), true)) { options = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet; f1 = (string)newObj; } else throw new ProtoException("Dynamic type is not a contract-type: " + expectedType.Name); } else if (r.IsLateReference) throw new ProtoException("Late reference can't be deserialized for type String"); else { f1 = source.ReadString(); newObj = f1; } }
+                    NetObjectHelpers.ReadNetObject_End(newObj, r, source, oldObj, expectedType, options); if (!r.ShouldRead) f1 = (string)newObj; };
                 f3 = f1;
                 value.Icao = f3;
                 break;
             case 3:
                 if (value == null || !(value is global::FlightControl.Data.Database.Waypoint)) { global::FlightControl.Data.Database.Waypoint newValue = new global::FlightControl.Data.Database.Waypoint(); ProtoReader.NoteObject(newValue, source); value = newValue; };
                 if (source.WireType == WireType.Null) f2 = null;
-                else { BclHelpers.NetObjectOptions nfp = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet; object newObj = null;
+                else { BclHelpers.NetObjectOptions options = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet; object newObj = null;
                     int newObjKey = -1; var expectedType = typeof(string);
-                    var r = NetObjectHelpers.ReadNetObject_Start(ref newObj, source, ref expectedType, nfp, ref newObjKey, true);
+                    var r = NetObjectHelpers.ReadNetObject_Start(ref newObj, source, ref expectedType, options, ref newObjKey, true);
                     object oldObj = newObj;
-                    if (r.ShouldRead) { if (newObjKey >= 0) { nfp = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor; newObj = ProtoReader.ReadObject(newObj, newObjKey, source); f2 = (string)newObj; } else if (r.IsDynamic) { if (source.TryReadBuiltinType(ref newObj, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(expectedType), true)) { nfp = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet; f2 = (string)newObj; } else throw new ProtoException("Dynamic type is not a contract-type: " + expectedType.Name); } else if (r.IsLateReference) throw new ProtoException("Late reference can't be deserialized for type String"); else { f2 = source.ReadString(); newObj = f2; } }
-                    NetObjectHelpers.ReadNetObject_End(newObj, r, source, oldObj, expectedType, nfp); if (!r.ShouldRead) f2 = (string)newObj; };
+                    if (r.ShouldRead) { if (newObjKey >= 0) { options = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor; newObj = ProtoReader.ReadObject(newObj, newObjKey, source); f2 = (string)newObj; } else if (r.IsDynamic) { if (source.TryReadBuiltinType(ref newObj, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(expectedType), true)) { options = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet; f2 = (string)newObj; } else throw new ProtoException("Dynamic type is not a contract-type: " + expectedType.Name); } else if (r.IsLateReference) throw new ProtoException("Late reference can't be deserialized for type String"); else { f2 = source.ReadString(); newObj = f2; } }
+                    NetObjectHelpers.ReadNetObject_End(newObj, r, source, oldObj, expectedType, options); if (!r.ShouldRead) f2 = (string)newObj; };
                 f3 = f2;
                 value.Region = f3;
                 break;
@@ -88,34 +88,34 @@ public sealed partial class FlightControlModel : TypeModel
                 break;
             case 6:
                 if (value == null || !(value is global::FlightControl.Data.Database.Waypoint)) { global::FlightControl.Data.Database.Waypoint newValue = new global::FlightControl.Data.Database.Waypoint(); ProtoReader.NoteObject(newValue, source); value = newValue; };
-                // nf6 keeps the original list so that the reference check further down can tell
+                // oldAirways keeps the original list so that the reference check further down can tell
                 // whether the property actually needs reassigning.
-                List<global::FlightControl.Data.Database.Airway> nf6, f6 = nf6 = value.Airways;
+                List<global::FlightControl.Data.Database.Airway> oldAirways, f6 = oldAirways = value.Airways;
                 if (source.WireType == WireType.Null) f6 = null;
-                else { BclHelpers.NetObjectOptions nfp = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor; object newObj = f6;
+                else { BclHelpers.NetObjectOptions options = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor; object newObj = f6;
                     int newObjKey = -1; var expectedType = typeof(List<global::FlightControl.Data.Database.Airway>);
-                    var r = NetObjectHelpers.ReadNetObject_Start(ref newObj, source, ref expectedType, nfp, ref newObjKey, true);
+                    var r = NetObjectHelpers.ReadNetObject_Start(ref newObj, source, ref expectedType, options, ref newObjKey, true);
                     object oldObj = newObj;
-                    if (r.ShouldRead) { if (newObjKey >= 0) { newObj = ProtoReader.ReadObject(newObj, newObjKey, source); f6 = (List<global::FlightControl.Data.Database.Airway>)newObj; } else if (r.IsDynamic) { if (source.TryReadBuiltinType(ref newObj, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(expectedType), true)) { nfp = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet; f6 = (List<global::FlightControl.Data.Database.Airway>)newObj; } else throw new ProtoException("Dynamic type is not a contract-type: " + expectedType.Name); } else if (r.IsLateReference) throw new ProtoException("Late reference can't be deserialized for type List`1");
+                    if (r.ShouldRead) { if (newObjKey >= 0) { newObj = ProtoReader.ReadObject(newObj, newObjKey, source); f6 = (List<global::FlightControl.Data.Database.Airway>)newObj; } else if (r.IsDynamic) { if (source.TryReadBuiltinType(ref newObj, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(expectedType), true)) { options = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet; f6 = (List<global::FlightControl.Data.Database.Airway>)newObj; } else throw new ProtoException("Dynamic type is not a contract-type: " + expectedType.Name); } else if (r.IsLateReference) throw new ProtoException("Late reference can't be deserialized for type List`1");
                         else { bool canRecycle = false;
                             // A String wire type means all elements are packed in one
                             // length-delimited block. Otherwise each element comes as its own
                             // repeated field 1.
-                            bool list6 = source.WireType == WireType.String;
+                            bool packed = source.WireType == WireType.String;
                             SubItemToken token_f6 = ProtoReader.StartSubItem(source);
                             // Any fields before the first field 1 are skipped. A header of 0 ends
                             // the list, which leaves it empty.
-                            bool isPacked; do { isPacked = false; if (!source.TryReadFieldHeader(1))
+                            bool skipped; do { skipped = false; if (!source.TryReadFieldHeader(1))
                             {
                                 if (source.ReadFieldHeader() == 0) break;
-                                source.SkipField(); isPacked = true;
-                            } } while (isPacked); if (f6 == null) { List<global::FlightControl.Data.Database.Airway> newValue = new List<global::FlightControl.Data.Database.Airway>(); ProtoReader.NoteObject(newValue, source); f6 = newValue; ProtoReader.NoteObject(f6, source); } else if (!canRecycle) { ProtoReader.NoteObject(f6, source); f6.Clear(); } if (source.FieldNumber == 1) { global::FlightControl.Data.Database.Airway newValue; if (list6) { WireType wt = source.WireType; do { newValue = null; if (source.WireType == WireType.Null) newValue = null; else { BclHelpers.NetObjectOptions nfp0 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor; object newObj0 = newValue;
+                                source.SkipField(); skipped = true;
+                            } } while (skipped); if (f6 == null) { List<global::FlightControl.Data.Database.Airway> newValue = new List<global::FlightControl.Data.Database.Airway>(); ProtoReader.NoteObject(newValue, source); f6 = newValue; ProtoReader.NoteObject(f6, source); } else if (!canRecycle) { ProtoReader.NoteObject(f6, source); f6.Clear(); } if (source.FieldNumber == 1) { global::FlightControl.Data.Database.Airway newValue; if (packed) { WireType wt = source.WireType; do { newValue = null; if (source.WireType == WireType.Null) newValue = null; else { BclHelpers.NetObjectOptions options0 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor; object newObj0 = newValue;
                         // Key 0x3e is the model's slot for Airway. Comparing against it below
                         // picks the direct recursive Read path instead of the generic
                         // ProtoReader.ReadObject dispatch.
                         int newObjKey0 = 0x3e;
                         var expectedType0 = typeof(global::FlightControl.Data.Database.Airway);
-                        var r0 = NetObjectHelpers.ReadNetObject_Start(ref newObj0, source, ref expectedType0, nfp0, ref newObjKey0, true);
+                        var r0 = NetObjectHelpers.ReadNetObject_Start(ref newObj0, source, ref expectedType0, options0, ref newObjKey0, true);
                         object oldObj0 = newObj0;
                         // When the reference tracker reports a late reference for key 0x3e, only
                         // an empty Airway shell is created and registered here. Its contents are
@@ -125,7 +125,7 @@ public sealed partial class FlightControlModel : TypeModel
                                         if (!ProtoReader.HasSubValue(WireType.Variant, source)) { ProtoReader.EndSubItem(t, source); if (newValue == null) newValue = new global::FlightControl.Data.Database.Airway(); ProtoReader.NoteObject(newValue, source); ProtoReader.NoteLateReference( (0x3e), newValue, source); }
                                         else { int tmp = (source.ReadInt32() - 1); ProtoReader.EndSubItem(t, source); if (newValue == null) newValue = new global::FlightControl.Data.Database.Airway(); ProtoReader.NoteObject(newValue, source); ProtoReader.NoteLateReference( (0x3e), newValue, source); } }
                                         newObj0 = newValue; } else { newValue = Read(newValue, source); newObj0 = newValue; } } else { newObj0 = ProtoReader.ReadObject(newObj0, newObjKey0, source); newValue = (global::FlightControl.Data.Database.Airway)newObj0; } }
-                        else if (r0.IsDynamic) { if (source.TryReadBuiltinType(ref newObj0, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(expectedType0), true)) { nfp0 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet; newValue = (global::FlightControl.Data.Database.Airway)newObj0; } else throw new ProtoException("Dynamic type is not a contract-type: " + expectedType0.Name); }
+                        else if (r0.IsDynamic) { if (source.TryReadBuiltinType(ref newObj0, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(expectedType0), true)) { options0 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet; newValue = (global::FlightControl.Data.Database.Airway)newObj0; } else throw new ProtoException("Dynamic type is not a contract-type: " + expectedType0.Name); }
                         else if (r0.IsLateReference)
                         {
                             if (source.WireType != WireType.String)
@@ -138,21 +138,21 @@ public sealed partial class FlightControlModel : TypeModel
                             newObj0 = newValue;
                         }
                         else throw new ProtoException("Dynamic type expected but no type info was read");
-                    } NetObjectHelpers.ReadNetObject_End(newObj0, r0, source, oldObj0, expectedType0, nfp0); if (!r0.ShouldRead) newValue = (global::FlightControl.Data.Database.Airway)newObj0; }
+                    } NetObjectHelpers.ReadNetObject_End(newObj0, r0, source, oldObj0, expectedType0, options0); if (!r0.ShouldRead) newValue = (global::FlightControl.Data.Database.Airway)newObj0; }
                                         // Packed mode loops while the enclosing block still has
                                         // data. A null element is added as null, so list positions
                                         // are preserved.
                                         f6.Add(newValue); } while (ProtoReader.HasSubValue(wt, source)); }
-                                    else { do { newValue = null; if (source.WireType == WireType.Null) newValue = null; else { BclHelpers.NetObjectOptions nfp0 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor; object newObj0 = newValue;
+                                    else { do { newValue = null; if (source.WireType == WireType.Null) newValue = null; else { BclHelpers.NetObjectOptions options0 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor; object newObj0 = newValue;
                         int newObjKey0 = 0x3e;
                         var expectedType0 = typeof(global::FlightControl.Data.Database.Airway);
-                        var r0 = NetObjectHelpers.ReadNetObject_Start(ref newObj0, source, ref expectedType0, nfp0, ref newObjKey0, true);
+                        var r0 = NetObjectHelpers.ReadNetObject_Start(ref newObj0, source, ref expectedType0, options0, ref newObjKey0, true);
                         object oldObj0 = newObj0;
                         if (r0.ShouldRead) { if (newObjKey0 >= 0) { if (newObjKey0 == (0x3e)) { if (r0.IsLateReference) { if (source.WireType != WireType.String) { int tmp = (source.ReadInt32() - 1); if (newValue == null) newValue = new global::FlightControl.Data.Database.Airway(); ProtoReader.NoteObject(newValue, source); ProtoReader.NoteLateReference( (0x3e), newValue, source); } else { SubItemToken t = ProtoReader.StartSubItem(source);
                                         if (!ProtoReader.HasSubValue(WireType.Variant, source)) { ProtoReader.EndSubItem(t, source); if (newValue == null) newValue = new global::FlightControl.Data.Database.Airway(); ProtoReader.NoteObject(newValue, source); ProtoReader.NoteLateReference( (0x3e), newValue, source); }
                                         else { int tmp = (source.ReadInt32() - 1); ProtoReader.EndSubItem(t, source); if (newValue == null) newValue = new global::FlightControl.Data.Database.Airway(); ProtoReader.NoteObject(newValue, source); ProtoReader.NoteLateReference( (0x3e), newValue, source); } }
                                         newObj0 = newValue; } else { newValue = Read(newValue, source); newObj0 = newValue; } } else { newObj0 = ProtoReader.ReadObject(newObj0, newObjKey0, source); newValue = (global::FlightControl.Data.Database.Airway)newObj0; } }
-                        else if (r0.IsDynamic) { if (source.TryReadBuiltinType(ref newObj0, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(expectedType0), true)) { nfp0 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet; newValue = (global::FlightControl.Data.Database.Airway)newObj0; } else throw new ProtoException("Dynamic type is not a contract-type: " + expectedType0.Name); }
+                        else if (r0.IsDynamic) { if (source.TryReadBuiltinType(ref newObj0, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(expectedType0), true)) { options0 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet; newValue = (global::FlightControl.Data.Database.Airway)newObj0; } else throw new ProtoException("Dynamic type is not a contract-type: " + expectedType0.Name); }
                         else if (r0.IsLateReference)
                         {
                             if (source.WireType != WireType.String)
@@ -163,16 +163,16 @@ public sealed partial class FlightControlModel : TypeModel
                             newObj0 = newValue;
                         }
                         else throw new ProtoException("Dynamic type expected but no type info was read");
-                    } NetObjectHelpers.ReadNetObject_End(newObj0, r0, source, oldObj0, expectedType0, nfp0); if (!r0.ShouldRead) newValue = (global::FlightControl.Data.Database.Airway)newObj0; }
+                    } NetObjectHelpers.ReadNetObject_End(newObj0, r0, source, oldObj0, expectedType0, options0); if (!r0.ShouldRead) newValue = (global::FlightControl.Data.Database.Airway)newObj0; }
                                         // Unpacked mode continues only while the next header is
                                         // again field 1. Any other field number ends the list and
                                         // is handled by the outer switch.
-                                        f6.Add(newValue); } while (source.TryReadFieldHeader(1)); } } ProtoReader.EndSubItem(token_f6, source); newObj = f6; } } NetObjectHelpers.ReadNetObject_End(newObj, r, source, oldObj, expectedType, nfp); if (!r.ShouldRead) f6 = (List<global::FlightControl.Data.Database.Airway>)newObj; };
+                                        f6.Add(newValue); } while (source.TryReadFieldHeader(1)); } } ProtoReader.EndSubItem(token_f6, source); newObj = f6; } } NetObjectHelpers.ReadNetObject_End(newObj, r, source, oldObj, expectedType, options); if (!r.ShouldRead) f6 = (List<global::FlightControl.Data.Database.Airway>)newObj; };
                 List<global::FlightControl.Data.Database.Airway> f7;
                 f7 = f6;
                 // The setter is called only when a different list instance was produced. This
                 // avoids triggering property logic when the existing list was refilled in place.
-                if (!ReferenceEquals(nf6, f7)) value.Airways = f7;
+                if (!ReferenceEquals(oldAirways, f7)) value.Airways = f7;
                 break;
             default:
                 // Unknown field numbers are skipped, not rejected, so newer data remains readable.

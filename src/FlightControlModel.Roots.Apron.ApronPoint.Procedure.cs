@@ -15,7 +15,7 @@ public sealed partial class FlightControlModel : TypeModel
 	/// </summary>
 	static Apron ReadRoot(Apron value, global::AqlaSerializer.ProtoReader source)
 	{
-		global::FlightControl.Data.Database.SurfaceType SubValue=default(global::FlightControl.Data.Database.SurfaceType);
+		global::FlightControl.Data.Database.SurfaceType surface=default(global::FlightControl.Data.Database.SurfaceType);
 		ProtoReader.ExpectRoot(source);
 		var token = ProtoReader.StartSubItem(source);
 		int headerPos = global::AqlaSerializer.RootHelpers.ReadOwnHeader(true,source);
@@ -81,28 +81,28 @@ public sealed partial class FlightControlModel : TypeModel
 							case 12: case 13: case 14: case 15: case 16: case 17:
 							case 18: case 19: case 20: case 21: case 22: case 23:
 							case 254: case 255:
-								SubValue = (global::FlightControl.Data.Database.SurfaceType)surfaceValue;
+								surface = (global::FlightControl.Data.Database.SurfaceType)surfaceValue;
 								break;
 							default:
 								source.ThrowEnumException(typeof(global::FlightControl.Data.Database.SurfaceType), surfaceValue);
 								break;
 							}
 							
-							value.Surface = SubValue;
+							value.Surface = surface;
 							break;
 						case 2:
 							if (!(value is global::FlightControl.Data.Database.Apron)) { var instance=new global::FlightControl.Data.Database.Apron();global::AqlaSerializer.ProtoReader.NoteObject(instance, source);value = instance; }
 
-							global::System.Collections.Generic.List<global::FlightControl.Data.Database.ApronPoint> ctor_4 = value.ApronPoints;
-							global::System.Collections.Generic.List<global::FlightControl.Data.Database.ApronPoint> old_4 = ctor_4;
+							global::System.Collections.Generic.List<global::FlightControl.Data.Database.ApronPoint> oldApronPoints = value.ApronPoints;
+							global::System.Collections.Generic.List<global::FlightControl.Data.Database.ApronPoint> apronPoints = oldApronPoints;
 							if (source.WireType == WireType.Null)
 							{
-								old_4 = null;
+								apronPoints = null;
 							}
 							else
 							{
 								var options_4 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor;
-								object value_4 = old_4;
+								object value_4 = apronPoints;
 								int typeKey_4 = -1;
 								Type type_4 = typeof(global::System.Collections.Generic.List<global::FlightControl.Data.Database.ApronPoint>);
 								var ReadNetObjectResult_4=AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref value_4, source, ref type_4, options_4, ref typeKey_4, true);
@@ -112,14 +112,14 @@ public sealed partial class FlightControlModel : TypeModel
 									if (typeKey_4 >= 0)
 									{
 										value_4 = global::AqlaSerializer.ProtoReader.ReadObject(value_4, typeKey_4, source);
-										old_4 = (global::System.Collections.Generic.List<global::FlightControl.Data.Database.ApronPoint>)value_4;
+										apronPoints = (global::System.Collections.Generic.List<global::FlightControl.Data.Database.ApronPoint>)value_4;
 									}
 									else if(ReadNetObjectResult_4.IsDynamic)
 									{
 										if (source.TryReadBuiltinType(ref value_4, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(type_4), true))
 										{
 											options_4 |= BclHelpers.NetObjectOptions.LateSet;
-											old_4 = (global::System.Collections.Generic.List<global::FlightControl.Data.Database.ApronPoint>)value_4;
+											apronPoints = (global::System.Collections.Generic.List<global::FlightControl.Data.Database.ApronPoint>)value_4;
 										}
 										else
 										{
@@ -156,17 +156,17 @@ public sealed partial class FlightControlModel : TypeModel
 										// A missing list gets a new one, while an existing list is
 										// reused but cleared, so points from the stream replace
 										// old contents rather than adding to them.
-										if(old_4==null)
+										if(apronPoints==null)
 										{
 											var list = new global::System.Collections.Generic.List<global::FlightControl.Data.Database.ApronPoint>();
 											global::AqlaSerializer.ProtoReader.NoteObject(list, source);
-											old_4 = list;
-											global::AqlaSerializer.ProtoReader.NoteObject(old_4, source);
+											apronPoints = list;
+											global::AqlaSerializer.ProtoReader.NoteObject(apronPoints, source);
 										}
 										else
 										{
-											global::AqlaSerializer.ProtoReader.NoteObject(old_4, source);
-											old_4.Clear();
+											global::AqlaSerializer.ProtoReader.NoteObject(apronPoints, source);
+											apronPoints.Clear();
 										}
 										
 										// When the list wrapper held no field 1, nothing is added
@@ -178,33 +178,33 @@ public sealed partial class FlightControlModel : TypeModel
 												WireType wt = source.WireType;
 												do
 												{
-													old_4.Add(ReadApronPointItem(source));
+													apronPoints.Add(ReadApronPointItem(source));
 												} while (global::AqlaSerializer.ProtoReader.HasSubValue(wt, source));
 											}
 											else
 											{
 												do
 												{
-													old_4.Add(ReadApronPointItem(source));
+													apronPoints.Add(ReadApronPointItem(source));
 												} while (source.TryReadFieldHeader(1));
 											}
 										}
 										
 										global::AqlaSerializer.ProtoReader.EndSubItem(tmp_7,source);
-										value_4 = old_4;
+										value_4 = apronPoints;
 									}
 								}
 								AqlaSerializer.NetObjectHelpers.ReadNetObject_End(value_4, ReadNetObjectResult_4, source, oldValue_4, type_4, options_4);
 								if (!ReadNetObjectResult_4.ShouldRead)
 								{
-									old_4 = (global::System.Collections.Generic.List<global::FlightControl.Data.Database.ApronPoint>)value_4;
+									apronPoints = (global::System.Collections.Generic.List<global::FlightControl.Data.Database.ApronPoint>)value_4;
 								}
 							}
 							
 							// The property is only reassigned when a different list instance was
 							// produced, so a list reused from the existing Apron keeps its
 							// identity.
-							if (!object.ReferenceEquals(ctor_4, old_4)) { value.ApronPoints = old_4; }
+							if (!object.ReferenceEquals(oldApronPoints, apronPoints)) { value.ApronPoints = apronPoints; }
 							break;
 						// Unknown field numbers are skipped, but an instance is still made so the
 						// result is never null once the object body was read.
@@ -240,11 +240,11 @@ public sealed partial class FlightControlModel : TypeModel
 	/// </summary>
 	static global::FlightControl.Data.Database.ApronPoint ReadApronPointItem(global::AqlaSerializer.ProtoReader source)
 	{
-		global::FlightControl.Data.Database.ApronPoint old_7 = null;
-		if (source.WireType == WireType.Null) return old_7;
+		global::FlightControl.Data.Database.ApronPoint apronPoint = null;
+		if (source.WireType == WireType.Null) return apronPoint;
 
 		var options_7 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor;
-		object value_7 = old_7;
+		object value_7 = apronPoint;
 		// Type key 58 is this contract's own key; a different key from the stream is read through
 		// the model with ReadObject, and 58 is read directly with Read.
 		int typeKey_7 = 58;
@@ -259,18 +259,18 @@ public sealed partial class FlightControlModel : TypeModel
 				if (typeKey_7 != 58)
 				{
 					value_7 = global::AqlaSerializer.ProtoReader.ReadObject(value_7, typeKey_7, source);
-					old_7 = (global::FlightControl.Data.Database.ApronPoint)value_7;
+					apronPoint = (global::FlightControl.Data.Database.ApronPoint)value_7;
 				}
 				else if (ReadNetObjectResult_7.IsLateReference)
 				{
 					SkipLateReferenceKey(source);
-					old_7 = NoteApronPointLateReference(old_7, source);
-					value_7 = old_7;
+					apronPoint = NoteApronPointLateReference(apronPoint, source);
+					value_7 = apronPoint;
 				}
 				else
 				{
-					old_7 = Read(old_7, source);
-					value_7 = old_7;
+					apronPoint = Read(apronPoint, source);
+					value_7 = apronPoint;
 				}
 			}
 			else if(ReadNetObjectResult_7.IsDynamic)
@@ -278,7 +278,7 @@ public sealed partial class FlightControlModel : TypeModel
 				if (source.TryReadBuiltinType(ref value_7, global::AqlaSerializer.Internal.HelpersInternal.GetTypeCode(type_7), true))
 				{
 					options_7 |= BclHelpers.NetObjectOptions.LateSet;
-					old_7 = (global::FlightControl.Data.Database.ApronPoint)value_7;
+					apronPoint = (global::FlightControl.Data.Database.ApronPoint)value_7;
 				}
 				else
 				{
@@ -288,8 +288,8 @@ public sealed partial class FlightControlModel : TypeModel
 			else if (ReadNetObjectResult_7.IsLateReference)
 			{
 				SkipLateReferenceKey(source);
-				old_7 = NoteApronPointLateReference(old_7, source);
-				value_7 = old_7;
+				apronPoint = NoteApronPointLateReference(apronPoint, source);
+				value_7 = apronPoint;
 			}
 			else
 			{
@@ -301,9 +301,9 @@ public sealed partial class FlightControlModel : TypeModel
 		AqlaSerializer.NetObjectHelpers.ReadNetObject_End(value_7, ReadNetObjectResult_7, source, oldValue_7, type_7, options_7);
 		if (!ReadNetObjectResult_7.ShouldRead)
 		{
-			old_7 = (global::FlightControl.Data.Database.ApronPoint)value_7;
+			apronPoint = (global::FlightControl.Data.Database.ApronPoint)value_7;
 		}
-		return old_7;
+		return apronPoint;
 	}
 
 	/// <summary>

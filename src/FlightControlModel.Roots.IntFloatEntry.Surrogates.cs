@@ -72,10 +72,10 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
             // A negative type key means no registered type was named in the stream;
             // ReadNetObject_Start sets it when one was.
             int returnTypeKey_1 = -1;
-            Type mapInterfaceImpl_1 = typeof(System.Collections.Generic.KeyValuePair<int,float>);
+            Type expectedType_1 = typeof(System.Collections.Generic.KeyValuePair<int,float>);
             var returnValue_1 = NetObjectHelpers.ReadNetObject_Start(
               ref newObjectValue_1, source,
-              ref mapInterfaceImpl_1, dynamicTypeOptions_1, ref returnTypeKey_1, true);
+              ref expectedType_1, dynamicTypeOptions_1, ref returnTypeKey_1, true);
             tmp_1=newObjectValue_1;
             if (returnValue_1.ShouldRead)
             {
@@ -86,14 +86,14 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                 }
                 else if (returnValue_1.IsDynamic)
                 {
-                    if (source.TryReadBuiltinType(ref newObjectValue_1, HelpersInternal.GetTypeCode(mapInterfaceImpl_1), true))
+                    if (source.TryReadBuiltinType(ref newObjectValue_1, HelpersInternal.GetTypeCode(expectedType_1), true))
                     {
                         // LateSet is added here so that ReadNetObject_End treats this value as set
                         // after reading.
                         dynamicTypeOptions_1 = BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;
                         value=(System.Collections.Generic.KeyValuePair<int,float>)newObjectValue_1;
                     }
-                    else throw new ProtoException("Dynamic type is not a contract-type: " + mapInterfaceImpl_1.Name);
+                    else throw new ProtoException("Dynamic type is not a contract-type: " + expectedType_1.Name);
                 }
                 else
                 {
@@ -102,7 +102,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                     if (returnValue_1.IsLateReference) throw new ProtoException("Late reference can't be deserialized for type KeyValuePair`2");
                     // The reference slot is reserved before reading so its position matches the
                     // writer's order; the value is noted into it only once the pair exists.
-                    int read_token0 = ProtoReader.ReserveNoteObject(source);
+                    int reservedKey0 = ProtoReader.ReserveNoteObject(source);
                     SubItemToken sub0 = ProtoReader.StartSubItem(source);
                     int num;
                     // The fields start from the incoming pair, so a field absent from the stream
@@ -131,11 +131,11 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                     object read_object0 = value;
                     // The reserved slot is filled after construction because a struct cannot be
                     // noted before it has its final contents.
-                    ProtoReader.NoteReservedTrappedObject(read_token0, read_object0, source);
+                    ProtoReader.NoteReservedTrappedObject(reservedKey0, read_object0, source);
                     newObjectValue_1 = value;
                 }
             }
-            NetObjectHelpers.ReadNetObject_End(newObjectValue_1, returnValue_1, source, tmp_1, mapInterfaceImpl_1, dynamicTypeOptions_1);
+            NetObjectHelpers.ReadNetObject_End(newObjectValue_1, returnValue_1, source, tmp_1, expectedType_1, dynamicTypeOptions_1);
             // When the reader did not ask for a body, the value comes from the reference table;
             // null maps to the default value.
             if (!returnValue_1.ShouldRead) if (newObjectValue_1 == null) value=default(System.Collections.Generic.KeyValuePair<int,float>);else value=(System.Collections.Generic.KeyValuePair<int,float>)newObjectValue_1;
@@ -210,10 +210,10 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
             object tmp_1;
             object newObjectValue_1 = value;
             int returnTypeKey_1 = -1;
-            Type mapInterfaceImpl_1 = typeof(FlightControl.Data.Surrogate.ImageSurrogate);
+            Type expectedType_1 = typeof(FlightControl.Data.Surrogate.ImageSurrogate);
             var returnValue_1 = NetObjectHelpers.ReadNetObject_Start(
               ref newObjectValue_1, source,
-              ref mapInterfaceImpl_1, dynamicTypeOptions_1, ref returnTypeKey_1, true);
+              ref expectedType_1, dynamicTypeOptions_1, ref returnTypeKey_1, true);
             tmp_1=newObjectValue_1;
             if (returnValue_1.ShouldRead)
             {
@@ -224,12 +224,12 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                 }
                 else if (returnValue_1.IsDynamic)
                 {
-                    if (source.TryReadBuiltinType(ref newObjectValue_1, HelpersInternal.GetTypeCode(mapInterfaceImpl_1), true))
+                    if (source.TryReadBuiltinType(ref newObjectValue_1, HelpersInternal.GetTypeCode(expectedType_1), true))
                                             {
                         dynamicTypeOptions_1 = BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;
                         value=(FlightControl.Data.Surrogate.ImageSurrogate)newObjectValue_1;
                     }
-                    else throw new ProtoException("Dynamic type is not a contract-type: " + mapInterfaceImpl_1.Name);
+                    else throw new ProtoException("Dynamic type is not a contract-type: " + expectedType_1.Name);
                 }
                 else
                 {
@@ -249,8 +249,8 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                                 BclHelpers.NetObjectOptions options_3 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor;
                                 object tmp_3;
                                 object newObjectValue_3 = null;int returnTypeKey_3 = -1;
-                                Type mapInterfaceImpl_3 = typeof(byte[]);
-                                var returnValue_3=NetObjectHelpers.ReadNetObject_Start(ref newObjectValue_3,source,ref mapInterfaceImpl_3,options_3,ref returnTypeKey_3,true);
+                                Type expectedType_3 = typeof(byte[]);
+                                var returnValue_3=NetObjectHelpers.ReadNetObject_Start(ref newObjectValue_3,source,ref expectedType_3,options_3,ref returnTypeKey_3,true);
                                 tmp_3=newObjectValue_3;
                                 // Cleared before the branches so a path that reads nothing leaves
                                 // null, not a stale array.
@@ -264,12 +264,12 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                                     }
                                     else if (returnValue_3.IsDynamic)
                                     {
-                                        if (source.TryReadBuiltinType(ref newObjectValue_3,HelpersInternal.GetTypeCode(mapInterfaceImpl_3),true))
+                                        if (source.TryReadBuiltinType(ref newObjectValue_3,HelpersInternal.GetTypeCode(expectedType_3),true))
                                         {
                                             options_3=BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;
                                             value_3=(byte[])newObjectValue_3;
                                         }
-                                        else throw new ProtoException("Dynamic type is not a contract-type: " + mapInterfaceImpl_3.Name);
+                                        else throw new ProtoException("Dynamic type is not a contract-type: " + expectedType_3.Name);
                                     }
                                     else
                                     {
@@ -285,7 +285,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                                         newObjectValue_3=value_3;
                                     }
                                 }
-                                NetObjectHelpers.ReadNetObject_End(newObjectValue_3,returnValue_3,source,tmp_3,mapInterfaceImpl_3,options_3);
+                                NetObjectHelpers.ReadNetObject_End(newObjectValue_3,returnValue_3,source,tmp_3,expectedType_3,options_3);
                                 // If no body was read, the array was a back-reference and comes
                                 // from the reference table.
                                 if (!returnValue_3.ShouldRead)value_3=(byte[])newObjectValue_3;
@@ -303,7 +303,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                     newObjectValue_1 = value;
                 }
             }
-            NetObjectHelpers.ReadNetObject_End(newObjectValue_1, returnValue_1, source, tmp_1, mapInterfaceImpl_1, dynamicTypeOptions_1);
+            NetObjectHelpers.ReadNetObject_End(newObjectValue_1, returnValue_1, source, tmp_1, expectedType_1, dynamicTypeOptions_1);
             // When the holder itself was a back-reference, the earlier object is returned, or the
             // default when none was recorded.
             if (!returnValue_1.ShouldRead) if (newObjectValue_1 == null) value
@@ -394,10 +394,10 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
             object tmp_1;
             object newObjectValue_1 = value;
             int returnTypeKey_1 = -1;
-            Type mapInterfaceImpl_1 = typeof(FlightControl.Data.Surrogate.RectangleFSurrogate);
+            Type expectedType_1 = typeof(FlightControl.Data.Surrogate.RectangleFSurrogate);
             var returnValue_1 = NetObjectHelpers.ReadNetObject_Start(
               ref newObjectValue_1, source,
-              ref mapInterfaceImpl_1, dynamicTypeOptions_1, ref returnTypeKey_1, true);
+              ref expectedType_1, dynamicTypeOptions_1, ref returnTypeKey_1, true);
             tmp_1=newObjectValue_1;
             if (returnValue_1.ShouldRead)
             {
@@ -408,12 +408,12 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                 }
                 else if (returnValue_1.IsDynamic)
                 {
-                    if (source.TryReadBuiltinType(ref newObjectValue_1, HelpersInternal.GetTypeCode(mapInterfaceImpl_1), true))
+                    if (source.TryReadBuiltinType(ref newObjectValue_1, HelpersInternal.GetTypeCode(expectedType_1), true))
                     {
                         dynamicTypeOptions_1 = BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;
                         value=(FlightControl.Data.Surrogate.RectangleFSurrogate)newObjectValue_1;
                     }
-                    else throw new ProtoException("Dynamic type is not a contract-type: " + mapInterfaceImpl_1.Name);
+                    else throw new ProtoException("Dynamic type is not a contract-type: " + expectedType_1.Name);
                 }
                 else
                 {
@@ -453,7 +453,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                     newObjectValue_1 = value;
                 }
             }
-            NetObjectHelpers.ReadNetObject_End(newObjectValue_1, returnValue_1, source, tmp_1, mapInterfaceImpl_1, dynamicTypeOptions_1);
+            NetObjectHelpers.ReadNetObject_End(newObjectValue_1, returnValue_1, source, tmp_1, expectedType_1, dynamicTypeOptions_1);
             if (!returnValue_1.ShouldRead) if (newObjectValue_1 == null) value
             = default(FlightControl.Data.Surrogate.RectangleFSurrogate); else
             value
@@ -525,10 +525,10 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
             object tmp_1;
             object newObjectValue_1 = value;
             int returnTypeKey_1 = -1;
-            Type mapInterfaceImpl_1 = typeof(FlightControl.Data.Surrogate.BitmapSurrogate);
+            Type expectedType_1 = typeof(FlightControl.Data.Surrogate.BitmapSurrogate);
             var returnValue_1 = NetObjectHelpers.ReadNetObject_Start(
               ref newObjectValue_1, source,
-              ref mapInterfaceImpl_1, dynamicTypeOptions_1, ref returnTypeKey_1, true);
+              ref expectedType_1, dynamicTypeOptions_1, ref returnTypeKey_1, true);
             tmp_1=newObjectValue_1;
             if (returnValue_1.ShouldRead)
             {
@@ -539,12 +539,12 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                 }
                 else if (returnValue_1.IsDynamic)
                 {
-                    if (source.TryReadBuiltinType(ref newObjectValue_1, HelpersInternal.GetTypeCode(mapInterfaceImpl_1), true))
+                    if (source.TryReadBuiltinType(ref newObjectValue_1, HelpersInternal.GetTypeCode(expectedType_1), true))
                                             {
                         dynamicTypeOptions_1 = BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;
                         value=(FlightControl.Data.Surrogate.BitmapSurrogate)newObjectValue_1;
                     }
-                    else throw new ProtoException("Dynamic type is not a contract-type: " + mapInterfaceImpl_1.Name);
+                    else throw new ProtoException("Dynamic type is not a contract-type: " + expectedType_1.Name);
                 }
                 else
                 {
@@ -563,8 +563,8 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                                 BclHelpers.NetObjectOptions options_3 = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor;
                                 object tmp_3;
                                 object newObjectValue_3 = null;int returnTypeKey_3 = -1;
-                                Type mapInterfaceImpl_3 = typeof(byte[]);
-                                var returnValue_3=NetObjectHelpers.ReadNetObject_Start(ref newObjectValue_3,source,ref mapInterfaceImpl_3,options_3,ref returnTypeKey_3,true);
+                                Type expectedType_3 = typeof(byte[]);
+                                var returnValue_3=NetObjectHelpers.ReadNetObject_Start(ref newObjectValue_3,source,ref expectedType_3,options_3,ref returnTypeKey_3,true);
                                 tmp_3=newObjectValue_3;
                                 value_3 = null;
                                 if (returnValue_3.ShouldRead)
@@ -576,12 +576,12 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                                     }
                                     else if (returnValue_3.IsDynamic)
                                     {
-                                        if (source.TryReadBuiltinType(ref newObjectValue_3,HelpersInternal.GetTypeCode(mapInterfaceImpl_3),true))
+                                        if (source.TryReadBuiltinType(ref newObjectValue_3,HelpersInternal.GetTypeCode(expectedType_3),true))
                                         {
                                             options_3=BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;
                                             value_3=(byte[])newObjectValue_3;
                                         }
-                                        else throw new ProtoException("Dynamic type is not a contract-type: " + mapInterfaceImpl_3.Name);
+                                        else throw new ProtoException("Dynamic type is not a contract-type: " + expectedType_3.Name);
                                     }
                                     else
                                     {
@@ -595,7 +595,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                                         newObjectValue_3=value_3;
                                     }
                                 }
-                                NetObjectHelpers.ReadNetObject_End(newObjectValue_3,returnValue_3,source,tmp_3,mapInterfaceImpl_3,options_3);
+                                NetObjectHelpers.ReadNetObject_End(newObjectValue_3,returnValue_3,source,tmp_3,expectedType_3,options_3);
                                 if (!returnValue_3.ShouldRead)value_3=(byte[])newObjectValue_3;
                             }
                             value.BitmapData = value_3;
@@ -609,7 +609,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                     newObjectValue_1 = value;
                 }
             }
-            NetObjectHelpers.ReadNetObject_End(newObjectValue_1, returnValue_1, source, tmp_1, mapInterfaceImpl_1, dynamicTypeOptions_1);
+            NetObjectHelpers.ReadNetObject_End(newObjectValue_1, returnValue_1, source, tmp_1, expectedType_1, dynamicTypeOptions_1);
             if (!returnValue_1.ShouldRead) if (newObjectValue_1 == null) value
             = default(FlightControl.Data.Surrogate.BitmapSurrogate); else
             value
@@ -674,10 +674,10 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
             object tmp_1;
             object newObjectValue_1 = value;
             int returnTypeKey_1 = -1;
-            Type mapInterfaceImpl_1 = typeof(FlightControl.Data.Surrogate.ColorSurrogate);
+            Type expectedType_1 = typeof(FlightControl.Data.Surrogate.ColorSurrogate);
             var returnValue_1 = NetObjectHelpers.ReadNetObject_Start(
               ref newObjectValue_1, source,
-              ref mapInterfaceImpl_1, dynamicTypeOptions_1, ref returnTypeKey_1, true);
+              ref expectedType_1, dynamicTypeOptions_1, ref returnTypeKey_1, true);
             tmp_1=newObjectValue_1;
             if (returnValue_1.ShouldRead)
             {
@@ -688,12 +688,12 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                 }
                 else if (returnValue_1.IsDynamic)
                 {
-                    if (source.TryReadBuiltinType(ref newObjectValue_1, HelpersInternal.GetTypeCode(mapInterfaceImpl_1), true))
+                    if (source.TryReadBuiltinType(ref newObjectValue_1, HelpersInternal.GetTypeCode(expectedType_1), true))
                     {
                         dynamicTypeOptions_1 = BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;
                         value=(FlightControl.Data.Surrogate.ColorSurrogate)newObjectValue_1;
                     }
-                    else throw new ProtoException("Dynamic type is not a contract-type: " + mapInterfaceImpl_1.Name);
+                    else throw new ProtoException("Dynamic type is not a contract-type: " + expectedType_1.Name);
                 }
                 else
                 {
@@ -718,7 +718,7 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel
                     newObjectValue_1 = value;
                 }
             }
-            NetObjectHelpers.ReadNetObject_End(newObjectValue_1, returnValue_1, source, tmp_1, mapInterfaceImpl_1, dynamicTypeOptions_1);
+            NetObjectHelpers.ReadNetObject_End(newObjectValue_1, returnValue_1, source, tmp_1, expectedType_1, dynamicTypeOptions_1);
             if (!returnValue_1.ShouldRead) if (newObjectValue_1 == null) value
             = default(FlightControl.Data.Surrogate.ColorSurrogate); else
             value

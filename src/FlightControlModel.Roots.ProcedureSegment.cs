@@ -19,27 +19,27 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
         else
         {
             global::AqlaSerializer.NetObjectHelpers.ReadReturnValue r;
-            int lateReferenceFieldNumber;
+            int typeKey;
             Type rt;
             global::AqlaSerializer.BclHelpers.NetObjectOptions opts = global::AqlaSerializer.BclHelpers.NetObjectOptions.AsReference | global::AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor;
             object rawInstance;
             // tmpInstance exists because the reference helpers take an object by ref. It must be
             // kept equal to instance before ReadNetObject_End.
             var tmpInstance = (object)instance; // shadow
-            lateReferenceFieldNumber = -1;
+            typeKey = -1;
             rt = typeof(global::FlightControl.Data.Database.ProcedureSegment);
             // The helper decides whether a body follows (ShouldRead), whether the object is
             // dynamic, or whether it is late-referenced. It may also replace tmpInstance and rt.
-            r = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref tmpInstance, source, ref rt, opts, ref lateReferenceFieldNumber, true);
+            r = global::AqlaSerializer.NetObjectHelpers.ReadNetObject_Start(ref tmpInstance, source, ref rt, opts, ref typeKey, true);
             rawInstance = tmpInstance;
             if (r.ShouldRead)
             {
                 // A non-negative field number means the object's data sits under that field and is
                 // read through the general object reader.
-                if (lateReferenceFieldNumber >= 0)
+                if (typeKey >= 0)
                 {
                     tmpInstance = global::AqlaSerializer.ProtoReader.ReadObject(
-                         tmpInstance, lateReferenceFieldNumber,
+                         tmpInstance, typeKey,
                          source);
                       instance = (global::FlightControl.Data.Database.ProcedureSegment) tmpInstance;
                 }

@@ -121,18 +121,18 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
                                             // repeated field headers.
                                             bool protoPacked = source.WireType == WireType.String;
                                             var _mapToken_ = ProtoReader.StartSubItem(source);
-                                            bool read;
+                                            bool skipped;
                                             // Skips any fields ahead of entry field 1 until field
                                             // 1 or the end of the map is reached; a zero header
                                             // means the map has no entries.
                                             do
                                             {
-                                                read = false;
+                                                skipped = false;
                                                 if (!source.TryReadFieldHeader(1)) {
                                                     if (source.ReadFieldHeader() == 0) { break; }
-                                                    source.SkipField(); read = true;
+                                                    source.SkipField(); skipped = true;
                                                 }
-                                            } while (read);
+                                            } while (skipped);
                                             // Unlike the source-file list, the map is always
                                             // rebuilt as a new dictionary, so entries already on
                                             // the instance are discarded rather than merged.
@@ -270,15 +270,15 @@ public sealed partial class FlightControlModel : AqlaSerializer.Meta.TypeModel {
                                             // packed items.
                                             bool protoPacked = source.WireType == WireType.String;
                                             var _listToken_ = ProtoReader.StartSubItem(source);
-                                            bool read;
+                                            bool skipped;
                                             do
                                             {
-                                                read = false;
+                                                skipped = false;
                                                 if (!source.TryReadFieldHeader(1)) {
                                                     if (source.ReadFieldHeader() == 0) { break; }
-                                                    source.SkipField(); read = true;
+                                                    source.SkipField(); skipped = true;
                                                 }
-                                            } while (read);
+                                            } while (skipped);
                                             // An existing list is reused and cleared instead of
                                             // replaced, so other holders of that list see the new
                                             // contents. It is noted before being cleared so its

@@ -28,7 +28,7 @@ public sealed partial class FlightControlModel : TypeModel
         // The known length returned here is kept for ReadOwnFooter. The header and the footer must
         // be read as a pair with the same flag (true) so the footer can check the length that the
         // header announced.
-        int RootHeaderKnownLength_  = global::AqlaSerializer.RootHelpers.ReadOwnHeader(true, reader);
+        int rootHeader  = global::AqlaSerializer.RootHelpers.ReadOwnHeader(true, reader);
         // A Null wire type means the root itself was stored as null. No object is created or
         // noted, and the method returns null after the footer is read.
         if (reader.WireType == global::AqlaSerializer.WireType.Null)
@@ -161,13 +161,13 @@ public sealed partial class FlightControlModel : TypeModel
                 {
                     // This is the inline body. Its fields are read inside their own sub-item,
                     // which is closed after the loop.
-                    global::AqlaSerializer.SubItemToken It = global::AqlaSerializer.ProtoReader.StartSubItem(reader);
-                    int LateKey__;
+                    global::AqlaSerializer.SubItemToken fieldsToken = global::AqlaSerializer.ProtoReader.StartSubItem(reader);
+                    int fieldNumber;
                     // Field numbers are read until the header returns 0, which marks the end of
                     // the body. Fields can arrive in any order and may repeat.
-                    while ((LateKey__ = reader.ReadFieldHeader()) > 0)
+                    while ((fieldNumber = reader.ReadFieldHeader()) > 0)
                     {
-                        switch (LateKey__)
+                        switch (fieldNumber)
                         {
                             // Unknown fields are skipped and not treated as errors. The instance
                             // is still created and noted on the first such field, so the object's
@@ -809,7 +809,7 @@ public sealed partial class FlightControlModel : TypeModel
                     }
                     // The body's sub-item is closed only after the instance is sure to exist, so
                     // the object is noted inside its own bounds.
-                    global::AqlaSerializer.ProtoReader.EndSubItem(It, reader);
+                    global::AqlaSerializer.ProtoReader.EndSubItem(fieldsToken, reader);
                     // The returned instance is handed to ReadNetObject_End as the resolved value.
                     ReadNetObject_value_19 = value;
                 }
@@ -830,7 +830,7 @@ public sealed partial class FlightControlModel : TypeModel
         value = (ModelTypeRelationsData)value;
         // The footer is checked against the length that the header announced, with the same flag
         // that was passed to ReadOwnHeader.
-        global::AqlaSerializer.RootHelpers.ReadOwnFooter(true, RootHeaderKnownLength_ , reader);
+        global::AqlaSerializer.RootHelpers.ReadOwnFooter(true, rootHeader , reader);
         // The root sub-item is closed last, after the footer, so the whole root frame is consumed
         // before the method returns.
         global::AqlaSerializer.ProtoReader.EndSubItem(RootDataToken, true, reader);

@@ -165,24 +165,24 @@ using AqlaSerializer.Meta.Data;
                                         // Shared-reference handling for the Subtypes array. It
                                         // mirrors the root handling but allows no late reference.
                                         BclHelpers.NetObjectOptions arrayOptions = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor;
-                                        object include = null;
+                                        object arrayObject = null;
                                         int num2 = -1;
                                         Type expectedType2 = typeof(SubtypeData[]);
-                                        NetObjectHelpers.ReadReturnValue read = NetObjectHelpers.ReadNetObject_Start(ref include, source, ref expectedType2, arrayOptions, ref num2, true);
-                                        object tmp4 = include;
+                                        NetObjectHelpers.ReadReturnValue read = NetObjectHelpers.ReadNetObject_Start(ref arrayObject, source, ref expectedType2, arrayOptions, ref num2, true);
+                                        object tmp4 = arrayObject;
                                         if (read.ShouldRead)
                                         {
                                             if (num2 >= 0)
                                             {
-                                                include = ProtoReader.ReadObject(include, num2, source);
-                                                tmp3 = (AqlaSerializer.Meta.Data.SubtypeData[])include;
+                                                arrayObject = ProtoReader.ReadObject(arrayObject, num2, source);
+                                                tmp3 = (AqlaSerializer.Meta.Data.SubtypeData[])arrayObject;
                                             }
                                             else if (read.IsDynamic)
                                             {
-                                                if (source.TryReadBuiltinType(ref include, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(expectedType2), true))
+                                                if (source.TryReadBuiltinType(ref arrayObject, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(expectedType2), true))
                                                 {
                                                     arrayOptions = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;
-                                                    tmp3 = (AqlaSerializer.Meta.Data.SubtypeData[])include;
+                                                    tmp3 = (AqlaSerializer.Meta.Data.SubtypeData[])arrayObject;
                                                 }
                                                 else
                                                 {
@@ -494,11 +494,11 @@ using AqlaSerializer.Meta.Data;
                                                     newList.CopyTo(arrayRef, oldLength);
                                                 }
                                                 tmp3 = arrayRef;
-                                                include = tmp3;
+                                                arrayObject = tmp3;
                                             }
                                         }
-                                        NetObjectHelpers.ReadNetObject_End(include, read, source, tmp4, expectedType2, arrayOptions);
-                                        tmp3 = read.ShouldRead ? tmp3 : (AqlaSerializer.Meta.Data.SubtypeData[])include;
+                                        NetObjectHelpers.ReadNetObject_End(arrayObject, read, source, tmp4, expectedType2, arrayOptions);
+                                        tmp3 = read.ShouldRead ? tmp3 : (AqlaSerializer.Meta.Data.SubtypeData[])arrayObject;
                                     }
                                     // A null on the wire sets Subtypes to null rather than leaving
                                     // the old value.
@@ -521,25 +521,25 @@ using AqlaSerializer.Meta.Data;
                                         // LateSet is in the starting options for Type. Only the
                                         // sub-type-key branch removes it.
                                         BclHelpers.NetObjectOptions typeOptions = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;
-                                        object include = null;
+                                        object typeObject = null;
                                         int num2 = -1;
                                         Type expectedType3 = typeof(Type);
-                                        NetObjectHelpers.ReadReturnValue read = NetObjectHelpers.ReadNetObject_Start(ref include, source, ref expectedType3, typeOptions, ref num2, true);
-                                        object tmp4 = include;
+                                        NetObjectHelpers.ReadReturnValue read = NetObjectHelpers.ReadNetObject_Start(ref typeObject, source, ref expectedType3, typeOptions, ref num2, true);
+                                        object tmp4 = typeObject;
                                         if (read.ShouldRead)
                                         {
                                             if (num2 >= 0)
                                             {
                                                 typeOptions = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor;
-                                                include = ProtoReader.ReadObject(include, num2, source);
-                                                tmp5 = (Type)include;
+                                                typeObject = ProtoReader.ReadObject(typeObject, num2, source);
+                                                tmp5 = (Type)typeObject;
                                             }
                                             else if (read.IsDynamic)
                                             {
-                                                if (source.TryReadBuiltinType(ref include, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(expectedType3), true))
+                                                if (source.TryReadBuiltinType(ref typeObject, AqlaSerializer.Internal.HelpersInternal.GetTypeCode(expectedType3), true))
                                                 {
                                                     typeOptions = BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor | BclHelpers.NetObjectOptions.LateSet;
-                                                    tmp5 = (Type)include;
+                                                    tmp5 = (Type)typeObject;
                                                 }
                                                 else
                                                 {
@@ -557,11 +557,11 @@ using AqlaSerializer.Meta.Data;
                                                 // The type is read as a name and resolved by the
                                                 // reader.
                                                 tmp5 = source.ReadType();
-                                                include = tmp5;
+                                                typeObject = tmp5;
                                             }
                                         }
-                                        NetObjectHelpers.ReadNetObject_End(include, read, source, tmp4, expectedType3, typeOptions);
-                                        tmp5 = read.ShouldRead ? tmp5 : (Type)include;
+                                        NetObjectHelpers.ReadNetObject_End(typeObject, read, source, tmp4, expectedType3, typeOptions);
+                                        tmp5 = read.ShouldRead ? tmp5 : (Type)typeObject;
                                     }
                                     // As with Subtypes, a null on the wire clears Type.
                                     value.Type = tmp5;

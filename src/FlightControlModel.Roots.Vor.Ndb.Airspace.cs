@@ -494,18 +494,18 @@ ProtoWriter.WriteFieldHeaderBegin(1,dest);ProtoWriter.WriteFieldHeaderCompleteAn
 	}
 	static void WriteRoot(AirspacePoint value, ProtoWriter dest)
 {
-	bool canBeShared;int typeKeyIndex;
+	bool shouldWrite;int typeKeyIndex;
 	ProtoWriter.ExpectRoot(dest);
 	// Everything this method writes sits inside one outer sub-item, so the own header, the
 	// reference wrapper and the footer travel as a single length-delimited block that
-	// EndSubItem(headerToken) closes last.
-	var headerToken = ProtoWriter.StartSubItem(null, false, dest);
+	// EndSubItem(rootToken) closes last.
+	var rootToken = ProtoWriter.StartSubItem(null, false, dest);
 
 		RootHelpers.WriteOwnHeader(dest);
 	// The point is written as a net object with AsReference, so a repeated instance can be written
-	// once and referred to afterwards. The fields below are written only when canBeShared comes
+	// once and referred to afterwards. The fields below are written only when shouldWrite comes
 	// back true; otherwise only the reference wrapper is emitted.
-	SubItemToken repToken =  AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(value, dest,  AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor |  AqlaSerializer.BclHelpers.NetObjectOptions.AsReference, out typeKeyIndex, out canBeShared); if (canBeShared) {
+	SubItemToken repToken =  AqlaSerializer.NetObjectHelpers.WriteNetObject_Start(value, dest,  AqlaSerializer.BclHelpers.NetObjectOptions.UseConstructor |  AqlaSerializer.BclHelpers.NetObjectOptions.AsReference, out typeKeyIndex, out shouldWrite); if (shouldWrite) {
 		var token = ProtoWriter.StartSubItem(value, true, dest);
 		
 	var type = ((object)value).GetType();
@@ -573,6 +573,6 @@ FlightControl.Data.Database.AirspacePoint.AirspacePointType val4 =  value.Type;i
 		
 	ProtoWriter.EndSubItem(repToken, dest);
 		RootHelpers.WriteOwnFooter(dest);
-		ProtoWriter.EndSubItem(headerToken, dest);
+		ProtoWriter.EndSubItem(rootToken, dest);
 	}
 }

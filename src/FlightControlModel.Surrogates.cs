@@ -14,7 +14,7 @@ public sealed partial class FlightControlModel : TypeModel
     {
         SubItemToken token = ProtoReader.StartSubItem(source);
         int num;
-        Byte[] oldValue = default(Byte[]);
+        Byte[] readValue = default(Byte[]);
         // A header of zero or less ends this record; unknown tags fall to the default branch and
         // are skipped, so newer writers stay readable.
         while ((num = source.ReadFieldHeader()) > 0)
@@ -27,7 +27,7 @@ public sealed partial class FlightControlModel : TypeModel
                         // empty array.
                         if (source.WireType == WireType.Null)
                         {
-                            oldValue = null;
+                            readValue = null;
                         }
                         else
                         {
@@ -43,19 +43,19 @@ public sealed partial class FlightControlModel : TypeModel
                             {
                                 // Only a fresh array has its bytes read; it is noted with the
                                 // reader before use so later back-references to it can resolve.
-                                if (netTypeTag >= 0) { netObjectCached = ProtoReader.ReadObject(netObjectCached, netTypeTag, source); oldValue = (Byte[])netObjectCached; }
-                                else if (ret.IsDynamic) { if (source.TryReadBuiltinType(ref netObjectCached, HelpersInternal.GetTypeCode(type), true)) { options = options | BclHelpers.NetObjectOptions.LateSet; oldValue = (Byte[])netObjectCached; } else { throw new ProtoException("Dynamic type is not a contract-type: " + type.Name); } }
+                                if (netTypeTag >= 0) { netObjectCached = ProtoReader.ReadObject(netObjectCached, netTypeTag, source); readValue = (Byte[])netObjectCached; }
+                                else if (ret.IsDynamic) { if (source.TryReadBuiltinType(ref netObjectCached, HelpersInternal.GetTypeCode(type), true)) { options = options | BclHelpers.NetObjectOptions.LateSet; readValue = (Byte[])netObjectCached; } else { throw new ProtoException("Dynamic type is not a contract-type: " + type.Name); } }
                                 else if (ret.IsLateReference) { throw new ProtoException("Late reference can't be deserialized for type Byte[]"); }
-                                else { Byte[] appended = ProtoReader.AppendBytes(null, source); ProtoReader.NoteObject(appended, source); oldValue = appended; netObjectCached = oldValue; }
+                                else { Byte[] appended = ProtoReader.AppendBytes(null, source); ProtoReader.NoteObject(appended, source); readValue = appended; netObjectCached = readValue; }
                             }
                             // This must run even when nothing was read, since it finishes the
                             // reference bookkeeping opened by the start call.
                             NetObjectHelpers.ReadNetObject_End(netObjectCached, ret, source, obj, type, options);
                             // When the bytes were not read here, the value comes from the cached,
                             // already-seen array.
-                            if (!ret.ShouldRead) oldValue = (Byte[])netObjectCached;
+                            if (!ret.ShouldRead) readValue = (Byte[])netObjectCached;
                         }
-                        value.ImageData = oldValue;
+                        value.ImageData = readValue;
                     }
                     break;
                 default:
@@ -79,28 +79,28 @@ public sealed partial class FlightControlModel : TypeModel
         SubItemToken token = ProtoWriter.StartSubItem(null, true, dest);
         {
             ProtoWriter.WriteFieldHeaderBegin(1, dest);
-            Single senVal = value.X;
+            Single fieldValue = value.X;
             // Negative zero compares equal to zero here, so its sign is dropped and it reads back
             // as positive zero.
-            if (senVal != 0f) { ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed32, dest); ProtoWriter.WriteSingle(senVal, dest); }
+            if (fieldValue != 0f) { ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed32, dest); ProtoWriter.WriteSingle(fieldValue, dest); }
             else { ProtoWriter.WriteFieldHeaderCancelBegin(dest); }
         }
         {
             ProtoWriter.WriteFieldHeaderBegin(2, dest);
-            Single senVal = value.Y;
-            if (senVal != 0f) { ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed32, dest); ProtoWriter.WriteSingle(senVal, dest); }
+            Single fieldValue = value.Y;
+            if (fieldValue != 0f) { ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed32, dest); ProtoWriter.WriteSingle(fieldValue, dest); }
             else { ProtoWriter.WriteFieldHeaderCancelBegin(dest); }
         }
         {
             ProtoWriter.WriteFieldHeaderBegin(3, dest);
-            Single senVal = value.Width;
-            if (senVal != 0f) { ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed32, dest); ProtoWriter.WriteSingle(senVal, dest); }
+            Single fieldValue = value.Width;
+            if (fieldValue != 0f) { ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed32, dest); ProtoWriter.WriteSingle(fieldValue, dest); }
             else { ProtoWriter.WriteFieldHeaderCancelBegin(dest); }
         }
         {
             ProtoWriter.WriteFieldHeaderBegin(4, dest);
-            Single senVal = value.Height;
-            if (senVal != 0f) { ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed32, dest); ProtoWriter.WriteSingle(senVal, dest); }
+            Single fieldValue = value.Height;
+            if (fieldValue != 0f) { ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Fixed32, dest); ProtoWriter.WriteSingle(fieldValue, dest); }
             else { ProtoWriter.WriteFieldHeaderCancelBegin(dest); }
         }
         ProtoWriter.EndSubItem(token, dest);
@@ -120,26 +120,26 @@ public sealed partial class FlightControlModel : TypeModel
             {
                 case 1:
                     {
-                        Single oldValue = source.ReadSingle();
-                        value.X = oldValue;
+                        Single readValue = source.ReadSingle();
+                        value.X = readValue;
                     }
                     break;
                 case 2:
                     {
-                        Single oldValue = source.ReadSingle();
-                        value.Y = oldValue;
+                        Single readValue = source.ReadSingle();
+                        value.Y = readValue;
                     }
                     break;
                 case 3:
                     {
-                        Single oldValue = source.ReadSingle();
-                        value.Width = oldValue;
+                        Single readValue = source.ReadSingle();
+                        value.Width = readValue;
                     }
                     break;
                 case 4:
                     {
-                        Single oldValue = source.ReadSingle();
-                        value.Height = oldValue;
+                        Single readValue = source.ReadSingle();
+                        value.Height = readValue;
                     }
                     break;
                 default:
@@ -161,16 +161,16 @@ public sealed partial class FlightControlModel : TypeModel
         SubItemToken token = ProtoWriter.StartSubItem(null, true, dest);
         {
             ProtoWriter.WriteFieldHeaderBegin(1, dest);
-            Byte[] senVal = value.BitmapData;
-            if (senVal != null)
+            Byte[] fieldValue = value.BitmapData;
+            if (fieldValue != null)
             {
-                Boolean hasRunner = default(Boolean); Int32 propTag = default(Int32);
-                // The start call decides whether this array is new; hasRunner stays false when
+                Boolean shouldWrite = default(Boolean); Int32 propTag = default(Int32);
+                // The start call decides whether this array is new; shouldWrite stays false when
                 // only a reference to an earlier copy is emitted.
-                SubItemToken tok = NetObjectHelpers.WriteNetObject_Start(senVal, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out propTag, out hasRunner);
+                SubItemToken tok = NetObjectHelpers.WriteNetObject_Start(fieldValue, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out propTag, out shouldWrite);
                 // The bytes are written only for the first occurrence; later occurrences carry
                 // just the reference.
-                if (hasRunner) { ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, dest); ProtoWriter.WriteBytes(senVal, dest); }
+                if (shouldWrite) { ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.String, dest); ProtoWriter.WriteBytes(fieldValue, dest); }
                 // Closed whether or not bytes were written, because the start call opened a
                 // sub-item in both cases.
                 ProtoWriter.EndSubItem(tok, dest);
@@ -187,7 +187,7 @@ public sealed partial class FlightControlModel : TypeModel
     {
         SubItemToken token = ProtoReader.StartSubItem(source);
         int num;
-        Byte[] oldValue = default(Byte[]);
+        Byte[] readValue = default(Byte[]);
         while ((num = source.ReadFieldHeader()) > 0)
         {
             switch (num)
@@ -196,7 +196,7 @@ public sealed partial class FlightControlModel : TypeModel
                     {
                         if (source.WireType == WireType.Null)
                         {
-                            oldValue = null;
+                            readValue = null;
                         }
                         else
                         {
@@ -208,15 +208,15 @@ public sealed partial class FlightControlModel : TypeModel
                             object obj = netObjectCached;
                             if (ret.ShouldRead)
                             {
-                                if (netTypeTag >= 0) { netObjectCached = ProtoReader.ReadObject(netObjectCached, netTypeTag, source); oldValue = (Byte[])netObjectCached; }
-                                else if (ret.IsDynamic) { if (source.TryReadBuiltinType(ref netObjectCached, HelpersInternal.GetTypeCode(type), true)) { options = options | BclHelpers.NetObjectOptions.LateSet; oldValue = (Byte[])netObjectCached; } else { throw new ProtoException("Dynamic type is not a contract-type: " + type.Name); } }
+                                if (netTypeTag >= 0) { netObjectCached = ProtoReader.ReadObject(netObjectCached, netTypeTag, source); readValue = (Byte[])netObjectCached; }
+                                else if (ret.IsDynamic) { if (source.TryReadBuiltinType(ref netObjectCached, HelpersInternal.GetTypeCode(type), true)) { options = options | BclHelpers.NetObjectOptions.LateSet; readValue = (Byte[])netObjectCached; } else { throw new ProtoException("Dynamic type is not a contract-type: " + type.Name); } }
                                 else if (ret.IsLateReference) { throw new ProtoException("Late reference can't be deserialized for type Byte[]"); }
-                                else { Byte[] appended = ProtoReader.AppendBytes(null, source); ProtoReader.NoteObject(appended, source); oldValue = appended; netObjectCached = oldValue; }
+                                else { Byte[] appended = ProtoReader.AppendBytes(null, source); ProtoReader.NoteObject(appended, source); readValue = appended; netObjectCached = readValue; }
                             }
                             NetObjectHelpers.ReadNetObject_End(netObjectCached, ret, source, obj, type, options);
-                            if (!ret.ShouldRead) oldValue = (Byte[])netObjectCached;
+                            if (!ret.ShouldRead) readValue = (Byte[])netObjectCached;
                         }
-                        value.BitmapData = oldValue;
+                        value.BitmapData = readValue;
                     }
                     break;
                 default:
@@ -235,10 +235,10 @@ public sealed partial class FlightControlModel : TypeModel
         SubItemToken token = ProtoWriter.StartSubItem(null, true, dest);
         {
             ProtoWriter.WriteFieldHeaderBegin(1, dest);
-            Int32 senVal = value.Argb;
+            Int32 fieldValue = value.Argb;
             // Variant encoding makes negative packed colours, such as any with a high alpha byte,
             // take ten bytes on the wire.
-            if (senVal != 0) { ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, dest); ProtoWriter.WriteInt32(senVal, dest); }
+            if (fieldValue != 0) { ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, dest); ProtoWriter.WriteInt32(fieldValue, dest); }
             else { ProtoWriter.WriteFieldHeaderCancelBegin(dest); }
         }
         ProtoWriter.EndSubItem(token, dest);
@@ -256,8 +256,8 @@ public sealed partial class FlightControlModel : TypeModel
                     {
                         // The read must use the same int encoding the writer used, or the packed
                         // colour decodes wrongly.
-                        Int32 oldValue = source.ReadInt32();
-                        value.Argb = oldValue;
+                        Int32 readValue = source.ReadInt32();
+                        value.Argb = readValue;
                     }
                     break;
                 default:
@@ -279,14 +279,14 @@ public sealed partial class FlightControlModel : TypeModel
         SubItemToken token = ProtoWriter.StartSubItem(null, true, dest);
         {
             ProtoWriter.WriteFieldHeaderBegin(1, dest);
-            Int32 senVal = value.X;
-            if (senVal != 0) { ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, dest); ProtoWriter.WriteInt32(senVal, dest); }
+            Int32 fieldValue = value.X;
+            if (fieldValue != 0) { ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, dest); ProtoWriter.WriteInt32(fieldValue, dest); }
             else { ProtoWriter.WriteFieldHeaderCancelBegin(dest); }
         }
         {
             ProtoWriter.WriteFieldHeaderBegin(2, dest);
-            Int32 senVal = value.Y;
-            if (senVal != 0) { ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, dest); ProtoWriter.WriteInt32(senVal, dest); }
+            Int32 fieldValue = value.Y;
+            if (fieldValue != 0) { ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, dest); ProtoWriter.WriteInt32(fieldValue, dest); }
             else { ProtoWriter.WriteFieldHeaderCancelBegin(dest); }
         }
         ProtoWriter.EndSubItem(token, dest);
@@ -302,14 +302,14 @@ public sealed partial class FlightControlModel : TypeModel
             {
                 case 1:
                     {
-                        Int32 oldValue = source.ReadInt32();
-                        value.X = oldValue;
+                        Int32 readValue = source.ReadInt32();
+                        value.X = readValue;
                     }
                     break;
                 case 2:
                     {
-                        Int32 oldValue = source.ReadInt32();
-                        value.Y = oldValue;
+                        Int32 readValue = source.ReadInt32();
+                        value.Y = readValue;
                     }
                     break;
                 default:
@@ -328,14 +328,14 @@ public sealed partial class FlightControlModel : TypeModel
         SubItemToken token = ProtoWriter.StartSubItem(null, true, dest);
         {
             ProtoWriter.WriteFieldHeaderBegin(1, dest);
-            Int32 senVal = value.Width;
-            if (senVal != 0) { ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, dest); ProtoWriter.WriteInt32(senVal, dest); }
+            Int32 fieldValue = value.Width;
+            if (fieldValue != 0) { ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, dest); ProtoWriter.WriteInt32(fieldValue, dest); }
             else { ProtoWriter.WriteFieldHeaderCancelBegin(dest); }
         }
         {
             ProtoWriter.WriteFieldHeaderBegin(2, dest);
-            Int32 senVal = value.Height;
-            if (senVal != 0) { ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, dest); ProtoWriter.WriteInt32(senVal, dest); }
+            Int32 fieldValue = value.Height;
+            if (fieldValue != 0) { ProtoWriter.WriteFieldHeaderCompleteAnyType(WireType.Variant, dest); ProtoWriter.WriteInt32(fieldValue, dest); }
             else { ProtoWriter.WriteFieldHeaderCancelBegin(dest); }
         }
         ProtoWriter.EndSubItem(token, dest);
@@ -351,14 +351,14 @@ public sealed partial class FlightControlModel : TypeModel
             {
                 case 1:
                     {
-                        Int32 oldValue = source.ReadInt32();
-                        value.Width = oldValue;
+                        Int32 readValue = source.ReadInt32();
+                        value.Width = readValue;
                     }
                     break;
                 case 2:
                     {
-                        Int32 oldValue = source.ReadInt32();
-                        value.Height = oldValue;
+                        Int32 readValue = source.ReadInt32();
+                        value.Height = readValue;
                     }
                     break;
                 default:
@@ -385,11 +385,11 @@ public sealed partial class FlightControlModel : TypeModel
         // The header and footer bracket the whole record and must stay paired around every
         // sub-item.
         RootHelpers.WriteOwnHeader(dest);
-        Boolean dynamicType = default(Boolean); Int32 dynamicTag = default(Int32);
-        SubItemToken token2 = NetObjectHelpers.WriteNetObject_Start(value, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out dynamicTag, out dynamicType);
+        Boolean shouldWrite = default(Boolean); Int32 dynamicTag = default(Int32);
+        SubItemToken token2 = NetObjectHelpers.WriteNetObject_Start(value, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out dynamicTag, out shouldWrite);
         // When the value was already written as a reference, its body is skipped and only the
         // reference remains.
-        if (dynamicType)
+        if (shouldWrite)
         {
             SubItemToken token3 = ProtoWriter.StartSubItem(value, true, dest);
             // Only this exact type is accepted; a subclass throws rather than being written with
@@ -402,10 +402,10 @@ public sealed partial class FlightControlModel : TypeModel
                 // empty array.
                 if (val != null)
                 {
-                    Boolean propHasRunner = default(Boolean); Int32 propTag = default(Int32);
-                    Boolean itemHasRunner = default(Boolean); Int32 itemTag = default(Int32);
-                    SubItemToken oldTok = NetObjectHelpers.WriteNetObject_Start(val, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out propTag, out propHasRunner);
-                    if (propHasRunner)
+                    Boolean shouldWriteArray = default(Boolean); Int32 propTag = default(Int32);
+                    Boolean shouldWriteItem = default(Boolean); Int32 itemTag = default(Int32);
+                    SubItemToken objectToken = NetObjectHelpers.WriteNetObject_Start(val, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out propTag, out shouldWriteArray);
+                    if (shouldWriteArray)
                     {
                         SubItemToken arrayToken = ProtoWriter.StartSubItem(null, true, dest);
                         {
@@ -424,8 +424,8 @@ public sealed partial class FlightControlModel : TypeModel
                                     AqlaSerializer.Meta.Data.TypeData item = srcItems[j];
                                     // Each item is written as a reference, so a type entry
                                     // appearing twice is stored once and shared on read.
-                                    SubItemToken tok = NetObjectHelpers.WriteNetObject_Start(item, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out itemTag, out itemHasRunner);
-                                    if (itemHasRunner) { Write(item, dest); }
+                                    SubItemToken tok = NetObjectHelpers.WriteNetObject_Start(item, dest, BclHelpers.NetObjectOptions.AsReference | BclHelpers.NetObjectOptions.UseConstructor, out itemTag, out shouldWriteItem);
+                                    if (shouldWriteItem) { Write(item, dest); }
                                     ProtoWriter.EndSubItem(tok, dest);
                                 }
                             }
@@ -434,7 +434,7 @@ public sealed partial class FlightControlModel : TypeModel
                     }
                     // Every sub-item token is closed in reverse order of opening; out-of-order
                     // closing corrupts the length prefixes.
-                    ProtoWriter.EndSubItem(oldTok, dest);
+                    ProtoWriter.EndSubItem(objectToken, dest);
                 }
                 else
                     ProtoWriter.WriteFieldHeaderComplete(WireType.Null, dest);

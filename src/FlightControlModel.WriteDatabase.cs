@@ -268,11 +268,11 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
                 System.Collections.ICollection collection165 = (ldat56 as System.Collections.ICollection);
                 // The count comes from ICollection. A collection without it gives -1, and field 3
                 // is then not written.
-                int refNetObjKey162 = ((collection165 != null) ? collection165.Count : -1);
-                if ((refNetObjKey162 > default(int)))
+                int knownCount162 = ((collection165 != null) ? collection165.Count : -1);
+                if ((knownCount162 > default(int)))
                 {
                     global::AqlaSerializer.ProtoWriter.WriteFieldHeader(3, global::AqlaSerializer.WireType.Variant, dest);
-                    global::AqlaSerializer.ProtoWriter.WriteInt32(refNetObjKey162, dest);
+                    global::AqlaSerializer.ProtoWriter.WriteInt32(knownCount162, dest);
                 }
                 System.Collections.Generic.IList<System.String> seq162 = ldat56;
                 // refNetObjKey70 now holds the list length and drives the loop. Later calls that
@@ -373,11 +373,11 @@ public sealed partial class FlightControlModel : global::AqlaSerializer.Meta.Typ
             {
                 global::AqlaSerializer.SubItemToken token223 = global::AqlaSerializer.ProtoWriter.StartSubItem(null, true, dest);
                 System.Collections.ICollection collection231 = (ldat119 as System.Collections.ICollection);
-                int refNetObjKey226 = ((collection231 != null) ? collection231.Count : -1);
-                if ((refNetObjKey226 > default(int)))
+                int knownCount226 = ((collection231 != null) ? collection231.Count : -1);
+                if ((knownCount226 > default(int)))
                 {
                     global::AqlaSerializer.ProtoWriter.WriteFieldHeader(3, global::AqlaSerializer.WireType.Variant, dest);
-                    global::AqlaSerializer.ProtoWriter.WriteInt32(refNetObjKey226, dest);
+                    global::AqlaSerializer.ProtoWriter.WriteInt32(knownCount226, dest);
                 }
                 System.Collections.Generic.IList<global::FlightControl.Data.Database.WeatherTheme> seq226 = ldat119;
                 refNetObjKey146 = seq226.Count;
